@@ -1,0 +1,12 @@
+using Syteto.PocketAgency.Persistence.Database;
+using Torbevan.C2M2.Data.Model;
+
+namespace Syteto.PocketAgency.Persistence
+{
+    /// <summary>
+    /// Stores Install entities as JSON under string keys.
+    /// </summary>
+    public class FacilityDatabase : AndroidKeyValueDatabase<Install>, IFacilityDatabase
+    {
+    }
+}

@@ -1,0 +1,53 @@
+using Android.Content;
+using Android.Graphics.Drawables;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using Syteto.PocketAgency.Android.Extensions;
+using Syteto.PocketAgency.Android.UI.Activities;
+using Syteto.PocketAgency.Android.UI.Fragments;
+using Syteto.PocketAgency.Contract.Models;
+using Fragment = Syteto.PocketAgency.Android.UI.Fragments.Fragment;
+using Request = Syteto.PocketAgency.Android.UI.Fragments.Request;
+
+namespace Syteto.PocketAgency.Android.UI.Screens
+{
+    /// <summary>
+    /// Result page reached from DebtListScreen, showing a protocol and a result message.
+    /// </summary>
+    [Fragment(ParentFragment = typeof(AttendanceScreen))]
+    public class AttendanceNoticeScreen : BaseFragment
+    {
+        private TextView _protocolTitleTextView;
+        private TextView _protocolTextView;
+        private TextView _errorMessage;
+        private TextView _attendanceResult;
+        private LinearLayout _protocolLayout;
+        private ImageView _imageResult;
+
+        public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+        {
+            // Called before the view exists so the keyboard from the previous screen is closed as
+            // this one opens.
+            HideKeyboard();
+            base.OnCreateView(inflater, container, savedInstanceState);
+            var view = inflater.Inflate(Resource.Layout.AttendanceNotice, null);
+            AfterViews(view);
+
+            return view;
+        }
+
+        /// <summary>
+        /// Only finds the views; nothing in this class reads the intent extras into them.
+        /// </summary>
+        private void AfterViews(View view)
+        {
+            _protocolLayout = view.FindViewById<LinearLayout>(Resource.Id.AttendanceNoticeProtocolLayout);
+            _protocolTitleTextView = view.FindViewById<TextView>(Resource.Id.AttendanceNoticeProtocolTitleTextView);
+            _protocolTextView = view.FindViewById<TextView>(Resource.Id.AttendanceNoticeProtocolTextView);
+            _errorMessage = view.FindViewById<TextView>(Resource.Id.ErrorMessageTextView);
+            _attendanceResult = view.FindViewById<TextView>(Resource.Id.AttendanceResultEditText);
+            _imageResult = view.FindViewById<ImageView>(Resource.Id.imageResult);
+        }
+    }
+}

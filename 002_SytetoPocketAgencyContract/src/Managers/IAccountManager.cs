@@ -1,0 +1,18 @@
+using System.Threading.Tasks;
+using Torbevan.C2M2.Data.Model;
+
+namespace Syteto.PocketAgency.Contract.Managers
+{
+    public interface IAccountManager
+    {
+        Task SaveAccountAsync(Account account);
+        Task UpdateAccountAsync(Account account);
+        Task<Account> GetAccountAsync();
+        /// <summary>
+        /// Returns void despite the Async suffix, so callers cannot await the deletion or observe
+        /// its failures.
+        /// </summary>
+        void DeleteAccountAsync();
+        string GetAppEnviromentUrl();
+    }
+}
