@@ -1,4 +1,3 @@
-using Syteto.PocketAgency.Contract.Constants;
 using Syteto.PocketAgency.Contract.Exceptions;
 using Syteto.PocketAgency.Contract.Models;
 using Syteto.PocketAgency.Service.Providers;

@@ -19,12 +19,35 @@ namespace Syteto.PocketAgency.Http.Providers
         public BaseProvider()
         {
             BaseAddress = new Uri("http://localhost/Syteto.PocketAgency.Services/");
-            _client = new HttpClient();
+            _client = new HttpClient(new TransportFaultHandler());
             _client.BaseAddress = BaseAddress;
             // One and a half minutes. A request that runs longer is cancelled, and that
             // cancellation surfaces as TaskCanceledException, which callers map to
             // NoConnectivityException.
             _client.Timeout = new TimeSpan(0, 1, 30);
+        }
+
+        /// <summary>
+        /// Reports a request that never reached the server as the WebException that the catch
+        /// blocks below look for, as the platform's own handler did.
+        /// </summary>
+        private sealed class TransportFaultHandler : DelegatingHandler
+        {
+            public TransportFaultHandler() : base(new HttpClientHandler())
+            {
+            }
+
+            protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, System.Threading.CancellationToken cancellationToken)
+            {
+                try
+                {
+                    return await base.SendAsync(request, cancellationToken);
+                }
+                catch (HttpRequestException ex)
+                {
+                    throw new WebException(ex.Message, ex, WebExceptionStatus.ConnectFailure, null);
+                }
+            }
         }
 
         public Uri BaseAddress
@@ -165,6 +188,42 @@ namespace Syteto.PocketAgency.Http.Providers
             {
                 throw new ServiceUnavailableException(ex);
             }
+        }
+
+
+        protected Task<T> GetAsync<T>(Uri uri, bool withToken = true)
+        {
+            return GetWithResultAsync<T>(uri, withToken);
+        }
+
+        protected Task<TResult> PostAsync<TModel, TResult>(Uri uri, TModel model)
+        {
+            return PostWithResultAsync<TModel, TResult>(uri, model);
+        }
+
+        protected Task<TResult> PutAsync<TResult>(Uri uri, object objToPut)
+        {
+            return PutWithResultAsync<TResult>(uri, objToPut);
+        }
+
+        protected async Task<T> ActionAsync<T>(Uri uri, Func<Uri, Task<T>> request)
+        {
+            return await request(uri).ContinueWith<T>(HandleTaskResult<T>);
+        }
+
+        protected async Task<TResult> ActionAsync<TResult, TModel>(Uri uri, TModel model, Func<Uri, TModel, Task<TResult>> request)
+        {
+            return await request(uri, model).ContinueWith<TResult>(HandleTaskResult<TResult>);
+        }
+
+        protected async Task ActionAsync<TModel>(Uri uri, TModel model, Func<Uri, TModel, Task> request)
+        {
+            await request(uri, model).ContinueWith(HandleTaskResult);
+        }
+
+        protected Task<TResult> ActionAsync<TResult, TFirst, TSecond>(Uri uri, TFirst first, TSecond second, Func<Uri, TFirst, TSecond, Task<TResult>> request)
+        {
+            return InvokeAsync(request, uri, first, second);
         }
 
 

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Syteto.PocketAgency.Contract.Providers;
 using Torbevan.C2M2.Data.Model;
-using Syteto.PocketAgency.Service.Extensions;
 using Syteto.PocketAgency.Service.Providers;
 using Torbevan.C2M2.Data.Model.Exceptions;
 

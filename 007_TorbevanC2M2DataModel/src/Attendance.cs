@@ -37,5 +37,6 @@ namespace Torbevan.C2M2.Data.Model
     public class AttendanceHistory: Attendance
     {
         public Attendance[] Attendances { get; set; }
+        public Attendance Attendance { get; set; }
     }
 }

@@ -1,4 +1,3 @@
-using Syteto.PocketAgency.Contract.Resources;
 
 namespace Syteto.PocketAgency.Contract.Exceptions
 {

@@ -2,7 +2,6 @@ using System;
 using Syteto.PocketAgency.Contract;
 using Syteto.PocketAgency.Contract.Exceptions;
 using Torbevan.C2M2.Data.Model;
-using Syteto.PocketAgency.Contract.Resources;
 
 
 namespace Syteto.PocketAgency.Contract.Exceptions

@@ -4,7 +4,6 @@ using Syteto.PocketAgency.Persistence.Database;
 using Syteto.PocketAgency.Service.Providers;
 using Torbevan.C2M2.Data.Model;
 using Torbevan.C2M2.Data.Model.Exceptions;
-using Torbevan.C2M2.Data.Model.Fields;
 
 namespace Syteto.PocketAgency.Core.Managers
 {

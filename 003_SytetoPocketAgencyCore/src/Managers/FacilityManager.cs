@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Syteto.PocketAgency.Contract.Managers;
 using Syteto.PocketAgency.Contract.Models;
-using Syteto.PocketAgency.Contract.Settings.Injection;
 using Syteto.PocketAgency.Core.Assertions;
 using Syteto.PocketAgency.Core.Validators;
 using Syteto.PocketAgency.Persistence.Database;

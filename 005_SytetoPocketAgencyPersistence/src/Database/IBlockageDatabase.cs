@@ -1,0 +1,8 @@
+using Syteto.PocketAgency.Contract.Models;
+
+namespace Syteto.PocketAgency.Persistence.Database
+{
+    public interface IBlockageDatabase : IKeyValueDatabase<Blockage>
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using Torbevan.C2M2.Data.Model;
+
+namespace Syteto.PocketAgency.Persistence.Database
+{
+    public interface IFacilityDatabase : IKeyValueDatabase<Install>
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Syteto.PocketAgency.Persistence.Database
+{
+    public interface IGCMIdDatabase : IKeyValueDatabase<string>
+    {
+    }
+}
