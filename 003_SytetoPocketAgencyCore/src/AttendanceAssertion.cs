@@ -44,7 +44,7 @@ namespace Syteto.PocketAgency.Core
 				case 21://Sem acessos para contabilizar media de devolução   <--- Debts
 				case 103://Cliente que tenha 5kw instalados ou mais
 				case 104://Não é possível calcular a média
-					break;
+					return;
 				case 8://Atendimento incompatível.
 					throw new IncompatibleAverageConsumptionException(protocolo);
 				case 9://Já existe atendimento.
