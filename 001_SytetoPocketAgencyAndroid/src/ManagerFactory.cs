@@ -1,5 +1,4 @@
 using Syteto.PocketAgency.Android.Application.AndroidPersistence;
-using Syteto.PocketAgency.Android.Persistence;
 using Syteto.PocketAgency.Contract.Managers;
 using Syteto.PocketAgency.Core.Managers;
 using Syteto.PocketAgency.Http.Providers;

@@ -71,6 +71,60 @@ namespace Syteto.PocketAgency.Android {
             // aapt resource value: 0x7f040009
             public const int PushUpOut = 2130968585;
             
+            // aapt resource value: 0x7f04000a
+            public const int abc_slide_down_out = 2130968586;
+            
+            // aapt resource value: 0x7f04000b
+            public const int abc_slide_in_left = 2130968587;
+            
+            // aapt resource value: 0x7f04000c
+            public const int abc_slide_out_left = 2130968588;
+            
+            // aapt resource value: 0x7f04000d
+            public const int abc_slide_up_in = 2130968589;
+            
+            // aapt resource value: 0x7f04000e
+            public const int activity_slide_up = 2130968590;
+            
+            // aapt resource value: 0x7f04000f
+            public const int anim_slide_in_left = 2130968591;
+            
+            // aapt resource value: 0x7f040010
+            public const int anim_slide_out_left = 2130968592;
+            
+            // aapt resource value: 0x7f040011
+            public const int CoachMarkActivityDesceAnimation = 2130968593;
+            
+            // aapt resource value: 0x7f040012
+            public const int CoachMarkActivityEntrarAnimation = 2130968594;
+            
+            // aapt resource value: 0x7f040013
+            public const int fadein = 2130968595;
+            
+            // aapt resource value: 0x7f040014
+            public const int fadeout = 2130968596;
+            
+            // aapt resource value: 0x7f040015
+            public const int InstallationNumberCoachMarkTranslateLeft = 2130968597;
+            
+            // aapt resource value: 0x7f040016
+            public const int InstallationNumberCoachMarkTranslateLeftExit = 2130968598;
+            
+            // aapt resource value: 0x7f040017
+            public const int no_animation = 2130968599;
+            
+            // aapt resource value: 0x7f040018
+            public const int right_in = 2130968600;
+            
+            // aapt resource value: 0x7f040019
+            public const int right_out = 2130968601;
+            
+            // aapt resource value: 0x7f04001a
+            public const int slide_in_back = 2130968602;
+            
+            // aapt resource value: 0x7f04001b
+            public const int slide_out_back = 2130968603;
+            
             static Animation() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
             }
@@ -347,6 +401,27 @@ namespace Syteto.PocketAgency.Android {
             
             // aapt resource value: 0x7f0c0055
             public const int stateArray = 2131492949;
+            
+            // aapt resource value: 0x7f0c0059
+            public const int DamageCause = 2131492953;
+            
+            // aapt resource value: 0x7f0c005a
+            public const int federal_states_array = 2131492954;
+            
+            // aapt resource value: 0x7f0c005b
+            public const int installClass = 2131492955;
+            
+            // aapt resource value: 0x7f0c005c
+            public const int installType = 2131492956;
+            
+            // aapt resource value: 0x7f0c005d
+            public const int LeftMenuKeys = 2131492957;
+            
+            // aapt resource value: 0x7f0c005e
+            public const int MenuList_Reset = 2131492958;
+            
+            // aapt resource value: 0x7f0c005f
+            public const int subject_array = 2131492959;
             
             static Array() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -863,6 +938,15 @@ namespace Syteto.PocketAgency.Android {
             
             // aapt resource value: 0x7f06000a
             public const int yellow_splash = 2131099658;
+            
+            // aapt resource value: 0x7f060021
+            public const int ActionBarIconColor = 2131099681;
+            
+            // aapt resource value: 0x7f060022
+            public const int text_hint = 2131099682;
+            
+            // aapt resource value: 0x7f060023
+            public const int Whitesmoke = 2131099683;
             
             static Color() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1603,6 +1687,102 @@ namespace Syteto.PocketAgency.Android {
             
             // aapt resource value: 0x7f0200c9
             public const int WhiteDefaultBackground = 2130837705;
+            
+            // aapt resource value: 0x7f0200ca
+            public const int ABC_ic_drawer_am = 2130837706;
+            
+            // aapt resource value: 0x7f0200cb
+            public const int account = 2130837707;
+            
+            // aapt resource value: 0x7f0200cc
+            public const int actionbarannualacquittance = 2130837708;
+            
+            // aapt resource value: 0x7f0200cd
+            public const int actionbarback = 2130837709;
+            
+            // aapt resource value: 0x7f0200ce
+            public const int actionbarchangeaddress = 2130837710;
+            
+            // aapt resource value: 0x7f0200cf
+            public const int actionbarchangelocation = 2130837711;
+            
+            // aapt resource value: 0x7f0200d0
+            public const int ActionbarDuplicate = 2130837712;
+            
+            // aapt resource value: 0x7f0200d1
+            public const int ActionBarGood = 2130837713;
+            
+            // aapt resource value: 0x7f0200d2
+            public const int actionbarinvestor = 2130837714;
+            
+            // aapt resource value: 0x7f0200d3
+            public const int actionbarprunetree = 2130837715;
+            
+            // aapt resource value: 0x7f0200d4
+            public const int ActionBarReimbursementMarker = 2130837716;
+            
+            // aapt resource value: 0x7f0200d5
+            public const int actionbartemporaryconnection = 2130837717;
+            
+            // aapt resource value: 0x7f0200d6
+            public const int AttendanceImageOverviewFailure = 2130837718;
+            
+            // aapt resource value: 0x7f0200d7
+            public const int AttendanceImageOverviewSuccess = 2130837719;
+            
+            // aapt resource value: 0x7f0200d8
+            public const int AttentionFilled = 2130837720;
+            
+            // aapt resource value: 0x7f0200d9
+            public const int bradesco_exclusive = 2130837721;
+            
+            // aapt resource value: 0x7f0200da
+            public const int bradesco_prime = 2130837722;
+            
+            // aapt resource value: 0x7f0200db
+            public const int bradesco_varejo = 2130837723;
+            
+            // aapt resource value: 0x7f0200dc
+            public const int error = 2130837724;
+            
+            // aapt resource value: 0x7f0200dd
+            public const int ErrorIcon = 2130837725;
+            
+            // aapt resource value: 0x7f0200de
+            public const int ExceptionBluelightningbolt = 2130837726;
+            
+            // aapt resource value: 0x7f0200df
+            public const int Exclamation = 2130837727;
+            
+            // aapt resource value: 0x7f0200e0
+            public const int ic_warning_white_24dp = 2130837728;
+            
+            // aapt resource value: 0x7f0200e1
+            public const int IconDocument = 2130837729;
+            
+            // aapt resource value: 0x7f0200e2
+            public const int IconError = 2130837730;
+            
+            // aapt resource value: 0x7f0200e3
+            public const int NotifyPaidBillResult = 2130837731;
+            
+            // aapt resource value: 0x7f0200e4
+            public const int OneLineError = 2130837732;
+            
+            // aapt resource value: 0x7f0200e5
+            public const int primaryOrangeColor = 2130837733;
+            
+            // aapt resource value: 0x7f0200e6
+            public const int TextFieldMessageError = 2130837734;
+            
+            // aapt resource value: 0x7f0200e7
+            public const int warning = 2130837735;
+            
+            // aapt resource value: 0x7f0200e8
+            public const int warning_16x16 = 2130837736;
+            
+            // aapt resource value: 0x7f0200e9
+            public const int WarningIcon = 2130837737;
             
             static Drawable() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -2697,6 +2877,852 @@ namespace Syteto.PocketAgency.Android {
             // aapt resource value: 0x7f090017
             public const int withText = 2131296279;
             
+            // aapt resource value: 0x7f090169
+            public const int acceptCheckBox = 2131296617;
+            
+            // aapt resource value: 0x7f09016a
+            public const int account_debit_body = 2131296618;
+            
+            // aapt resource value: 0x7f09016b
+            public const int account_gridview = 2131296619;
+            
+            // aapt resource value: 0x7f09016c
+            public const int account_notice_no_records = 2131296620;
+            
+            // aapt resource value: 0x7f09016d
+            public const int accountScreenMenuHelpForm = 2131296621;
+            
+            // aapt resource value: 0x7f09016e
+            public const int action_filter = 2131296622;
+            
+            // aapt resource value: 0x7f09016f
+            public const int action_search = 2131296623;
+            
+            // aapt resource value: 0x7f090170
+            public const int addres_text = 2131296624;
+            
+            // aapt resource value: 0x7f090171
+            public const int address_content = 2131296625;
+            
+            // aapt resource value: 0x7f090172
+            public const int address_text_view = 2131296626;
+            
+            // aapt resource value: 0x7f090173
+            public const int AddressButton = 2131296627;
+            
+            // aapt resource value: 0x7f090174
+            public const int addressContent = 2131296628;
+            
+            // aapt resource value: 0x7f090175
+            public const int AddressDistrictField = 2131296629;
+            
+            // aapt resource value: 0x7f090176
+            public const int addressTextView = 2131296630;
+            
+            // aapt resource value: 0x7f090177
+            public const int AnotherAddressTextView = 2131296631;
+            
+            // aapt resource value: 0x7f090178
+            public const int attendance_facility_notice = 2131296632;
+            
+            // aapt resource value: 0x7f090179
+            public const int attendance_image_result = 2131296633;
+            
+            // aapt resource value: 0x7f09017a
+            public const int attendance_notice_text = 2131296634;
+            
+            // aapt resource value: 0x7f09017b
+            public const int attendance_notice_value = 2131296635;
+            
+            // aapt resource value: 0x7f09017c
+            public const int attendance_result = 2131296636;
+            
+            // aapt resource value: 0x7f09017d
+            public const int attendanceFacilityNoticeTextView = 2131296637;
+            
+            // aapt resource value: 0x7f09017e
+            public const int AttendanceListView = 2131296638;
+            
+            // aapt resource value: 0x7f09017f
+            public const int AttendanceNoticeProtocolLayout = 2131296639;
+            
+            // aapt resource value: 0x7f090180
+            public const int AttendanceNoticeProtocolTextView = 2131296640;
+            
+            // aapt resource value: 0x7f090181
+            public const int AttendanceNoticeProtocolTitleTextView = 2131296641;
+            
+            // aapt resource value: 0x7f090182
+            public const int AttendanceResultEditText = 2131296642;
+            
+            // aapt resource value: 0x7f090183
+            public const int barcode_encrypted_textview = 2131296643;
+            
+            // aapt resource value: 0x7f090184
+            public const int BarCodeGridView = 2131296644;
+            
+            // aapt resource value: 0x7f090185
+            public const int BillHistoryListNothing = 2131296645;
+            
+            // aapt resource value: 0x7f090186
+            public const int BillHistoryNotice = 2131296646;
+            
+            // aapt resource value: 0x7f090187
+            public const int BillHistoryNoticeDescription = 2131296647;
+            
+            // aapt resource value: 0x7f090188
+            public const int BillHistoryNoticeMoreInformation = 2131296648;
+            
+            // aapt resource value: 0x7f090189
+            public const int BillValue = 2131296649;
+            
+            // aapt resource value: 0x7f09018a
+            public const int billValueTextView = 2131296650;
+            
+            // aapt resource value: 0x7f09018b
+            public const int BlankPaymentDialog_CancelButton = 2131296651;
+            
+            // aapt resource value: 0x7f09018c
+            public const int BlankPaymentDialog_OptionsList = 2131296652;
+            
+            // aapt resource value: 0x7f09018d
+            public const int body = 2131296653;
+            
+            // aapt resource value: 0x7f09018e
+            public const int BtnContinue = 2131296654;
+            
+            // aapt resource value: 0x7f09018f
+            public const int Button = 2131296655;
+            
+            // aapt resource value: 0x7f090190
+            public const int button_back = 2131296656;
+            
+            // aapt resource value: 0x7f090191
+            public const int buttonProceed = 2131296657;
+            
+            // aapt resource value: 0x7f090192
+            public const int cancelButton = 2131296658;
+            
+            // aapt resource value: 0x7f090193
+            public const int changeButton = 2131296659;
+            
+            // aapt resource value: 0x7f090194
+            public const int coach_mark_layout = 2131296660;
+            
+            // aapt resource value: 0x7f090195
+            public const int CoachMarkLayout = 2131296661;
+            
+            // aapt resource value: 0x7f090196
+            public const int common_backBtn = 2131296662;
+            
+            // aapt resource value: 0x7f090197
+            public const int ConfirmationButton = 2131296663;
+            
+            // aapt resource value: 0x7f090198
+            public const int confirmationButton = 2131296664;
+            
+            // aapt resource value: 0x7f090199
+            public const int contact_syteto = 2131296665;
+            
+            // aapt resource value: 0x7f09019a
+            public const int contentCallMeButton = 2131296666;
+            
+            // aapt resource value: 0x7f09019b
+            public const int contentChangeAddress = 2131296667;
+            
+            // aapt resource value: 0x7f09019c
+            public const int continueButton = 2131296668;
+            
+            // aapt resource value: 0x7f09019d
+            public const int cpf_cnpj_edit_text = 2131296669;
+            
+            // aapt resource value: 0x7f09019e
+            public const int cpf_cnpj_edit_text_message = 2131296670;
+            
+            // aapt resource value: 0x7f09019f
+            public const int Cpfcnpj = 2131296671;
+            
+            // aapt resource value: 0x7f0901a0
+            public const int cpfcnpjTextView = 2131296672;
+            
+            // aapt resource value: 0x7f0901a1
+            public const int createdAtTextView = 2131296673;
+            
+            // aapt resource value: 0x7f0901a2
+            public const int currentAddress_layout = 2131296674;
+            
+            // aapt resource value: 0x7f0901a3
+            public const int currentAddress_textView = 2131296675;
+            
+            // aapt resource value: 0x7f0901a4
+            public const int customer_number_edit_text = 2131296676;
+            
+            // aapt resource value: 0x7f0901a5
+            public const int customer_number_edit_text_message = 2131296677;
+            
+            // aapt resource value: 0x7f0901a6
+            public const int customerCoachMarkLayout = 2131296678;
+            
+            // aapt resource value: 0x7f0901a7
+            public const int customerNumberEditText = 2131296679;
+            
+            // aapt resource value: 0x7f0901a8
+            public const int customerNumberErrorMessage = 2131296680;
+            
+            // aapt resource value: 0x7f0901a9
+            public const int customerNumberMessage = 2131296681;
+            
+            // aapt resource value: 0x7f0901aa
+            public const int cutOffForRepairScheduledCutOff = 2131296682;
+            
+            // aapt resource value: 0x7f0901ab
+            public const int cutOffForRepairScheduledReconnection = 2131296683;
+            
+            // aapt resource value: 0x7f0901ac
+            public const int DamageCauseSpinner = 2131296684;
+            
+            // aapt resource value: 0x7f0901ad
+            public const int dayNotice = 2131296685;
+            
+            // aapt resource value: 0x7f0901ae
+            public const int debtListView = 2131296686;
+            
+            // aapt resource value: 0x7f0901af
+            public const int descriptionTextView = 2131296687;
+            
+            // aapt resource value: 0x7f0901b0
+            public const int developerImageButton = 2131296688;
+            
+            // aapt resource value: 0x7f0901b1
+            public const int DialogAlertButtonNo = 2131296689;
+            
+            // aapt resource value: 0x7f0901b2
+            public const int DialogAlertButtonYes = 2131296690;
+            
+            // aapt resource value: 0x7f0901b3
+            public const int dueDateTextView = 2131296691;
+            
+            // aapt resource value: 0x7f0901b4
+            public const int editTextContactUsMessageTextView = 2131296692;
+            
+            // aapt resource value: 0x7f0901b5
+            public const int editTextEmailMessageTextview = 2131296693;
+            
+            // aapt resource value: 0x7f0901b6
+            public const int email = 2131296694;
+            
+            // aapt resource value: 0x7f0901b7
+            public const int email_edit_text = 2131296695;
+            
+            // aapt resource value: 0x7f0901b8
+            public const int email_layout = 2131296696;
+            
+            // aapt resource value: 0x7f0901b9
+            public const int EmailEditText = 2131296697;
+            
+            // aapt resource value: 0x7f0901ba
+            public const int equipmentAutoCompleteTextView = 2131296698;
+            
+            // aapt resource value: 0x7f0901bb
+            public const int equipmentBrandlEditText = 2131296699;
+            
+            // aapt resource value: 0x7f0901bc
+            public const int equipmentBrandMessageTextView = 2131296700;
+            
+            // aapt resource value: 0x7f0901bd
+            public const int EquipmentIsFixed = 2131296701;
+            
+            // aapt resource value: 0x7f0901be
+            public const int EquipmentIsNotFixed = 2131296702;
+            
+            // aapt resource value: 0x7f0901bf
+            public const int equipmentMessageTextView = 2131296703;
+            
+            // aapt resource value: 0x7f0901c0
+            public const int equipmentModelEditText = 2131296704;
+            
+            // aapt resource value: 0x7f0901c1
+            public const int equipmentModelMessageTextView = 2131296705;
+            
+            // aapt resource value: 0x7f0901c2
+            public const int EquipmentRadioGroup = 2131296706;
+            
+            // aapt resource value: 0x7f0901c3
+            public const int equipmentUsageTimeEditText = 2131296707;
+            
+            // aapt resource value: 0x7f0901c4
+            public const int equipmentUsageTimeMessageTextView = 2131296708;
+            
+            // aapt resource value: 0x7f0901c5
+            public const int ErrorMessageTextView = 2131296709;
+            
+            // aapt resource value: 0x7f0901c6
+            public const int estimatedValueTextView = 2131296710;
+            
+            // aapt resource value: 0x7f0901c7
+            public const int extra_information_text = 2131296711;
+            
+            // aapt resource value: 0x7f0901c8
+            public const int facebook_layout = 2131296712;
+            
+            // aapt resource value: 0x7f0901c9
+            public const int facility_list = 2131296713;
+            
+            // aapt resource value: 0x7f0901ca
+            public const int facilityNoticeTextView = 2131296714;
+            
+            // aapt resource value: 0x7f0901cb
+            public const int FacilityRadioGroup = 2131296715;
+            
+            // aapt resource value: 0x7f0901cc
+            public const int facilityRequestButton = 2131296716;
+            
+            // aapt resource value: 0x7f0901cd
+            public const int FacilityShutdownAttentionImageView = 2131296717;
+            
+            // aapt resource value: 0x7f0901ce
+            public const int FifteenDaysContinueButton = 2131296718;
+            
+            // aapt resource value: 0x7f0901cf
+            public const int Fragment_BillByEmailCodeConfirmation_BillEmailSentText = 2131296719;
+            
+            // aapt resource value: 0x7f0901d0
+            public const int Fragment_BillByEmailCodeConfirmation_CodeEditText = 2131296720;
+            
+            // aapt resource value: 0x7f0901d1
+            public const int Fragment_BillByEmailCodeConfirmation_CodeHintMessage = 2131296721;
+            
+            // aapt resource value: 0x7f0901d2
+            public const int Fragment_BillByEmailCodeConfirmation_ResendButton = 2131296722;
+            
+            // aapt resource value: 0x7f0901d3
+            public const int Fragment_BillByEmailCodeConfirmation_SubmitButton = 2131296723;
+            
+            // aapt resource value: 0x7f0901d4
+            public const int Fragment_BillHistoryDetail_AddressText = 2131296724;
+            
+            // aapt resource value: 0x7f0901d5
+            public const int Fragment_BillHistoryDetail_AddresstitleText = 2131296725;
+            
+            // aapt resource value: 0x7f0901d6
+            public const int Fragment_BillHistoryDetail_CEPText = 2131296726;
+            
+            // aapt resource value: 0x7f0901d7
+            public const int Fragment_BillHistoryDetail_Divider2 = 2131296727;
+            
+            // aapt resource value: 0x7f0901d8
+            public const int Fragment_BillHistoryDetail_EnergyAmountText = 2131296728;
+            
+            // aapt resource value: 0x7f0901d9
+            public const int Fragment_BillHistoryDetail_InstallAddressContent = 2131296729;
+            
+            // aapt resource value: 0x7f0901da
+            public const int Fragment_BillHistoryDetail_MonthText = 2131296730;
+            
+            // aapt resource value: 0x7f0901db
+            public const int Fragment_BillHistoryDetail_PaidDateContainer = 2131296731;
+            
+            // aapt resource value: 0x7f0901dc
+            public const int Fragment_BillHistoryDetail_PaidText = 2131296732;
+            
+            // aapt resource value: 0x7f0901dd
+            public const int Fragment_BillHistoryDetail_PayButton = 2131296733;
+            
+            // aapt resource value: 0x7f0901de
+            public const int Fragment_BillHistoryDetail_ProtocolText = 2131296734;
+            
+            // aapt resource value: 0x7f0901df
+            public const int Fragment_BillHistoryDetail_ProtocolTitleText = 2131296735;
+            
+            // aapt resource value: 0x7f0901e0
+            public const int Fragment_BillHistoryDetail_ValidityText = 2131296736;
+            
+            // aapt resource value: 0x7f0901e1
+            public const int Fragment_BillHistoryDetail_ValueText = 2131296737;
+            
+            // aapt resource value: 0x7f0901e2
+            public const int fragment_container = 2131296738;
+            
+            // aapt resource value: 0x7f0901e3
+            public const int geographicReference = 2131296739;
+            
+            // aapt resource value: 0x7f0901e4
+            public const int geographicReferenceMessageTextView = 2131296740;
+            
+            // aapt resource value: 0x7f0901e5
+            public const int GooglePlayLink = 2131296741;
+            
+            // aapt resource value: 0x7f0901e6
+            public const int gridview = 2131296742;
+            
+            // aapt resource value: 0x7f0901e7
+            public const int HeaderContent = 2131296743;
+            
+            // aapt resource value: 0x7f0901e8
+            public const int HelpButton = 2131296744;
+            
+            // aapt resource value: 0x7f0901e9
+            public const int HintsListView = 2131296745;
+            
+            // aapt resource value: 0x7f0901ea
+            public const int iconImageView = 2131296746;
+            
+            // aapt resource value: 0x7f0901eb
+            public const int idCardExpediter = 2131296747;
+            
+            // aapt resource value: 0x7f0901ec
+            public const int IdCardExpediterEditText = 2131296748;
+            
+            // aapt resource value: 0x7f0901ed
+            public const int idCardExpediterMessage = 2131296749;
+            
+            // aapt resource value: 0x7f0901ee
+            public const int IdCardExpediterMessageTextView = 2131296750;
+            
+            // aapt resource value: 0x7f0901ef
+            public const int idCardNumber = 2131296751;
+            
+            // aapt resource value: 0x7f0901f0
+            public const int IdCardNumberEditText = 2131296752;
+            
+            // aapt resource value: 0x7f0901f1
+            public const int idCardNumberMessage = 2131296753;
+            
+            // aapt resource value: 0x7f0901f2
+            public const int IdCardNumberMessageTextView = 2131296754;
+            
+            // aapt resource value: 0x7f0901f3
+            public const int imageResult = 2131296755;
+            
+            // aapt resource value: 0x7f0901f4
+            public const int imageView = 2131296756;
+            
+            // aapt resource value: 0x7f0901f5
+            public const int IncidentFault = 2131296757;
+            
+            // aapt resource value: 0x7f0901f6
+            public const int IncidentTime = 2131296758;
+            
+            // aapt resource value: 0x7f0901f7
+            public const int infoTextView = 2131296759;
+            
+            // aapt resource value: 0x7f0901f8
+            public const int installationCoachMarkLayout = 2131296760;
+            
+            // aapt resource value: 0x7f0901f9
+            public const int installationNumberCoachMarkLayout = 2131296761;
+            
+            // aapt resource value: 0x7f0901fa
+            public const int installationNumberEditText = 2131296762;
+            
+            // aapt resource value: 0x7f0901fb
+            public const int installationNumberErrorMessage = 2131296763;
+            
+            // aapt resource value: 0x7f0901fc
+            public const int InstallationNumberLayout = 2131296764;
+            
+            // aapt resource value: 0x7f0901fd
+            public const int installationNumberMessage = 2131296765;
+            
+            // aapt resource value: 0x7f0901fe
+            public const int installdata_addressNoticeLabel = 2131296766;
+            
+            // aapt resource value: 0x7f0901ff
+            public const int installdata_geographicRefAddress = 2131296767;
+            
+            // aapt resource value: 0x7f090200
+            public const int installdata_installClass = 2131296768;
+            
+            // aapt resource value: 0x7f090201
+            public const int installdata_installClass_message = 2131296769;
+            
+            // aapt resource value: 0x7f090202
+            public const int installdata_installType = 2131296770;
+            
+            // aapt resource value: 0x7f090203
+            public const int installdata_installType_message = 2131296771;
+            
+            // aapt resource value: 0x7f090204
+            public const int IsFixedMessage = 2131296772;
+            
+            // aapt resource value: 0x7f090205
+            public const int logo_layout = 2131296773;
+            
+            // aapt resource value: 0x7f090206
+            public const int logoContent = 2131296774;
+            
+            // aapt resource value: 0x7f090207
+            public const int main_layout = 2131296775;
+            
+            // aapt resource value: 0x7f090208
+            public const int mainLayout = 2131296776;
+            
+            // aapt resource value: 0x7f090209
+            public const int maintenancecutoff_button = 2131296777;
+            
+            // aapt resource value: 0x7f09020a
+            public const int maintenancecutoff_endDate = 2131296778;
+            
+            // aapt resource value: 0x7f09020b
+            public const int maintenancecutoff_endDate_periodAfternoon = 2131296779;
+            
+            // aapt resource value: 0x7f09020c
+            public const int maintenancecutoff_endDate_periodMorning = 2131296780;
+            
+            // aapt resource value: 0x7f09020d
+            public const int maintenancecutoff_endDate_radiogrupo = 2131296781;
+            
+            // aapt resource value: 0x7f09020e
+            public const int maintenancecutoff_startDate = 2131296782;
+            
+            // aapt resource value: 0x7f09020f
+            public const int maintenancecutoff_startDate_periodAfternoon = 2131296783;
+            
+            // aapt resource value: 0x7f090210
+            public const int maintenancecutoff_startDate_periodMorning = 2131296784;
+            
+            // aapt resource value: 0x7f090211
+            public const int maintenancecutoff_startDate_radiogrupo = 2131296785;
+            
+            // aapt resource value: 0x7f090212
+            public const int maintenancecutoff_warning_date_end_textview = 2131296786;
+            
+            // aapt resource value: 0x7f090213
+            public const int maintenancecutoff_warning_date_start_textview = 2131296787;
+            
+            // aapt resource value: 0x7f090214
+            public const int message = 2131296788;
+            
+            // aapt resource value: 0x7f090215
+            public const int message_text_field = 2131296789;
+            
+            // aapt resource value: 0x7f090216
+            public const int meterOneLayout = 2131296790;
+            
+            // aapt resource value: 0x7f090217
+            public const int meterTwoLayout = 2131296791;
+            
+            // aapt resource value: 0x7f090218
+            public const int mobile_number_edit_text = 2131296792;
+            
+            // aapt resource value: 0x7f090219
+            public const int mobile_number_message = 2131296793;
+            
+            // aapt resource value: 0x7f09021a
+            public const int mobileNumberMessageTextView = 2131296794;
+            
+            // aapt resource value: 0x7f09021b
+            public const int more_information = 2131296795;
+            
+            // aapt resource value: 0x7f09021c
+            public const int MoreButton = 2131296796;
+            
+            // aapt resource value: 0x7f09021d
+            public const int NameEditText = 2131296797;
+            
+            // aapt resource value: 0x7f09021e
+            public const int NameMessage = 2131296798;
+            
+            // aapt resource value: 0x7f09021f
+            public const int newfacilityunitcheckaddress_changeAddress_addressTextView = 2131296799;
+            
+            // aapt resource value: 0x7f090220
+            public const int nightlyReplacementAttentionImageView = 2131296800;
+            
+            // aapt resource value: 0x7f090221
+            public const int nightlyReplacementMessageTextView = 2131296801;
+            
+            // aapt resource value: 0x7f090222
+            public const int NoRecordsTextView = 2131296802;
+            
+            // aapt resource value: 0x7f090223
+            public const int notice_text = 2131296803;
+            
+            // aapt resource value: 0x7f090224
+            public const int original_barcode_textview = 2131296804;
+            
+            // aapt resource value: 0x7f090225
+            public const int pager = 2131296805;
+            
+            // aapt resource value: 0x7f090226
+            public const int paymentButton = 2131296806;
+            
+            // aapt resource value: 0x7f090227
+            public const int PeriodRequestButton = 2131296807;
+            
+            // aapt resource value: 0x7f090228
+            public const int PeriodRequestEndDate = 2131296808;
+            
+            // aapt resource value: 0x7f090229
+            public const int PeriodRequestEndPeriodAfternoon = 2131296809;
+            
+            // aapt resource value: 0x7f09022a
+            public const int PeriodRequestEndPeriodMessage = 2131296810;
+            
+            // aapt resource value: 0x7f09022b
+            public const int PeriodRequestEndPeriodMorning = 2131296811;
+            
+            // aapt resource value: 0x7f09022c
+            public const int PeriodRequestEndRadioGroup = 2131296812;
+            
+            // aapt resource value: 0x7f09022d
+            public const int PeriodRequestStartDate = 2131296813;
+            
+            // aapt resource value: 0x7f09022e
+            public const int PeriodRequestStartPeriodAfternoon = 2131296814;
+            
+            // aapt resource value: 0x7f09022f
+            public const int PeriodRequestStartPeriodMessage = 2131296815;
+            
+            // aapt resource value: 0x7f090230
+            public const int PeriodRequestStartPeriodMorning = 2131296816;
+            
+            // aapt resource value: 0x7f090231
+            public const int PeriodRequestStartRadioGroup = 2131296817;
+            
+            // aapt resource value: 0x7f090232
+            public const int phone = 2131296818;
+            
+            // aapt resource value: 0x7f090233
+            public const int postal_code = 2131296819;
+            
+            // aapt resource value: 0x7f090234
+            public const int postal_code_text_view = 2131296820;
+            
+            // aapt resource value: 0x7f090235
+            public const int postalCode_textView = 2131296821;
+            
+            // aapt resource value: 0x7f090236
+            public const int postalCodeTextView = 2131296822;
+            
+            // aapt resource value: 0x7f090237
+            public const int PowerMeasurementResponseSucessTextView = 2131296823;
+            
+            // aapt resource value: 0x7f090238
+            public const int powerOutageMessageAttentionImageView = 2131296824;
+            
+            // aapt resource value: 0x7f090239
+            public const int powerOutageMessageTextView = 2131296825;
+            
+            // aapt resource value: 0x7f09023a
+            public const int proceedButton = 2131296826;
+            
+            // aapt resource value: 0x7f09023b
+            public const int protocol = 2131296827;
+            
+            // aapt resource value: 0x7f09023c
+            public const int protocol_layout = 2131296828;
+            
+            // aapt resource value: 0x7f09023d
+            public const int protocol_text = 2131296829;
+            
+            // aapt resource value: 0x7f09023e
+            public const int protocol_title = 2131296830;
+            
+            // aapt resource value: 0x7f09023f
+            public const int protocol_title_text = 2131296831;
+            
+            // aapt resource value: 0x7f090240
+            public const int ProtocolTextView = 2131296832;
+            
+            // aapt resource value: 0x7f090241
+            public const int protocolTextView = 2131296833;
+            
+            // aapt resource value: 0x7f090242
+            public const int protocolTitleTextView = 2131296834;
+            
+            // aapt resource value: 0x7f090243
+            public const int radioGroupNightlyReplacement = 2131296835;
+            
+            // aapt resource value: 0x7f090244
+            public const int radioGroupPowerOutage = 2131296836;
+            
+            // aapt resource value: 0x7f090245
+            public const int radioNightlyReplacementNo = 2131296837;
+            
+            // aapt resource value: 0x7f090246
+            public const int radioNightlyReplacementYes = 2131296838;
+            
+            // aapt resource value: 0x7f090247
+            public const int radioPowerNo = 2131296839;
+            
+            // aapt resource value: 0x7f090248
+            public const int radioPowerYes = 2131296840;
+            
+            // aapt resource value: 0x7f090249
+            public const int ReadingLayout = 2131296841;
+            
+            // aapt resource value: 0x7f09024a
+            public const int ReadingNumberEditText = 2131296842;
+            
+            // aapt resource value: 0x7f09024b
+            public const int readingNumberMeterOneEditText = 2131296843;
+            
+            // aapt resource value: 0x7f09024c
+            public const int readingNumberMeterOneMessage = 2131296844;
+            
+            // aapt resource value: 0x7f09024d
+            public const int readingNumberMeterTwoEditText = 2131296845;
+            
+            // aapt resource value: 0x7f09024e
+            public const int readingNumberMeterTwoMessage = 2131296846;
+            
+            // aapt resource value: 0x7f09024f
+            public const int register_button = 2131296847;
+            
+            // aapt resource value: 0x7f090250
+            public const int registerdata_geographicRefAddress_message = 2131296848;
+            
+            // aapt resource value: 0x7f090251
+            public const int requestAddress_layout = 2131296849;
+            
+            // aapt resource value: 0x7f090252
+            public const int right_drawer_layout = 2131296850;
+            
+            // aapt resource value: 0x7f090253
+            public const int rightMenuListView = 2131296851;
+            
+            // aapt resource value: 0x7f090254
+            public const int ScreenNotifyPaidBill_DueDateTextView = 2131296852;
+            
+            // aapt resource value: 0x7f090255
+            public const int ScreenNotifyPaidBill_NotifyPaidBillButton = 2131296853;
+            
+            // aapt resource value: 0x7f090256
+            public const int ScreenNotifyPaidBill_PaidDateInput = 2131296854;
+            
+            // aapt resource value: 0x7f090257
+            public const int ScreenNotifyPaidBill_ReferenceTextView = 2131296855;
+            
+            // aapt resource value: 0x7f090258
+            public const int ScreenNotifyPaidBill_ValueTextView = 2131296856;
+            
+            // aapt resource value: 0x7f090259
+            public const int SearchTextView = 2131296857;
+            
+            // aapt resource value: 0x7f09025a
+            public const int sendButton = 2131296858;
+            
+            // aapt resource value: 0x7f09025b
+            public const int serviceListView = 2131296859;
+            
+            // aapt resource value: 0x7f09025c
+            public const int SignUp = 2131296860;
+            
+            // aapt resource value: 0x7f09025d
+            public const int simulator_candlePower = 2131296861;
+            
+            // aapt resource value: 0x7f09025e
+            public const int simulator_candlePower_message = 2131296862;
+            
+            // aapt resource value: 0x7f09025f
+            public const int simulator_daysPerMonth = 2131296863;
+            
+            // aapt resource value: 0x7f090260
+            public const int simulator_daysPerMonth_message = 2131296864;
+            
+            // aapt resource value: 0x7f090261
+            public const int simulator_hoursPerDay = 2131296865;
+            
+            // aapt resource value: 0x7f090262
+            public const int simulator_hoursPerDay_message = 2131296866;
+            
+            // aapt resource value: 0x7f090263
+            public const int simulator_simulateBtn = 2131296867;
+            
+            // aapt resource value: 0x7f090264
+            public const int simulator_simulationResultConsumption = 2131296868;
+            
+            // aapt resource value: 0x7f090265
+            public const int simulator_simulationResultName = 2131296869;
+            
+            // aapt resource value: 0x7f090266
+            public const int simulator_simulationResultValue = 2131296870;
+            
+            // aapt resource value: 0x7f090267
+            public const int simulatorcandlepower_candlePowerTextView = 2131296871;
+            
+            // aapt resource value: 0x7f090268
+            public const int simulatorTabs = 2131296872;
+            
+            // aapt resource value: 0x7f090269
+            public const int simulatorviewpager = 2131296873;
+            
+            // aapt resource value: 0x7f09026a
+            public const int spinnerError = 2131296874;
+            
+            // aapt resource value: 0x7f09026b
+            public const int spinnerErrorMessageText = 2131296875;
+            
+            // aapt resource value: 0x7f09026c
+            public const int SucessImage = 2131296876;
+            
+            // aapt resource value: 0x7f09026d
+            public const int tabs = 2131296877;
+            
+            // aapt resource value: 0x7f09026e
+            public const int TechnicalInformation_Address = 2131296878;
+            
+            // aapt resource value: 0x7f09026f
+            public const int TechnicalInformation_ContinueButton = 2131296879;
+            
+            // aapt resource value: 0x7f090270
+            public const int TechnicalInformation_DisconnectorCapacity = 2131296880;
+            
+            // aapt resource value: 0x7f090271
+            public const int TechnicalInformation_Equipments = 2131296881;
+            
+            // aapt resource value: 0x7f090272
+            public const int TelEditText = 2131296882;
+            
+            // aapt resource value: 0x7f090273
+            public const int telephone_edit_text = 2131296883;
+            
+            // aapt resource value: 0x7f090274
+            public const int telephone_layout = 2131296884;
+            
+            // aapt resource value: 0x7f090275
+            public const int TelMessage = 2131296885;
+            
+            // aapt resource value: 0x7f090276
+            public const int TitleMessage = 2131296886;
+            
+            // aapt resource value: 0x7f090277
+            public const int titleTextView = 2131296887;
+            
+            // aapt resource value: 0x7f090278
+            public const int total_debts = 2131296888;
+            
+            // aapt resource value: 0x7f090279
+            public const int total_debts_button = 2131296889;
+            
+            // aapt resource value: 0x7f09027a
+            public const int twitter_layout = 2131296890;
+            
+            // aapt resource value: 0x7f09027b
+            public const int UserButton = 2131296891;
+            
+            // aapt resource value: 0x7f09027c
+            public const int username_layout = 2131296892;
+            
+            // aapt resource value: 0x7f09027d
+            public const int username_text = 2131296893;
+            
+            // aapt resource value: 0x7f09027e
+            public const int usernameTextView = 2131296894;
+            
+            // aapt resource value: 0x7f09027f
+            public const int versionTextView = 2131296895;
+            
+            // aapt resource value: 0x7f090280
+            public const int viewPager = 2131296896;
+            
+            // aapt resource value: 0x7f090281
+            public const int warningIcon = 2131296897;
+            
+            // aapt resource value: 0x7f090282
+            public const int yesButton = 2131296898;
+            
             static Id() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
             }
@@ -3098,6 +4124,273 @@ namespace Syteto.PocketAgency.Android {
             // aapt resource value: 0x7f03007d
             public const int UpdateEmailAndPhone = 2130903165;
             
+            // aapt resource value: 0x7f03007e
+            public const int account_debit = 2130903166;
+            
+            // aapt resource value: 0x7f03007f
+            public const int ActionBarTitleLayout = 2130903167;
+            
+            // aapt resource value: 0x7f030080
+            public const int AdditionalInformation = 2130903168;
+            
+            // aapt resource value: 0x7f030081
+            public const int AddressComponent = 2130903169;
+            
+            // aapt resource value: 0x7f030082
+            public const int AddressSearchScreen = 2130903170;
+            
+            // aapt resource value: 0x7f030083
+            public const int AddressSpinnerItem = 2130903171;
+            
+            // aapt resource value: 0x7f030084
+            public const int AttendanceLogo = 2130903172;
+            
+            // aapt resource value: 0x7f030085
+            public const int AttendanceNotice = 2130903173;
+            
+            // aapt resource value: 0x7f030086
+            public const int AttendanceScreen = 2130903174;
+            
+            // aapt resource value: 0x7f030087
+            public const int BarCodeRow = 2130903175;
+            
+            // aapt resource value: 0x7f030088
+            public const int BillByEmailFragment = 2130903176;
+            
+            // aapt resource value: 0x7f030089
+            public const int BillHistoryListHeader = 2130903177;
+            
+            // aapt resource value: 0x7f03008a
+            public const int BlankPaymentDialogFragment = 2130903178;
+            
+            // aapt resource value: 0x7f03008b
+            public const int CallMeFragment = 2130903179;
+            
+            // aapt resource value: 0x7f03008c
+            public const int CallMeRow = 2130903180;
+            
+            // aapt resource value: 0x7f03008d
+            public const int CancelingContract = 2130903181;
+            
+            // aapt resource value: 0x7f03008e
+            public const int ContactUsScreen = 2130903182;
+            
+            // aapt resource value: 0x7f03008f
+            public const int Copyright = 2130903183;
+            
+            // aapt resource value: 0x7f030090
+            public const int CustomerNumberInfo = 2130903184;
+            
+            // aapt resource value: 0x7f030091
+            public const int CutOffTaxesScreen = 2130903185;
+            
+            // aapt resource value: 0x7f030092
+            public const int DamageCauseSpinnerNothingSelected = 2130903186;
+            
+            // aapt resource value: 0x7f030093
+            public const int DebtDetailsLayout = 2130903187;
+            
+            // aapt resource value: 0x7f030094
+            public const int DocumentInfo = 2130903188;
+            
+            // aapt resource value: 0x7f030095
+            public const int FacilityRequestCpfCnpjScreen = 2130903189;
+            
+            // aapt resource value: 0x7f030096
+            public const int FacilityRequestCustomerNumberLayout = 2130903190;
+            
+            // aapt resource value: 0x7f030097
+            public const int FacilityRequestScreen = 2130903191;
+            
+            // aapt resource value: 0x7f030098
+            public const int FinishCancelingContractScreen = 2130903192;
+            
+            // aapt resource value: 0x7f030099
+            public const int fragment_billbyemail_codeconfirmation = 2130903193;
+            
+            // aapt resource value: 0x7f03009a
+            public const int Fragment_BillHistoryDetail = 2130903194;
+            
+            // aapt resource value: 0x7f03009b
+            public const int fragment_cancel_attendance_request = 2130903195;
+            
+            // aapt resource value: 0x7f03009c
+            public const int fragment_coach_mark = 2130903196;
+            
+            // aapt resource value: 0x7f03009d
+            public const int fragment_contact = 2130903197;
+            
+            // aapt resource value: 0x7f03009e
+            public const int fragment_finished_attendance = 2130903198;
+            
+            // aapt resource value: 0x7f03009f
+            public const int fragment_outdated_client = 2130903199;
+            
+            // aapt resource value: 0x7f0300a0
+            public const int fragment_prune_tree_additional_information = 2130903200;
+            
+            // aapt resource value: 0x7f0300a1
+            public const int fragment_register = 2130903201;
+            
+            // aapt resource value: 0x7f0300a2
+            public const int HelpLayout = 2130903202;
+            
+            // aapt resource value: 0x7f0300a3
+            public const int HelpScreen = 2130903203;
+            
+            // aapt resource value: 0x7f0300a4
+            public const int HolderView = 2130903204;
+            
+            // aapt resource value: 0x7f0300a5
+            public const int IncidentDataScreen = 2130903205;
+            
+            // aapt resource value: 0x7f0300a6
+            public const int InstallationNumberInfo = 2130903206;
+            
+            // aapt resource value: 0x7f0300a7
+            public const int installdata = 2130903207;
+            
+            // aapt resource value: 0x7f0300a8
+            public const int layoutChangingFacility = 2130903208;
+            
+            // aapt resource value: 0x7f0300a9
+            public const int ListItem_MoreInformation = 2130903209;
+            
+            // aapt resource value: 0x7f0300aa
+            public const int ListItem_RequestAnotherAddress = 2130903210;
+            
+            // aapt resource value: 0x7f0300ab
+            public const int LogoWithSubtitle = 2130903211;
+            
+            // aapt resource value: 0x7f0300ac
+            public const int MenuLayout = 2130903212;
+            
+            // aapt resource value: 0x7f0300ad
+            public const int NetworkConnectionFailureAlert = 2130903213;
+            
+            // aapt resource value: 0x7f0300ae
+            public const int PeriodRequest = 2130903214;
+            
+            // aapt resource value: 0x7f0300af
+            public const int PowerMeasurementEstimatedValueLayout = 2130903215;
+            
+            // aapt resource value: 0x7f0300b0
+            public const int PowerMeasurementLayout = 2130903216;
+            
+            // aapt resource value: 0x7f0300b1
+            public const int PowerMeasurementScreen = 2130903217;
+            
+            // aapt resource value: 0x7f0300b2
+            public const int ProfileLayout = 2130903218;
+            
+            // aapt resource value: 0x7f0300b3
+            public const int RegisterRequestAlert = 2130903219;
+            
+            // aapt resource value: 0x7f0300b4
+            public const int screen_about = 2130903220;
+            
+            // aapt resource value: 0x7f0300b5
+            public const int screen_bill_duplicate_details = 2130903221;
+            
+            // aapt resource value: 0x7f0300b6
+            public const int screen_bill_duplicate_details_item = 2130903222;
+            
+            // aapt resource value: 0x7f0300b7
+            public const int Screen_ChageDueDate_GridDays = 2130903223;
+            
+            // aapt resource value: 0x7f0300b8
+            public const int Screen_ChangeDeliveryAddress_CurrentAddress = 2130903224;
+            
+            // aapt resource value: 0x7f0300b9
+            public const int Screen_ChangeDueDate_TermsOfUse = 2130903225;
+            
+            // aapt resource value: 0x7f0300ba
+            public const int Screen_DamageReimbursement_Info = 2130903226;
+            
+            // aapt resource value: 0x7f0300bb
+            public const int Screen_Debt = 2130903227;
+            
+            // aapt resource value: 0x7f0300bc
+            public const int Screen_Facility = 2130903228;
+            
+            // aapt resource value: 0x7f0300bd
+            public const int Screen_MaintenanceCutOff = 2130903229;
+            
+            // aapt resource value: 0x7f0300be
+            public const int Screen_PowerOutage = 2130903230;
+            
+            // aapt resource value: 0x7f0300bf
+            public const int ScreenHint = 2130903231;
+            
+            // aapt resource value: 0x7f0300c0
+            public const int ScreenHistory = 2130903232;
+            
+            // aapt resource value: 0x7f0300c1
+            public const int ScreenInstitutional = 2130903233;
+            
+            // aapt resource value: 0x7f0300c2
+            public const int ScreenInvestor = 2130903234;
+            
+            // aapt resource value: 0x7f0300c3
+            public const int ScreenNotifyPaidBill = 2130903235;
+            
+            // aapt resource value: 0x7f0300c4
+            public const int ScreenPowerMeasurementInfo = 2130903236;
+            
+            // aapt resource value: 0x7f0300c5
+            public const int ScreenReset = 2130903237;
+            
+            // aapt resource value: 0x7f0300c6
+            public const int SimpleSpinnerItemGray = 2130903238;
+            
+            // aapt resource value: 0x7f0300c7
+            public const int simulator = 2130903239;
+            
+            // aapt resource value: 0x7f0300c8
+            public const int simulatorcandlepower = 2130903240;
+            
+            // aapt resource value: 0x7f0300c9
+            public const int simulatorequipment = 2130903241;
+            
+            // aapt resource value: 0x7f0300ca
+            public const int simulatorresult = 2130903242;
+            
+            // aapt resource value: 0x7f0300cb
+            public const int spinnerclassnothingselected = 2130903243;
+            
+            // aapt resource value: 0x7f0300cc
+            public const int spinnernothingselected = 2130903244;
+            
+            // aapt resource value: 0x7f0300cd
+            public const int Tab_Fragment = 2130903245;
+            
+            // aapt resource value: 0x7f0300ce
+            public const int TabHistory = 2130903246;
+            
+            // aapt resource value: 0x7f0300cf
+            public const int TechnicalInformationScreen = 2130903247;
+            
+            // aapt resource value: 0x7f0300d0
+            public const int view_bill_history_list_item = 2130903248;
+            
+            // aapt resource value: 0x7f0300d1
+            public const int view_bill_history_payment_list_item = 2130903249;
+            
+            // aapt resource value: 0x7f0300d2
+            public const int view_duplicate_bill_list_item = 2130903250;
+            
+            // aapt resource value: 0x7f0300d3
+            public const int view_history_list_item = 2130903251;
+            
+            // aapt resource value: 0x7f0300d4
+            public const int view_list_item = 2130903252;
+            
+            // aapt resource value: 0x7f0300d5
+            public const int view_menu_list_item = 2130903253;
+            
+            // aapt resource value: 0x7f0300d6
+            public const int view_menu_list_profile = 2130903254;
+            
             static Layout() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
             }
@@ -3116,6 +4409,27 @@ namespace Syteto.PocketAgency.Android {
             
             // aapt resource value: 0x7f0d0002
             public const int Profile = 2131558402;
+            
+            // aapt resource value: 0x7f0d0003
+            public const int AttendanceHistoryMenu = 2131558403;
+            
+            // aapt resource value: 0x7f0d0004
+            public const int AttendanceScreen = 2131558404;
+            
+            // aapt resource value: 0x7f0d0005
+            public const int Filter = 2131558405;
+            
+            // aapt resource value: 0x7f0d0006
+            public const int fragment_simulator = 2131558406;
+            
+            // aapt resource value: 0x7f0d0007
+            public const int GeneralOptionsMenu = 2131558407;
+            
+            // aapt resource value: 0x7f0d0008
+            public const int HelpMainMenu = 2131558408;
+            
+            // aapt resource value: 0x7f0d0009
+            public const int main_menu = 2131558409;
             
             static Menu() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -5052,6 +6366,630 @@ namespace Syteto.PocketAgency.Android {
             
             // aapt resource value: 0x7f0a000f
             public const int library_name = 2131361807;
+            
+            // aapt resource value: 0x7f0a0282
+            public const int address_postal_code = 2131362434;
+            
+            // aapt resource value: 0x7f0a0283
+            public const int AddressHeadMessagePruneTree = 2131362435;
+            
+            // aapt resource value: 0x7f0a0284
+            public const int app_version = 2131362436;
+            
+            // aapt resource value: 0x7f0a0285
+            public const int AppVersion = 2131362437;
+            
+            // aapt resource value: 0x7f0a0286
+            public const int AttendanceDamageReimbursementMarker = 2131362438;
+            
+            // aapt resource value: 0x7f0a0287
+            public const int AttendanceDamageReimbursementMessage = 2131362439;
+            
+            // aapt resource value: 0x7f0a0288
+            public const int AttendanceDamageReimbursementNote = 2131362440;
+            
+            // aapt resource value: 0x7f0a0289
+            public const int AttendanceDamageReimbursementTitle = 2131362441;
+            
+            // aapt resource value: 0x7f0a028a
+            public const int AttendanceNoticeScreen = 2131362442;
+            
+            // aapt resource value: 0x7f0a028b
+            public const int AttendanceProtocolLabel = 2131362443;
+            
+            // aapt resource value: 0x7f0a028c
+            public const int attendenceNumberFinishedMessageTitleFragment = 2131362444;
+            
+            // aapt resource value: 0x7f0a028d
+            public const int BillByEmailCodeConfirmation_CodeEmptyErrorMessageLabel = 2131362445;
+            
+            // aapt resource value: 0x7f0a028e
+            public const int BillByEmailCodeConfirmation_CodeErrorMessageLabelInvalidCode = 2131362446;
+            
+            // aapt resource value: 0x7f0a028f
+            public const int BillByEmailCodeConfirmationMessage_SubTitleLabel = 2131362447;
+            
+            // aapt resource value: 0x7f0a0290
+            public const int BillByEmailFinished_AdditionalMessageOnAcceptLabel = 2131362448;
+            
+            // aapt resource value: 0x7f0a0291
+            public const int BillByEmailFinished_AdditionalMessageOnCancellationLabel = 2131362449;
+            
+            // aapt resource value: 0x7f0a0292
+            public const int BillByEmailMessages_BillByEmailDetailedLabel = 2131362450;
+            
+            // aapt resource value: 0x7f0a0293
+            public const int BillByEmailMessages_OperationCompletedLabel = 2131362451;
+            
+            // aapt resource value: 0x7f0a0294
+            public const int BillByEmailNotice = 2131362452;
+            
+            // aapt resource value: 0x7f0a0295
+            public const int BillByEmailRegisteredNotice = 2131362453;
+            
+            // aapt resource value: 0x7f0a0296
+            public const int BillByEmailSituation_AceptMessageLabel = 2131362454;
+            
+            // aapt resource value: 0x7f0a0297
+            public const int BillByEmailSituation_CancelMessageLabel = 2131362455;
+            
+            // aapt resource value: 0x7f0a0298
+            public const int BillByEmailTip = 2131362456;
+            
+            // aapt resource value: 0x7f0a0299
+            public const int BillByEmailTodayNoRegisteredInfo = 2131362457;
+            
+            // aapt resource value: 0x7f0a029a
+            public const int BillByEmailTodayRegisteredInfo = 2131362458;
+            
+            // aapt resource value: 0x7f0a029b
+            public const int BillFileName = 2131362459;
+            
+            // aapt resource value: 0x7f0a029c
+            public const int BillHistoryDetailMessage_FacilityAddressNotice = 2131362460;
+            
+            // aapt resource value: 0x7f0a029d
+            public const int BillHistoryDetailMessage_ProtocolTitle = 2131362461;
+            
+            // aapt resource value: 0x7f0a029e
+            public const int billHistoryDetailsMessage_ClosedBill = 2131362462;
+            
+            // aapt resource value: 0x7f0a029f
+            public const int billHistoryDetailsMessage_LateBill = 2131362463;
+            
+            // aapt resource value: 0x7f0a02a0
+            public const int billHistoryDetailsMessage_OpenBill = 2131362464;
+            
+            // aapt resource value: 0x7f0a02a1
+            public const int BillHistoryList_BillName = 2131362465;
+            
+            // aapt resource value: 0x7f0a02a2
+            public const int BillHistoryMessage_BillHistoryDetailedTitleLabel = 2131362466;
+            
+            // aapt resource value: 0x7f0a02a3
+            public const int BillHistoryMessage_BillHistoryTitleLabel = 2131362467;
+            
+            // aapt resource value: 0x7f0a02a4
+            public const int BillHistoryMessage_DuplicateBillMessageDeliveryLabel = 2131362468;
+            
+            // aapt resource value: 0x7f0a02a5
+            public const int BillHistoryPaymentDialog = 2131362469;
+            
+            // aapt resource value: 0x7f0a02a6
+            public const int BillNotFound = 2131362470;
+            
+            // aapt resource value: 0x7f0a02a7
+            public const int BillPaymentNoRecords = 2131362471;
+            
+            // aapt resource value: 0x7f0a02a8
+            public const int BlankPaymentDialog_BillHistoryAction = 2131362472;
+            
+            // aapt resource value: 0x7f0a02a9
+            public const int BlankPaymentDialog_DebtDebitAction = 2131362473;
+            
+            // aapt resource value: 0x7f0a02aa
+            public const int BlankPaymentDialog_ShowBarCodeAction = 2131362474;
+            
+            // aapt resource value: 0x7f0a02ab
+            public const int CallMeMessage = 2131362475;
+            
+            // aapt resource value: 0x7f0a02ac
+            public const int CancelAttendanceRequestMessage = 2131362476;
+            
+            // aapt resource value: 0x7f0a02ad
+            public const int CancelingContractBudget = 2131362477;
+            
+            // aapt resource value: 0x7f0a02ae
+            public const int CantBlank = 2131362478;
+            
+            // aapt resource value: 0x7f0a02af
+            public const int ChangeBillDeliveryAddressExtraMessage = 2131362479;
+            
+            // aapt resource value: 0x7f0a02b0
+            public const int ChangeDeliveryAddressDoneExtraMessage = 2131362480;
+            
+            // aapt resource value: 0x7f0a02b1
+            public const int ChangeDeliveryAddressExtraInfoMessage = 2131362481;
+            
+            // aapt resource value: 0x7f0a02b2
+            public const int ChangeDeliveryAddressNoticeMessage = 2131362482;
+            
+            // aapt resource value: 0x7f0a02b3
+            public const int ChangeDeliveryAddressScreen = 2131362483;
+            
+            // aapt resource value: 0x7f0a02b4
+            public const int ChangeDueDateProtocol = 2131362484;
+            
+            // aapt resource value: 0x7f0a02b5
+            public const int ChooseFacility = 2131362485;
+            
+            // aapt resource value: 0x7f0a02b6
+            public const int Closeandoaplicativo = 2131362486;
+            
+            // aapt resource value: 0x7f0a02b7
+            public const int CommonArgumentEmpty = 2131362487;
+            
+            // aapt resource value: 0x7f0a02b8
+            public const int ConfirmationMessageDetailsScheduledWithDeadline = 2131362488;
+            
+            // aapt resource value: 0x7f0a02b9
+            public const int ConfirmationMessageMontlyBillingPaymentDeadline = 2131362489;
+            
+            // aapt resource value: 0x7f0a02ba
+            public const int ConfirmationOfCancelling = 2131362490;
+            
+            // aapt resource value: 0x7f0a02bb
+            public const int ConsultAnotherAddress = 2131362491;
+            
+            // aapt resource value: 0x7f0a02bc
+            public const int Continue = 2131362492;
+            
+            // aapt resource value: 0x7f0a02bd
+            public const int continueText = 2131362493;
+            
+            // aapt resource value: 0x7f0a02be
+            public const int CopiedToClipboardX = 2131362494;
+            
+            // aapt resource value: 0x7f0a02bf
+            public const int CpfCnpj = 2131362495;
+            
+            // aapt resource value: 0x7f0a02c0
+            public const int cpfCnpjInvalid = 2131362496;
+            
+            // aapt resource value: 0x7f0a02c1
+            public const int cpfCpnjInvalidError = 2131362497;
+            
+            // aapt resource value: 0x7f0a02c2
+            public const int createAccountSuccess = 2131362498;
+            
+            // aapt resource value: 0x7f0a02c3
+            public const int CustomerNumberMessage1 = 2131362499;
+            
+            // aapt resource value: 0x7f0a02c4
+            public const int CustomerNumberWhere = 2131362500;
+            
+            // aapt resource value: 0x7f0a02c5
+            public const int CutOffForRepairConfirmation = 2131362501;
+            
+            // aapt resource value: 0x7f0a02c6
+            public const int CutOffForRepairScheduledCutOff = 2131362502;
+            
+            // aapt resource value: 0x7f0a02c7
+            public const int CutOffForRepairScheduledReconnection = 2131362503;
+            
+            // aapt resource value: 0x7f0a02c8
+            public const int DamageReimbursement_EquipmentInvalid = 2131362504;
+            
+            // aapt resource value: 0x7f0a02c9
+            public const int date_invalid = 2131362505;
+            
+            // aapt resource value: 0x7f0a02ca
+            public const int DateAfter60dayTemporaryConnection = 2131362506;
+            
+            // aapt resource value: 0x7f0a02cb
+            public const int DateAfterDayOfAttendance = 2131362507;
+            
+            // aapt resource value: 0x7f0a02cc
+            public const int DateDayOfAttendance = 2131362508;
+            
+            // aapt resource value: 0x7f0a02cd
+            public const int deadlineAttendance = 2131362509;
+            
+            // aapt resource value: 0x7f0a02ce
+            public const int DebtAccountTitle = 2131362510;
+            
+            // aapt resource value: 0x7f0a02cf
+            public const int DebtListTitle = 2131362511;
+            
+            // aapt resource value: 0x7f0a02d0
+            public const int DebtNotFound = 2131362512;
+            
+            // aapt resource value: 0x7f0a02d1
+            public const int DeveloperUrl = 2131362513;
+            
+            // aapt resource value: 0x7f0a02d2
+            public const int DownloadContractCompletedTitle = 2131362514;
+            
+            // aapt resource value: 0x7f0a02d3
+            public const int Downloading = 2131362515;
+            
+            // aapt resource value: 0x7f0a02d4
+            public const int drawer_close = 2131362516;
+            
+            // aapt resource value: 0x7f0a02d5
+            public const int drawer_open = 2131362517;
+            
+            // aapt resource value: 0x7f0a02d6
+            public const int DuplicateBillMessageNothing = 2131362518;
+            
+            // aapt resource value: 0x7f0a02d7
+            public const int DuplicateBillRequestState2 = 2131362519;
+            
+            // aapt resource value: 0x7f0a02d8
+            public const int emailInvalid = 2131362520;
+            
+            // aapt resource value: 0x7f0a02d9
+            public const int emailSent = 2131362521;
+            
+            // aapt resource value: 0x7f0a02da
+            public const int empityField = 2131362522;
+            
+            // aapt resource value: 0x7f0a02db
+            public const int EnergyDistribution = 2131362523;
+            
+            // aapt resource value: 0x7f0a02dc
+            public const int FacebookLink = 2131362524;
+            
+            // aapt resource value: 0x7f0a02dd
+            public const int FacturationRequestAbleTitle = 2131362525;
+            
+            // aapt resource value: 0x7f0a02de
+            public const int FailedToCallLightAttendance = 2131362526;
+            
+            // aapt resource value: 0x7f0a02df
+            public const int FinishCancelingContract = 2131362527;
+            
+            // aapt resource value: 0x7f0a02e0
+            public const int FinishCancelingContractFinished = 2131362528;
+            
+            // aapt resource value: 0x7f0a02e1
+            public const int FinishedAttendance_FinishButton = 2131362529;
+            
+            // aapt resource value: 0x7f0a02e2
+            public const int FinishedAttendanceGetProtocolScreen = 2131362530;
+            
+            // aapt resource value: 0x7f0a02e3
+            public const int FinishedAttendanceScreenHelp = 2131362531;
+            
+            // aapt resource value: 0x7f0a02e4
+            public const int FinishedRequestNumber = 2131362532;
+            
+            // aapt resource value: 0x7f0a02e5
+            public const int FinishedThanks = 2131362533;
+            
+            // aapt resource value: 0x7f0a02e6
+            public const int ForColon = 2131362534;
+            
+            // aapt resource value: 0x7f0a02e7
+            public const int ForColonUC = 2131362535;
+            
+            // aapt resource value: 0x7f0a02e8
+            public const int FormMessageEmptyError = 2131362536;
+            
+            // aapt resource value: 0x7f0a02e9
+            public const int FormMessageMobileNumberError = 2131362537;
+            
+            // aapt resource value: 0x7f0a02ea
+            public const int ForServicesRelatedToColon = 2131362538;
+            
+            // aapt resource value: 0x7f0a02eb
+            public const int HasNoAccessRightShown = 2131362539;
+            
+            // aapt resource value: 0x7f0a02ec
+            public const int HistoryAttendancesNotFound = 2131362540;
+            
+            // aapt resource value: 0x7f0a02ed
+            public const int HistoryProtocolTextViewTitle = 2131362541;
+            
+            // aapt resource value: 0x7f0a02ee
+            public const int HistorySearchHint = 2131362542;
+            
+            // aapt resource value: 0x7f0a02ef
+            public const int IdCardNumberInvalidError = 2131362543;
+            
+            // aapt resource value: 0x7f0a02f0
+            public const int IncidentDate = 2131362544;
+            
+            // aapt resource value: 0x7f0a02f1
+            public const int IncidentTime = 2131362545;
+            
+            // aapt resource value: 0x7f0a02f2
+            public const int IncidentTimeInvalid = 2131362546;
+            
+            // aapt resource value: 0x7f0a02f3
+            public const int InformTheLastProtocol = 2131362547;
+            
+            // aapt resource value: 0x7f0a02f4
+            public const int InstallationNumberInvald = 2131362548;
+            
+            // aapt resource value: 0x7f0a02f5
+            public const int installationNumberInvalid = 2131362549;
+            
+            // aapt resource value: 0x7f0a02f6
+            public const int InstallationNumberIsRequired = 2131362550;
+            
+            // aapt resource value: 0x7f0a02f7
+            public const int InstallationNumberWhere = 2131362551;
+            
+            // aapt resource value: 0x7f0a02f8
+            public const int invalid_address_state = 2131362552;
+            
+            // aapt resource value: 0x7f0a02f9
+            public const int invalid_field = 2131362553;
+            
+            // aapt resource value: 0x7f0a02fa
+            public const int invalid_neighborhood = 2131362554;
+            
+            // aapt resource value: 0x7f0a02fb
+            public const int invalid_street_name = 2131362555;
+            
+            // aapt resource value: 0x7f0a02fc
+            public const int InvalidCustomerNumber = 2131362556;
+            
+            // aapt resource value: 0x7f0a02fd
+            public const int InvalidDisconnectorCapacity = 2131362557;
+            
+            // aapt resource value: 0x7f0a02fe
+            public const int InvalidInstallationNumber = 2131362558;
+            
+            // aapt resource value: 0x7f0a02ff
+            public const int MaintenanceAfter30dayValidationMessage = 2131362559;
+            
+            // aapt resource value: 0x7f0a0300
+            public const int MaintenancePastAfternoonDateValidationMessage = 2131362560;
+            
+            // aapt resource value: 0x7f0a0301
+            public const int MaintenancePastDateValidationMessage = 2131362561;
+            
+            // aapt resource value: 0x7f0a0302
+            public const int MaintenancePastMorningDateValidationMessage = 2131362562;
+            
+            // aapt resource value: 0x7f0a0303
+            public const int MaintenanceWeekendDateValidationMessage = 2131362563;
+            
+            // aapt resource value: 0x7f0a0304
+            public const int MandatoryField = 2131362564;
+            
+            // aapt resource value: 0x7f0a0305
+            public const int MessageContactUs = 2131362565;
+            
+            // aapt resource value: 0x7f0a0306
+            public const int messageInvalid = 2131362566;
+            
+            // aapt resource value: 0x7f0a0307
+            public const int MessageSituationDebt = 2131362567;
+            
+            // aapt resource value: 0x7f0a0308
+            public const int MeterOne = 2131362568;
+            
+            // aapt resource value: 0x7f0a0309
+            public const int Mistake = 2131362569;
+            
+            // aapt resource value: 0x7f0a030a
+            public const int mobileNumberInvalid = 2131362570;
+            
+            // aapt resource value: 0x7f0a030b
+            public const int MobileNumberMessage1 = 2131362571;
+            
+            // aapt resource value: 0x7f0a030c
+            public const int More = 2131362572;
+            
+            // aapt resource value: 0x7f0a030d
+            public const int MyBills = 2131362573;
+            
+            // aapt resource value: 0x7f0a030e
+            public const int NoDebtAccountMsg = 2131362574;
+            
+            // aapt resource value: 0x7f0a030f
+            public const int NoResultsFound = 2131362575;
+            
+            // aapt resource value: 0x7f0a0310
+            public const int NoThanks = 2131362576;
+            
+            // aapt resource value: 0x7f0a0311
+            public const int noticeDueDate = 2131362577;
+            
+            // aapt resource value: 0x7f0a0312
+            public const int NotifiedBillProtocol = 2131362578;
+            
+            // aapt resource value: 0x7f0a0313
+            public const int NotifyAnotherPaidBill = 2131362579;
+            
+            // aapt resource value: 0x7f0a0314
+            public const int NotifyPaidBill_DatePaidRequired = 2131362580;
+            
+            // aapt resource value: 0x7f0a0315
+            public const int NotifyPaidBill_NotifyPaidBillSuccess = 2131362581;
+            
+            // aapt resource value: 0x7f0a0316
+            public const int NotifyPaidBillCategory = 2131362582;
+            
+            // aapt resource value: 0x7f0a0317
+            public const int NotifyPaidBillHeader = 2131362583;
+            
+            // aapt resource value: 0x7f0a0318
+            public const int NotifyPaidBillPaymentTitle = 2131362584;
+            
+            // aapt resource value: 0x7f0a0319
+            public const int NotifyPaidBillProtocolLabel = 2131362585;
+            
+            // aapt resource value: 0x7f0a031a
+            public const int NotifyPaidBillText = 2131362586;
+            
+            // aapt resource value: 0x7f0a031b
+            public const int Ok = 2131362587;
+            
+            // aapt resource value: 0x7f0a031c
+            public const int OpsMessage = 2131362588;
+            
+            // aapt resource value: 0x7f0a031d
+            public const int PaidBill_OverdueDebits = 2131362589;
+            
+            // aapt resource value: 0x7f0a031e
+            public const int PastDateTemporaryConnection = 2131362590;
+            
+            // aapt resource value: 0x7f0a031f
+            public const int PastDateThreePhaseError = 2131362591;
+            
+            // aapt resource value: 0x7f0a0320
+            public const int PendingBillsMessage = 2131362592;
+            
+            // aapt resource value: 0x7f0a0321
+            public const int PendingBillsMessageNothing = 2131362593;
+            
+            // aapt resource value: 0x7f0a0322
+            public const int PendingBillsMessageProcol = 2131362594;
+            
+            // aapt resource value: 0x7f0a0323
+            public const int PendingBillsMessageRedirect = 2131362595;
+            
+            // aapt resource value: 0x7f0a0324
+            public const int PendingBillsMessageRedirectDownloading = 2131362596;
+            
+            // aapt resource value: 0x7f0a0325
+            public const int PersonalizedCallMeMessage = 2131362597;
+            
+            // aapt resource value: 0x7f0a0326
+            public const int PortalUrl = 2131362598;
+            
+            // aapt resource value: 0x7f0a0327
+            public const int PowerMeasurementFinishedAttendanceMessage = 2131362599;
+            
+            // aapt resource value: 0x7f0a0328
+            public const int PressHereToOpenBill = 2131362600;
+            
+            // aapt resource value: 0x7f0a0329
+            public const int profileAccountUpdateMessageSucess = 2131362601;
+            
+            // aapt resource value: 0x7f0a032a
+            public const int ProfileToNotDisplayBillingsPleaseSeeATeam = 2131362602;
+            
+            // aapt resource value: 0x7f0a032b
+            public const int ProtocolLabelServiceAttendance = 2131362603;
+            
+            // aapt resource value: 0x7f0a032c
+            public const int ProtocolNumber = 2131362604;
+            
+            // aapt resource value: 0x7f0a032d
+            public const int PruneTreeFinishMessage = 2131362605;
+            
+            // aapt resource value: 0x7f0a032e
+            public const int QueryDebt = 2131362606;
+            
+            // aapt resource value: 0x7f0a032f
+            public const int reading_succes = 2131362607;
+            
+            // aapt resource value: 0x7f0a0330
+            public const int Register = 2131362608;
+            
+            // aapt resource value: 0x7f0a0331
+            public const int RegisterUpdate = 2131362609;
+            
+            // aapt resource value: 0x7f0a0332
+            public const int RequestOtherAddress = 2131362610;
+            
+            // aapt resource value: 0x7f0a0333
+            public const int RequiredField = 2131362611;
+            
+            // aapt resource value: 0x7f0a0334
+            public const int ResetNotice = 2131362612;
+            
+            // aapt resource value: 0x7f0a0335
+            public const int ResetScreen = 2131362613;
+            
+            // aapt resource value: 0x7f0a0336
+            public const int RunTheChooseDao = 2131362614;
+            
+            // aapt resource value: 0x7f0a0337
+            public const int Search = 2131362615;
+            
+            // aapt resource value: 0x7f0a0338
+            public const int SearchFacilityHint = 2131362616;
+            
+            // aapt resource value: 0x7f0a0339
+            public const int ServiceRequested = 2131362617;
+            
+            // aapt resource value: 0x7f0a033a
+            public const int SimulatorCandlePowerLabel = 2131362618;
+            
+            // aapt resource value: 0x7f0a033b
+            public const int SimulatorCandlePowerValue = 2131362619;
+            
+            // aapt resource value: 0x7f0a033c
+            public const int SimulatorEquipmentLabel = 2131362620;
+            
+            // aapt resource value: 0x7f0a033d
+            public const int SimulatorResultConsumption = 2131362621;
+            
+            // aapt resource value: 0x7f0a033e
+            public const int SubmitRegister = 2131362622;
+            
+            // aapt resource value: 0x7f0a033f
+            public const int SytetoLink = 2131362623;
+            
+            // aapt resource value: 0x7f0a0340
+            public const int taker_phone = 2131362624;
+            
+            // aapt resource value: 0x7f0a0341
+            public const int TemporaryConnectionRequestState2 = 2131362625;
+            
+            // aapt resource value: 0x7f0a0342
+            public const int Thanks = 2131362626;
+            
+            // aapt resource value: 0x7f0a0343
+            public const int TheProtocol = 2131362627;
+            
+            // aapt resource value: 0x7f0a0344
+            public const int ThreePhaseError = 2131362628;
+            
+            // aapt resource value: 0x7f0a0345
+            public const int TitleSituationDebt = 2131362629;
+            
+            // aapt resource value: 0x7f0a0346
+            public const int TwitterLink = 2131362630;
+            
+            // aapt resource value: 0x7f0a0347
+            public const int UIValidation_FieldEmpty = 2131362631;
+            
+            // aapt resource value: 0x7f0a0348
+            public const int UIVersion = 2131362632;
+            
+            // aapt resource value: 0x7f0a0349
+            public const int UserAccountUpdatedMessage = 2131362633;
+            
+            // aapt resource value: 0x7f0a034a
+            public const int ValidationRG = 2131362634;
+            
+            // aapt resource value: 0x7f0a034b
+            public const int WeWillCheckTheInforme5Days = 2131362635;
+            
+            // aapt resource value: 0x7f0a034c
+            public const int WillTryHardReceiveTheFileBe = 2131362636;
+            
+            // aapt resource value: 0x7f0a034d
+            public const int WithTheDigitalHelper = 2131362637;
+            
+            // aapt resource value: 0x7f0a034e
+            public const int YouAreRegisteredInAnUnGroupedFacilityUC = 2131362638;
+            
+            // aapt resource value: 0x7f0a034f
+            public const int YourDocumentIsAvaliable = 2131362639;
+            
+            // aapt resource value: 0x7f0a0350
+            public const int YourProfileDoesNotShowYourBill = 2131362640;
+            
+            // aapt resource value: 0x7f0a0351
+            public const int YourSolicitationHasBeenTakenCare = 2131362641;
             
             static String() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -12,7 +12,7 @@ using Syteto.PocketAgency.Android.Application.Utils;
 using Java.Lang;
 using System.Threading;
 
-namespace AnalyticsAdapter
+namespace Syteto.PocketAgency.Android.AnalyticsAdapter
 {
     public static class Tracker
     {
@@ -45,12 +45,12 @@ namespace AnalyticsAdapter
             }
         }
 
-        public static void StartTrackPageView(this Android.Support.V4.App.Fragment @this, string screenTitle = null)
+        public static void StartTrackPageView(this global::Android.Support.V4.App.Fragment @this, string screenTitle = null)
         {
             StartTrackPageView(@this.GetType().Name, @this.Activity, false, screenTitle);
         }
 
-        public static void StartTrackErrorPageView(this Android.Support.V4.App.Fragment @this)
+        public static void StartTrackErrorPageView(this global::Android.Support.V4.App.Fragment @this)
         {
             StartTrackPageView(@this.GetType().Name, @this.Activity, true);
         }
@@ -70,18 +70,18 @@ namespace AnalyticsAdapter
             StartTrackPageView(@this.GetType().Name, @this, true);
         }
 
-        public static void StopTrack(this Android.Support.V4.App.Fragment @this)
+        public static void StopTrack(this global::Android.Support.V4.App.Fragment @this)
         {
             tracker = EasyTracker.GetInstance(@this.Activity);
             tracker.ActivityStop(@this.Activity);
         }
 
-        public static void StopTrack(this Android.Support.V7.App.ActionBarActivity @this)
+        public static void StopTrack(this global::Android.Support.V7.App.ActionBarActivity @this)
         {
             EasyTracker.GetInstance(@this).ActivityStop(@this);
         }
 
-        public static void TrackEvent(this Android.Support.V4.App.Fragment @this, string category, string eventName, string label)
+        public static void TrackEvent(this global::Android.Support.V4.App.Fragment @this, string category, string eventName, string label)
         {
             tracker = EasyTracker.GetInstance(@this.Activity);
             var evt = MapBuilder.CreateEvent(category,eventName,"",null).Build();
@@ -100,7 +100,7 @@ namespace AnalyticsAdapter
             SendExceptiontoServer(@this, @this.GetType().Name, e);
         }
 
-        public static void SendExceptiontoServer(this Android.Support.V4.App.Fragment @this, System.Exception e)
+        public static void SendExceptiontoServer(this global::Android.Support.V4.App.Fragment @this, System.Exception e)
         {
             SendExceptiontoServer(@this.Activity, @this.GetType().Name, e);
         }

@@ -9,11 +9,8 @@ using Newtonsoft.Json;
 
 using Syteto.PocketAgency.Contract.Models;
 using Syteto.PocketAgency.Android.UI.Screens;
-using Syteto.PocketAgency.Android.UI.Screens.Bond;
 using Syteto.PocketAgency.Android.UI.Activities;
-using Syteto.PocketAgency.Android.UI.Screens.Manager;
 using Syteto.PocketAgency.Android.UI.Extensions;
-using Syteto.PocketAgency.Android.UI.Activities.Attendance;
 
 namespace Syteto.PocketAgency.Android.Extensions
 {
@@ -42,10 +39,30 @@ namespace Syteto.PocketAgency.Android.Extensions
 			});
 		}
 
-		public static void StartFinishedAttendanceScreen(this BaseActivity activity, string protocol, string label, int icon, int protocolLabel, int? message = null, string messageValue = null, int? attendanceFacilityNotice = null, int? resultMessage = null, string facilityJson = null, bool imageVisible = true, string extraInfo = null, int attendanceImage = Resource.Drawable.AttendanceImageOverviewSuccess, string genericButtonText = null, Action genericButtonAction = null)
+		/// <summary>
+		/// Callers name some arguments by other names: finishMessage, okMessage and messageForClose
+		/// are the result message, resultScreenTitle the message, requestState and
+		/// requestTitleString the notice, facilityJSON and accountJSON the installation,
+		/// extraInfoMsg, disclaimer and deadlineString the extra information, motive the image,
+		/// finishButtonLabel and finishButtonAction the generic button. The other flags only shape
+		/// the original layout and change nothing here.
+		/// </summary>
+		public static void StartFinishedAttendanceScreen(this BaseActivity activity, string protocol, string label, int icon = 0, int protocolLabel = 0, int? message = null, string messageValue = null, int? attendanceFacilityNotice = null, int? resultMessage = null, string facilityJson = null, bool imageVisible = true, string extraInfo = null, int attendanceImage = Resource.Drawable.AttendanceImageOverviewSuccess, string genericButtonText = null, Action genericButtonAction = null,
+			int? finishMessage = null, int? okMessage = null, int? messageForClose = null, int? resultScreenTitle = null, int? requestState = null, int? requestTitleString = null, string facilityJSON = null, string accountJSON = null, string extraInfoMsg = null, string disclaimer = null, string deadlineString = null, int? motive = null, string finishButtonLabel = null, Action finishButtonAction = null,
+			int? messageForContract = null, string closeButton = null, bool hasAppName = false, bool showProtocolArea = true, bool startClassNameHasAlreadyAttendance = false, bool deadline = false, int? customBackTo = null)
 		{
+			message = message ?? resultScreenTitle;
+			resultMessage = resultMessage ?? finishMessage ?? okMessage ?? messageForClose;
+			attendanceFacilityNotice = attendanceFacilityNotice ?? requestState ?? requestTitleString;
+			facilityJson = facilityJson ?? facilityJSON ?? accountJSON;
+			extraInfo = extraInfo ?? extraInfoMsg ?? disclaimer ?? deadlineString;
+			attendanceImage = motive ?? attendanceImage;
+			if ((genericButtonAction ?? finishButtonAction) != null)
+				FinishedAttendanceScreen.SetGenericButtonAction(genericButtonAction ?? finishButtonAction, genericButtonText ?? finishButtonLabel);
+
 			var intent = new Intent();
-			intent.PutExtra("ProtocolLabel", activity.GetString(protocolLabel));
+			if (protocolLabel != 0)
+				intent.PutExtra("ProtocolLabel", activity.GetString(protocolLabel));
 			intent.PutExtra("Protocol", protocol);
 
 			if (message != null)

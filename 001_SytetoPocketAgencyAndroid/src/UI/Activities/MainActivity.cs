@@ -8,20 +8,14 @@ using Android.Widget;
 
 using Net = Android.Net;
 
-using Com.Ligati.Pagerslidingtabstrip;
 using Syteto.PocketAgency.Android.Extensions;
-using Syteto.PocketAgency.Android.UI.Screens.Manager;
 using Syteto.PocketAgency.Android.UI.Screens;
 using Syteto.PocketAgency.Android.Utils;
-using Syteto.PocketAgency.Android.UI.Activities.Deposit;
 using Torbevan.C2M2.Data.Model;
 using Syteto.PocketAgency.Core.Managers;
-using Syteto.PocketAgency.Android.Analytics;
 using System.Threading.Tasks;
 using Syteto.PocketAgency.Contract.Models;
 using Syteto.PocketAgency.Contract.Exceptions;
-using Syteto.PocketAgency.Android.UI.Helpers;
-using Syteto.PocketAgency.Contract.Redirects;
 using ProgressDialog = Android.App.ProgressDialog;
 
 namespace Syteto.PocketAgency.Android.UI.Activities

@@ -19,9 +19,7 @@ using HeaderViewListAdapter = Android.Widget.HeaderViewListAdapter;
 using ListView = Android.Widget.ListView;
 using Syteto.PocketAgency.Android.UI.Extensions;
 using Android.Runtime;
-using Syteto.PocketAgency.Android.UI.Activities.Attendance;
 using TextView = Android.Widget.TextView;
-using Syteto.PocketAgency.Android.Analytics;
 using Syteto.PocketAgency.Android.Extensions;
 using Syteto.PocketAgency.Android.Utils;
 

@@ -9,9 +9,7 @@ using Syteto.PocketAgency.Android.UI.Adapters;
 using Syteto.PocketAgency.Android.UI.Extensions;
 using Syteto.PocketAgency.Android.UI.Screens;
 using Syteto.PocketAgency.Android.UI.TextWatchers;
-using Syteto.PocketAgency.Contract.Managers.Impl;
 using Syteto.PocketAgency.Contract.Models;
-using Syteto.PocketAgency.Contract.Services.Impl;
 using Torbevan.C2M2.Data.Model;
 using System.Collections.Generic;
 using System.Linq;
@@ -21,7 +19,6 @@ using Android.Support.V4.App;
 using Android.Text;
 using Android.Views;
 using Torbevan.C2M2.Data.Model.Order;
-using Syteto.PocketAgency.Contract.Models.Order;
 
 namespace Syteto.PocketAgency.Android.UI.Fragments
 {

@@ -9,7 +9,6 @@ using Syteto.PocketAgency.Android.UI.Activities;
 using Syteto.PocketAgency.Android.UI.Adapters;
 using Syteto.PocketAgency.Android.UI.Extensions;
 using Syteto.PocketAgency.Android.UI.TextWatchers;
-using Syteto.PocketAgency.Android.UI.Validation;
 using Syteto.PocketAgency.Android.UI.Views;
 using Newtonsoft.Json;
 using Torbevan.C2M2.Data.Model;

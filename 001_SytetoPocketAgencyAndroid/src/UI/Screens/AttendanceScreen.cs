@@ -286,7 +286,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             // title, falling back to the item title when no label is set.
             var facilityAttributes = (FragmentAttribute)Attribute.GetCustomAttribute(Type.GetType(attendance.Screen), typeof(FragmentAttribute), false);
             intent.SetClassName(Activity, typeof(FacilityScreen));
-            intent.PutExtra("ActionBarTitle", facilityAttributes.Label == null ? attendance.Title : GetString((Resources.GetIdentifier(facilityAttributes.Label, null, Activity.PackageName))));
+            intent.PutExtra("ActionBarTitle", facilityAttributes.Label == null ? attendance.Title : GetString(FragmentAttribute.GetResourceId(facilityAttributes.Label, this)));
             intent.PutExtra("ActionBarIcon", attendance.Icon);
             intent.PutExtra("Attendance", attendance.Name);
             intent.PutExtra("AttendanceType", attendance.AttendanceType);

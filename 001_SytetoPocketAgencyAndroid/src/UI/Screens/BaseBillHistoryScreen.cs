@@ -12,7 +12,6 @@ using Android.Content;
 using Android.Runtime;
 using Newtonsoft.Json;
 using Syteto.PocketAgency.Android.UI.Extensions;
-using Syteto.PocketAgency.Contract.Enums;
 using Syteto.PocketAgency.Android.UI.Fragments;
 using Syteto.PocketAgency.Android.Extensions;
 
@@ -131,6 +130,28 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             intent.PutExtra("BillJSON", JsonConvert.SerializeObject(bill));
             intent.SetClassName(this.Activity, GetItemScreenType());
             StartFragment(intent);
+        }
+
+        /// <summary>
+        /// Lists the attendance's bills under the subclass's title, or, with none, shows its "no
+        /// records" notice and the finished screen.
+        /// </summary>
+        protected void SetLayout(DebtAttendance debtAttendance)
+        {
+            this._protocol = debtAttendance.Protocol;
+            this._items = debtAttendance.Debts == null ? new List<Debt>() : new List<Debt>(debtAttendance.Debts);
+            this._notice.Text = GetTitle();
+            this._noBillNotice.Text = GetTitleNoRecords();
+            this._noBillNotice.Visibility = this._items.Count == 0 ? ViewStates.Visible : ViewStates.Gone;
+
+            if (this._items.Count == 0)
+            {
+                StartNoBillScreen((Activities.BaseActivity)this.Activity, debtAttendance);
+                return;
+            }
+
+            this.Adapter = GetListItemAdapter(this._listView, this._items);
+            this._listView.Adapter = this.Adapter;
         }
 
         /// <summary>

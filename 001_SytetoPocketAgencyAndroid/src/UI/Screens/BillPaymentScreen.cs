@@ -8,7 +8,6 @@ namespace Syteto.PocketAgency.Android.UI.Screens
 {
     using global::Android.Widget;
     using Fragment = Fragments.FragmentAttribute;
-    using Title = Helpers.TitleAttribute;
 
     /// <summary>
     /// FinishOnCancel is set on the Request attribute, so cancelling this request finishes the

@@ -95,7 +95,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
                 CurrentFacility.Address = addressDetailed == null ? address : ManagerFactory.ContractManager.ConvertToAddress(addressDetailed);
                                           currentActivity.StartFinishedAttendanceScreen(attendance.Protocol, 
                                           Label, Icon, Resource.String.YourSolicitationHasBeenTakenCare, Resource.String.ChangeDeliveryAddressDoneExtraMessage, null, Resource.String.ChangeBillDeliveryAddressExtraMessage, null, JsonConvert.SerializeObject(CurrentFacility),
-                                          true, GetString(Resource.String.ChangeDeliveryAddressExtraInfoMessage), Resource.Drawable.cemigwhitelogo);
+                                          true, GetString(Resource.String.ChangeDeliveryAddressExtraInfoMessage), Resource.Drawable.PocketAgencyLogo);
             });
         }
 	}

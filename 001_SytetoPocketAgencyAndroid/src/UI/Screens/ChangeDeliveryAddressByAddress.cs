@@ -14,7 +14,6 @@ using System.Threading.Tasks;
 
 using StringUtil = Syteto.PocketAgency.Core.Common.StringUtility;
 using Android.Content;
-using Syteto.PocketAgency.Core.Common;
 using Syteto.PocketAgency.Contract.Models;
 using Syteto.PocketAgency.Contract.Exceptions;
 

@@ -12,7 +12,6 @@ using Syteto.PocketAgency.Android.UI.Fragments;
 using Syteto.PocketAgency.Contract.Exceptions;
 using Syteto.PocketAgency.Contract.Managers;
 using Syteto.PocketAgency.Contract.Models;
-using Syteto.PocketAgency.Contract.Repositories;
 using Torbevan.C2M2.Data.Model;
 using Newtonsoft.Json;
 using System;

@@ -16,7 +16,6 @@ using Syteto.PocketAgency.Android.UI.Exceptions;
 using Android.Support.V4.App;
 using Syteto.PocketAgency.Contract.Managers;
 using Android.Text;
-using Syteto.PocketAgency.Camera.Core;
 using Syteto.PocketAgency.Contract.Models;
 
 namespace Syteto.PocketAgency.Android.UI.Screens

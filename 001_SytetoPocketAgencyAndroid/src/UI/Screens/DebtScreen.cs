@@ -13,7 +13,6 @@ using Uri = Android.Net.Uri;
 using Syteto.PocketAgency.Android.Extensions;
 using Syteto.PocketAgency.Android.UI.Extensions;
 using Android.Content;
-using Syteto.PocketAgency.Android.UI.ListItems;
 using Color = Android.Graphics.Color;
 using AlertDialog = Android.App.AlertDialog;
 

@@ -3,7 +3,6 @@ using Android.OS;
 using Android.Text;
 using Android.Views;
 using Android.Widget;
-using Syteto.PocketAgency.Android.Adapters;
 using Syteto.PocketAgency.Android.UI.Activities;
 using Syteto.PocketAgency.Android.UI.Fragments;
 using Syteto.PocketAgency.Contract.Managers;

@@ -24,7 +24,6 @@ using Fragment = Android.Support.V4.App.Fragment;
 using Debug = System.Diagnostics.Debug;
 using SearchView = Android.Support.V7.Widget.SearchView;
 using Result = Android.App.Result;
-using Syteto.PocketAgency.Android.UI.AlertDialogs;
 
 namespace Syteto.PocketAgency.Android.UI.Screens
 {
@@ -300,6 +299,20 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             // elsewhere.
             _anotherAddressTextView.Text = attendance == "History" ? Resources.GetString(Resource.String.ConsultAnotherAddress) : Resources.GetString(Resource.String.RequestOtherAddress);
             RefreshLayout();
+        }
+
+        /// <summary>
+        /// The header names the service and asks for an installation, or tells that none matched.
+        /// </summary>
+        public void RefreshLayout()
+        {
+            _noticeTextView.Text = GetString(Adapter.VisibleItems > 0 ? _labelFacilities : Resource.String.NoResultsFound);
+            Adapter.NotifyDataSetChanged();
+        }
+
+        private void SetAttendanceNotice(string attendance)
+        {
+            _attendanceNoticeTextView.Text = Label;
         }
 
         public class ActionExpandListener : Java.Lang.Object, MenuItemCompat.IOnActionExpandListener

@@ -2,7 +2,6 @@ using System;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using Syteto.PocketAgency.Android.Helpers;
 using Syteto.PocketAgency.Android.UI.Activities;
 using Syteto.PocketAgency.Android.UI.Adapters;
 using Syteto.PocketAgency.Android.UI.Views;

@@ -119,6 +119,18 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             this._postalCodeTextView = view.FindViewById<TextView>(Resource.Id.postal_code_text_view);
             this._attendanceNoticeValue = view.FindViewById<TextView>(Resource.Id.attendance_notice_value);
 
+            _protocolTextView.Text = Arguments.GetString("Protocol");
+            _message.Text = Arguments.GetString("Message");
+            _attendanceNoticeValue.Text = Arguments.GetString("MessageValue");
+            _attendanceResult.Text = Arguments.GetString("ResultMessage");
+            _extraInformation.Text = Arguments.GetString("ExtraInfo");
+            _imageResult.Visibility = Arguments.GetBoolean("AttendanceImageVisible") ? ViewStates.Visible : ViewStates.Gone;
+            var facilityJson = Arguments.GetString("FacilityJSON");
+            if (facilityJson != null)
+                SetLayout(Newtonsoft.Json.JsonConvert.DeserializeObject<Install>(facilityJson));
+            else
+                _protocolTitleTextView.Text = Arguments.GetString("ProtocolLabel");
+
             this.AfterMethodViews();
         }
 

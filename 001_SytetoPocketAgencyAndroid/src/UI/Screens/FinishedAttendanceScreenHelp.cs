@@ -8,7 +8,6 @@ using Torbevan.C2M2.Data.Model;
 namespace Syteto.PocketAgency.Android.UI.Screens
 {
     using Fragment = FragmentAttribute;
-    using Title = Helpers.TitleAttribute;
 
     /// <summary>
     /// Finished-attendance screen used under AttendanceScreen; it is the same screen with the

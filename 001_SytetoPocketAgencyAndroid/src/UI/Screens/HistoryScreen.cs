@@ -10,7 +10,6 @@ using Android.Support.V4.View;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
-using Syteto.PocketAgency.Android.Exceptions;
 using Syteto.PocketAgency.Android.Extensions;
 using Syteto.PocketAgency.Android.UI.Adapters;
 using Syteto.PocketAgency.Android.UI.Fragments;

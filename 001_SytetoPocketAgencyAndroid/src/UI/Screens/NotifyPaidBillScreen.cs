@@ -6,7 +6,6 @@ using Android.Views;
 using Android.Widget;
 using Syteto.PocketAgency.Android.Extensions;
 using Syteto.PocketAgency.Android.UI.Exceptions;
-using Syteto.PocketAgency.Android.UI.Validators;
 using Syteto.PocketAgency.Android.UI.Views;
 using Syteto.PocketAgency.Contract.Managers;
 using Newtonsoft.Json;

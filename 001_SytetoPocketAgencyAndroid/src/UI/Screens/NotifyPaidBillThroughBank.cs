@@ -6,7 +6,6 @@ using Syteto.PocketAgency.Android.Extensions;
 using Syteto.PocketAgency.Android.UI.Activities;
 using Syteto.PocketAgency.Android.UI.Fragments;
 using Syteto.PocketAgency.Contract.Managers;
-using Syteto.PocketAgency.Contract.Providers;
 using Newtonsoft.Json;
 using Torbevan.C2M2.Data.Model;
 using Debt = Torbevan.C2M2.Data.Model.Debt;

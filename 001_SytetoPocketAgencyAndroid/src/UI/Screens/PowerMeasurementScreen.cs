@@ -17,7 +17,6 @@ using Fragment = Syteto.PocketAgency.Android.UI.Fragments.Fragment;
 using Torbevan.C2M2.Data.Model;
 using Newtonsoft.Json;
 using System.Threading.Tasks;
-using Syteto.PocketAgency.Contract.Services;
 using Syteto.PocketAgency.Contract;
 using Syteto.PocketAgency.Contract.Models;
 using Request = Syteto.PocketAgency.Android.UI.Fragments.Request;

@@ -6,11 +6,8 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using Java.Lang;
-using Syteto.PocketAgency.Android.ScreenFragmentNavigation;
-using Syteto.PocketAgency.Android.Manager;
 using Syteto.PocketAgency.Android.UI.Extensions;
 using Android.Support.V4.App;
-using Syteto.PocketAgency.Camera.Core.Analytics;
 
 namespace Syteto.PocketAgency.Android.UI.Screens
 {

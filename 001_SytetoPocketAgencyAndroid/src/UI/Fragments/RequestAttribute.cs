@@ -1,0 +1,23 @@
+using System;
+using System.Linq;
+
+namespace Syteto.PocketAgency.Android.UI.Fragments
+{
+    /// <summary>
+    /// How a RequestFragment treats its requests: FinishOnCancel closes the screen when the user
+    /// gives up on a failed request; RequestOnResume makes a retry run OnResume again, where the
+    /// screen makes its request.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Class, Inherited = true)]
+    public class RequestAttribute : Attribute
+    {
+        public bool FinishOnCancel { get; set; }
+        public bool RequestOnResume { get; set; }
+
+        public static RequestAttribute Of(object fragment)
+        {
+            return fragment.GetType().GetCustomAttributes(typeof(RequestAttribute), true).FirstOrDefault() as RequestAttribute
+                ?? new RequestAttribute();
+        }
+    }
+}

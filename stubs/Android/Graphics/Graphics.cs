@@ -1,0 +1,66 @@
+// Stand-in for Android.Graphics and Android.Graphics.Drawables (the Android framework): colours as values, drawables as named placeholders.
+using System;
+using System.Globalization;
+
+namespace Android.Graphics
+{
+    public struct Color
+    {
+        readonly uint _argb;
+        public Color(int argb) { _argb = (uint)argb; }
+        public Color(byte r, byte g, byte b) : this(255 << 24 | r << 16 | g << 8 | b) { }
+        public Color(byte r, byte g, byte b, byte a) : this(a << 24 | r << 16 | g << 8 | b) { }
+        public int ToArgb() => (int)_argb;
+        public byte A => (byte)(_argb >> 24);
+        public byte R => (byte)(_argb >> 16);
+        public byte G => (byte)(_argb >> 8);
+        public byte B => (byte)_argb;
+        public static Color White => new Color(unchecked((int)0xFFFFFFFF));
+        public static Color Black => new Color(unchecked((int)0xFF000000));
+        public static Color Gray => new Color(unchecked((int)0xFF888888));
+        public static Color Red => new Color(unchecked((int)0xFFFF0000));
+        public static Color Transparent => new Color(0);
+        public static Color ParseColor(string s)
+        {
+            var hex = s.TrimStart('#');
+            if (hex.Length == 3 || hex.Length == 4) hex = string.Concat(System.Linq.Enumerable.Select(hex, c => new string(c, 2)));
+            var v = uint.Parse(hex, NumberStyles.HexNumber);
+            return new Color((int)(hex.Length <= 6 ? 0xFF000000 | v : v));
+        }
+        public static int Argb(int a, int r, int g, int b) => a << 24 | r << 16 | g << 8 | b;
+        public static int Rgb(int r, int g, int b) => Argb(255, r, g, b);
+        public static implicit operator int(Color c) => c.ToArgb();
+        public override string ToString() => "#" + _argb.ToString("X8");
+    }
+
+    public enum TypefaceStyle { Normal = 0, Bold = 1, Italic = 2, BoldItalic = 3 }
+    [Flags] public enum PaintFlags { UnderlineText = 8, StrikeThruText = 16, AntiAlias = 1 }
+
+    public class Typeface : Java.Lang.Object
+    {
+        public static Typeface Default { get; } = new Typeface();
+        public static Typeface DefaultBold { get; } = new Typeface();
+        public static Typeface Create(Typeface family, TypefaceStyle style) => family;
+    }
+
+    public class Bitmap : Java.Lang.Object { }
+}
+
+namespace Android.Graphics.Drawables
+{
+    /// <summary>A drawable resource by name only (no image files here).</summary>
+    public class Drawable : Java.Lang.Object
+    {
+        public Drawable() { }
+        public Drawable(string name) { Name = name; }
+        public string Name { get; }
+        public override string ToString() => Name ?? GetType().Name;
+    }
+
+    public class ColorDrawable : Drawable
+    {
+        public ColorDrawable() { }
+        public ColorDrawable(Color color) : base("color:" + color) { Color = color; }
+        public Color Color { get; set; }
+    }
+}

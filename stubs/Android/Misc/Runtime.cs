@@ -1,0 +1,190 @@
+// Stand-in for Android.Runtime, Android.Util and Android.OS (process level, Bundle, Parcel, Handler): plain .NET state.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace Android.Runtime
+{
+    public enum JniHandleOwnership { DoNotTransfer = 0, TransferLocalRef = 1, TransferGlobalRef = 2 }
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = false)]
+    public sealed class RegisterAttribute : Attribute
+    {
+        public RegisterAttribute(string name) { Name = name; }
+        public string Name { get; }
+    }
+
+    [AttributeUsage(AttributeTargets.Assembly)]
+    public sealed class ResourceDesignerAttribute : Attribute
+    {
+        public ResourceDesignerAttribute(string fullName) { FullName = fullName; }
+        public string FullName { get; }
+        public bool IsApplication { get; set; }
+    }
+
+    public static class ResourceIdManager
+    {
+        static bool _done;
+
+        /// <summary>Calls the app Resource class's static UpdateIdValues once (it copies the app's ids into the libraries' Resource classes).</summary>
+        public static void UpdateIdValues()
+        {
+            if (_done) return;
+            _done = true;
+            foreach (var a in AppDomain.CurrentDomain.GetAssemblies().Where(a => a != typeof(ResourceIdManager).Assembly && !a.IsDynamic))
+            {
+                Type[] types;
+                try { types = a.GetTypes(); } catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+                var res = types.FirstOrDefault(t => t.Name == "Resource" && t.GetNestedType("Layout") != null);
+                var m = res?.GetMethod("UpdateIdValues", BindingFlags.Public | BindingFlags.Static);
+                if (m != null) { m.Invoke(null, null); return; }
+            }
+        }
+    }
+}
+
+namespace Android.Util
+{
+    public interface IAttributeSet
+    {
+        int AttributeCount { get; }
+        string GetAttributeName(int index);
+        string GetAttributeValue(int index);
+        string GetAttributeValue(string namespaceUri, string name);
+    }
+
+    public static class Log
+    {
+        public static int Debug(string tag, string msg) => 0;
+        public static int Info(string tag, string msg) => 0;
+        public static int Warn(string tag, string msg) => 0;
+        public static int Error(string tag, string msg) => 0;
+        public static int D(string tag, string msg) => 0;
+        public static int E(string tag, string msg) => 0;
+    }
+}
+
+namespace Android.OS
+{
+    public enum BuildVersionCodes { Base = 1, Honeycomb = 11, IceCreamSandwich = 14, JellyBean = 16, Kitkat = 19, Lollipop = 21, M = 23, N = 24, O = 26, P = 28, Q = 29 }
+
+    public static class Build
+    {
+        public static string Manufacturer => "StandIn";
+        public static string Model => "Phone";
+        public static class VERSION
+        {
+            public static string Release => "10";
+            public static string Sdk => "29";
+            public static BuildVersionCodes SdkInt => BuildVersionCodes.Q;
+        }
+    }
+
+    public static class Environment
+    {
+        public static string DirectoryDownloads => "Download";
+        public static Java.IO.File GetExternalStoragePublicDirectory(string type) =>
+            new Java.IO.File(System.IO.Path.Combine(Android.StandIn.Phone.DataDir, type));
+        public static Java.IO.File ExternalStorageDirectory => new Java.IO.File(Android.StandIn.Phone.DataDir);
+    }
+
+    public class Bundle : Java.Lang.Object, IParcelable
+    {
+        internal readonly Dictionary<string, object> Map = new Dictionary<string, object>();
+        public Bundle() { }
+        public Bundle(Bundle other) { if (other != null) PutAll(other); }
+
+        T Get<T>(string key, T def) => Map.TryGetValue(key, out var v) && v is T t ? t : def;
+        public object Get(string key) => Map.TryGetValue(key, out var v) ? v : null;
+        public bool ContainsKey(string key) => Map.ContainsKey(key);
+        public ICollection<string> KeySet() => Map.Keys.ToList();
+        public bool IsEmpty => Map.Count == 0;
+        public int Size() => Map.Count;
+        public void Remove(string key) => Map.Remove(key);
+        public void Clear() => Map.Clear();
+        public void PutAll(Bundle other) { foreach (var kv in other.Map) Map[kv.Key] = kv.Value; }
+
+        public void PutString(string key, string value) => Map[key] = value;
+        public string GetString(string key) => Get<string>(key, null);
+        public string GetString(string key, string def) => Map.TryGetValue(key, out var v) && v is string s ? s : def;
+        public void PutInt(string key, int value) => Map[key] = value;
+        public int GetInt(string key) => Get(key, 0);
+        public int GetInt(string key, int def) => Get(key, def);
+        public void PutLong(string key, long value) => Map[key] = value;
+        public long GetLong(string key) => Get(key, 0L);
+        public long GetLong(string key, long def) => Get(key, def);
+        public void PutBoolean(string key, bool value) => Map[key] = value;
+        public bool GetBoolean(string key) => Get(key, false);
+        public bool GetBoolean(string key, bool def) => Get(key, def);
+        public void PutDouble(string key, double value) => Map[key] = value;
+        public double GetDouble(string key) => Get(key, 0d);
+        public void PutFloat(string key, float value) => Map[key] = value;
+        public float GetFloat(string key) => Get(key, 0f);
+        public void PutParcelable(string key, IParcelable value) => Map[key] = value;
+        public Java.Lang.Object GetParcelable(string key) => Get(key) as Java.Lang.Object;
+        public void PutParcelableArrayList(string key, IList<IParcelable> value) => Map[key] = value;
+        public IList<IParcelable> GetParcelableArrayList(string key) => Get(key) as IList<IParcelable>;
+        public void PutStringArray(string key, string[] value) => Map[key] = value;
+        public string[] GetStringArray(string key) => Get<string[]>(key, null);
+        public void PutStringArrayList(string key, IList<string> value) => Map[key] = value;
+        public IList<string> GetStringArrayList(string key) => Get<IList<string>>(key, null);
+        public void PutBundle(string key, Bundle value) => Map[key] = value;
+        public Bundle GetBundle(string key) => Get<Bundle>(key, null);
+        public void PutSerializable(string key, object value) => Map[key] = value;
+        public object GetSerializable(string key) => Get(key);
+        public int DescribeContents() => 0;
+        public void WriteToParcel(Parcel dest, ParcelableWriteFlags flags) { }
+    }
+
+    [Flags] public enum ParcelableWriteFlags { None = 0, ReturnValue = 1 }
+
+    public interface IParcelable : Java.Lang.IJavaObject
+    {
+        int DescribeContents();
+        void WriteToParcel(Parcel dest, ParcelableWriteFlags flags);
+    }
+
+    public interface IParcelableCreator : Java.Lang.IJavaObject
+    {
+        Java.Lang.Object CreateFromParcel(Parcel source);
+        Java.Lang.Object[] NewArray(int size);
+    }
+
+    /// <summary>A parcel as a queue of values.</summary>
+    public class Parcel : Java.Lang.Object
+    {
+        readonly Queue<object> _values = new Queue<object>();
+        public static Parcel Obtain() => new Parcel();
+        public void Recycle() { }
+        public void WriteString(string value) => _values.Enqueue(value);
+        public string ReadString() => _values.Count > 0 ? _values.Dequeue() as string : null;
+        public void WriteInt(int value) => _values.Enqueue(value);
+        public int ReadInt() => _values.Count > 0 ? Convert.ToInt32(_values.Dequeue()) : 0;
+        public void WriteLong(long value) => _values.Enqueue(value);
+        public long ReadLong() => _values.Count > 0 ? Convert.ToInt64(_values.Dequeue()) : 0;
+        public void WriteDouble(double value) => _values.Enqueue(value);
+        public double ReadDouble() => _values.Count > 0 ? Convert.ToDouble(_values.Dequeue()) : 0;
+        public void WriteFloat(float value) => _values.Enqueue(value);
+        public float ReadFloat() => _values.Count > 0 ? Convert.ToSingle(_values.Dequeue()) : 0;
+        public void WriteByte(sbyte value) => _values.Enqueue(value);
+        public sbyte ReadByte() => _values.Count > 0 ? Convert.ToSByte(_values.Dequeue()) : (sbyte)0;
+    }
+
+    public class Looper : Java.Lang.Object
+    {
+        public static Looper MainLooper { get; } = new Looper();
+        public static Looper MyLooper() => MainLooper;
+    }
+
+    /// <summary>Posts work to the UI queue.</summary>
+    public class Handler : Java.Lang.Object
+    {
+        public Handler() { }
+        public Handler(Looper looper) { }
+        public bool Post(Action action) { Android.StandIn.UiThread.Current.Enqueue(action); return true; }
+        public bool PostDelayed(Action action, long delayMillis) { Android.StandIn.UiThread.Current.EnqueueDelayed(action, delayMillis); return true; }
+    }
+
+    public interface IBinder { }
+}

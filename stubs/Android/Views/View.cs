@@ -1,0 +1,265 @@
+// Stand-in for Android.Views (the Android framework): a view tree holding state only, no measuring or drawing.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.Content;
+using Android.Graphics;
+using Android.Graphics.Drawables;
+using Android.StandIn;
+using Android.Util;
+
+namespace Android.Views
+{
+    public enum ViewStates { Visible = 0, Invisible = 4, Gone = 8 }
+    [Flags] public enum SoftInput { StateUnspecified = 0, StateUnchanged = 1, StateHidden = 2, StateAlwaysHidden = 3, StateVisible = 4, StateAlwaysVisible = 5, AdjustResize = 0x10, AdjustPan = 0x20 }
+    public enum WindowFeatures { NoTitle = 1, ActionBar = 8 }
+    [Flags] public enum WindowManagerFlags { Fullscreen = 0x400, KeepScreenOn = 0x80 }
+    [Flags] public enum GravityFlags { NoGravity = 0, Left = 3, Top = 48, Right = 5, Bottom = 80, Center = 17, CenterVertical = 16, CenterHorizontal = 1 }
+
+    public interface IViewParent { }
+
+    public class View : Java.Lang.Object
+    {
+        public class FocusChangeEventArgs : EventArgs
+        {
+            public FocusChangeEventArgs(bool hasFocus) { HasFocus = hasFocus; }
+            public bool HasFocus { get; }
+        }
+
+        public class LongClickEventArgs : EventArgs
+        {
+            public bool Handled { get; set; } = true;
+        }
+
+        public interface IOnClickListener : Java.Lang.IJavaObject { void OnClick(View v); }
+        public interface IOnFocusChangeListener : Java.Lang.IJavaObject { void OnFocusChange(View v, bool hasFocus); }
+
+        IOnClickListener _clickListener;
+        IOnFocusChangeListener _focusListener;
+        ViewStates _visibility;
+
+        public View(Context context) { Context = context; }
+        public View(Context context, IAttributeSet attrs) : this(context) { }
+        public View(Context context, IAttributeSet attrs, int defStyle) : this(context) { }
+        public View(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) { }
+
+        public Context Context { get; }
+        public virtual int Id { get; set; } = -1;
+        public virtual ViewStates Visibility { get => _visibility; set => _visibility = value; }
+        public virtual bool Enabled { get; set; } = true;
+        public bool Focusable { get; set; }
+        public bool FocusableInTouchMode { get; set; }
+        public bool Clickable { get; set; }
+        public bool LongClickable { get; set; }
+        public bool Selected { get; set; }
+        public bool Activated { get; set; }
+        public bool Pressed { get; set; }
+        public float Alpha { get; set; } = 1;
+        public Java.Lang.Object Tag { get; set; }
+        /// <summary>android:layout_gravity from the layout XML (DrawerLayout reads it to tell drawers).</summary>
+        internal string LayoutGravity;
+        public IViewParent Parent { get; internal set; }
+        public ViewGroup.LayoutParams LayoutParameters { get; set; }
+        public Drawable Background { get; set; }
+        public int PaddingLeft { get; private set; }
+        public int PaddingTop { get; private set; }
+        public int PaddingRight { get; private set; }
+        public int PaddingBottom { get; private set; }
+        public int Width => 0;
+        public int Height => 0;
+        public int MeasuredHeight => 0;
+        public int MeasuredWidth => 0;
+        public Java.Lang.Object WindowToken => Owner;
+        public bool IsShown => Visibility == ViewStates.Visible && (Parent is not View p || p.IsShown);
+        public bool IsFocused => OwnerActivity?.Focused == this;
+        public bool HasFocus => IsFocused;
+        public View RootView { get { var v = this; while (v.Parent is View p) v = p; return v; } }
+
+        public event EventHandler Click;
+        public event EventHandler<LongClickEventArgs> LongClick;
+        public event EventHandler<FocusChangeEventArgs> FocusChange;
+
+        internal Android.App.Activity OwnerActivity => Activities.Of(Context);
+        Java.Lang.Object Owner => OwnerActivity;
+
+        public void SetOnClickListener(IOnClickListener l) { _clickListener = l; Clickable = true; }
+        public void SetOnFocusChangeListener(IOnFocusChangeListener l) => _focusListener = l;
+        internal bool HasClickHandler => Click != null || _clickListener != null;
+
+        public virtual bool PerformClick()
+        {
+            if (Click == null && _clickListener == null) return false;
+            Click?.Invoke(this, EventArgs.Empty);
+            _clickListener?.OnClick(this);
+            return true;
+        }
+
+        public bool PerformLongClick()
+        {
+            var e = new LongClickEventArgs();
+            LongClick?.Invoke(this, e);
+            return LongClick != null && e.Handled;
+        }
+
+        public bool RequestFocus()
+        {
+            var a = OwnerActivity;
+            if (a == null || Visibility != ViewStates.Visible) return false;
+            var old = a.Focused;
+            if (old == this) return true;
+            a.Focused = this;
+            old?.OnFocusChanged(false);
+            OnFocusChanged(true);
+            return true;
+        }
+
+        public void ClearFocus()
+        {
+            var a = OwnerActivity;
+            if (a?.Focused != this) return;
+            a.Focused = null;
+            OnFocusChanged(false);
+        }
+
+        internal void OnFocusChanged(bool hasFocus)
+        {
+            FocusChange?.Invoke(this, new FocusChangeEventArgs(hasFocus));
+            _focusListener?.OnFocusChange(this, hasFocus);
+        }
+
+        public View FindViewById(int id) => Find(id);
+        public T FindViewById<T>(int id) where T : View => Find(id) as T;
+        internal virtual View Find(int id) => Id == id && id != -1 ? this : null;
+        /// <summary>Views below this one that the tree holds (children, list headers and rows) for searches and the screen text.</summary>
+        internal virtual IEnumerable<View> Children => Enumerable.Empty<View>();
+        public View FindViewWithTag(Java.Lang.Object tag) => Equals(Tag, tag) ? this : Children.Select(c => c.FindViewWithTag(tag)).FirstOrDefault(v => v != null);
+
+        public static View Inflate(Context context, int resource, ViewGroup root) => new LayoutInflater(context).Inflate(resource, root);
+
+        public void SetPadding(int left, int top, int right, int bottom) { PaddingLeft = left; PaddingTop = top; PaddingRight = right; PaddingBottom = bottom; }
+        public void SetBackgroundColor(Color color) => Background = new ColorDrawable(color);
+        public void SetBackgroundResource(int resId) => Background = resId == 0 ? null : new Drawable(AppResources.Name(resId).name);
+        public void SetBackgroundDrawable(Drawable d) => Background = d;
+        public void SetMinimumHeight(int h) { }
+        public void SetMinimumWidth(int w) { }
+        public void Invalidate() { }
+        public void RequestLayout() { }
+        public bool Post(Action action) { UiThread.Current.Enqueue(action); return true; }
+        public bool PostDelayed(Action action, long delay) { UiThread.Current.EnqueueDelayed(action, delay); return true; }
+        public void StartAnimation(Android.Views.Animations.Animation animation) { }
+        public void ClearAnimation() { }
+    }
+
+    public class ViewGroup : View, IViewParent
+    {
+        public class LayoutParams : Java.Lang.Object
+        {
+            public const int MatchParent = -1, FillParent = -1, WrapContent = -2;
+            public LayoutParams(int width, int height) { Width = width; Height = height; }
+            public int Width { get; set; }
+            public int Height { get; set; }
+        }
+
+        public class MarginLayoutParams : LayoutParams
+        {
+            public MarginLayoutParams(int width, int height) : base(width, height) { }
+            public int LeftMargin { get; set; }
+            public int TopMargin { get; set; }
+            public int RightMargin { get; set; }
+            public int BottomMargin { get; set; }
+            public void SetMargins(int l, int t, int r, int b) { LeftMargin = l; TopMargin = t; RightMargin = r; BottomMargin = b; }
+        }
+
+        readonly List<View> _children = new List<View>();
+
+        public ViewGroup(Context context) : base(context) { }
+        public ViewGroup(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        public ViewGroup(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs) { }
+
+        public int ChildCount => _children.Count;
+        public View GetChildAt(int index) => index >= 0 && index < _children.Count ? _children[index] : null;
+        public int IndexOfChild(View child) => _children.IndexOf(child);
+        internal override IEnumerable<View> Children => _children;
+
+        public virtual void AddView(View child) => AddView(child, -1);
+        public virtual void AddView(View child, int index)
+        {
+            if (child.Parent != null) throw new Java.Lang.IllegalStateException("The specified child already has a parent. You must call removeView() on the child's parent first.");
+            child.Parent = this;
+            if (index < 0 || index > _children.Count) _children.Add(child); else _children.Insert(index, child);
+        }
+        public virtual void AddView(View child, LayoutParams lp) { child.LayoutParameters = lp; AddView(child); }
+        public virtual void AddView(View child, int index, LayoutParams lp) { child.LayoutParameters = lp; AddView(child, index); }
+        public virtual void AddView(View child, int width, int height) => AddView(child, new LayoutParams(width, height));
+        public virtual void RemoveView(View child) { if (_children.Remove(child)) child.Parent = null; }
+        public void RemoveViewAt(int index) => RemoveView(GetChildAt(index));
+        public virtual void RemoveAllViews() { foreach (var c in _children) c.Parent = null; _children.Clear(); }
+
+        internal override View Find(int id) => base.Find(id) ?? Children.Select(c => c.Find(id)).FirstOrDefault(v => v != null);
+    }
+
+    public class WindowManagerLayoutParams : ViewGroup.LayoutParams
+    {
+        public WindowManagerLayoutParams() : base(-1, -1) { }
+        public float DimAmount { get; set; }
+        public WindowManagerFlags Flags { get; set; }
+        public SoftInput SoftInputMode { get; set; }
+        public GravityFlags Gravity { get; set; }
+    }
+
+    public class Window : Java.Lang.Object
+    {
+        readonly Java.Lang.Object _owner;
+        internal Window(Java.Lang.Object owner) { _owner = owner; }
+        public WindowManagerLayoutParams Attributes { get; set; } = new WindowManagerLayoutParams();
+        public View CurrentFocus => (_owner as Android.App.Activity)?.CurrentFocus;
+        public View DecorView => (_owner as Android.App.Activity)?.Decor;
+        public void SetSoftInputMode(SoftInput mode) => Attributes.SoftInputMode = mode;
+        public bool RequestFeature(WindowFeatures feature) => true;
+        public void SetLayout(int width, int height) { Attributes.Width = width; Attributes.Height = height; }
+        public void SetBackgroundDrawable(Drawable d) { }
+        public void SetBackgroundDrawableResource(int resId) { }
+        public void AddFlags(WindowManagerFlags flags) => Attributes.Flags |= flags;
+        public void ClearFlags(WindowManagerFlags flags) => Attributes.Flags &= ~flags;
+        public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) => Attributes.Flags = (Attributes.Flags & ~mask) | (flags & mask);
+        public void SetGravity(GravityFlags gravity) => Attributes.Gravity = gravity;
+    }
+
+    public class KeyEvent : Java.Lang.Object { }
+
+    /// <summary>Builds views from the app's layout XML.</summary>
+    public class LayoutInflater : Java.Lang.Object
+    {
+        public LayoutInflater(Context context) { Context = context; }
+        public Context Context { get; }
+        public static LayoutInflater From(Context context) => new LayoutInflater(context);
+        public View Inflate(int resource, ViewGroup root) => Inflate(resource, root, root != null);
+        public View Inflate(int resource, ViewGroup root, bool attachToRoot) => Inflater.Inflate(Context, resource, root, attachToRoot);
+    }
+}
+
+namespace Android.Views.Animations
+{
+    public class Animation : Java.Lang.Object { }
+    public static class AnimationUtils
+    {
+        public static Animation LoadAnimation(Context context, int id) => new Animation();
+    }
+}
+
+namespace Android.Views.InputMethods
+{
+    public enum ImeAction { ImeNull = 0, Unspecified = 0, None = 1, Go = 2, Search = 3, Send = 4, Next = 5, Done = 6, Previous = 7 }
+    [Flags] public enum HideSoftInputFlags { None = 0, ImplicitOnly = 1, NotAlways = 2 }
+    [Flags] public enum ShowFlags { Implicit = 1, Forced = 2 }
+
+    public class InputMethodManager : Java.Lang.Object
+    {
+        /// <summary>Whether the soft keyboard is up (typing shows it, hiding lowers it).</summary>
+        public bool KeyboardShown { get; internal set; }
+        public bool HideSoftInputFromWindow(Java.Lang.Object windowToken, HideSoftInputFlags flags) { var was = KeyboardShown; KeyboardShown = false; return was; }
+        public bool HideSoftInputFromWindow(Java.Lang.Object windowToken, int flags) => HideSoftInputFromWindow(windowToken, (HideSoftInputFlags)flags);
+        public bool ShowSoftInput(View view, ShowFlags flags) { KeyboardShown = true; return true; }
+        public void ToggleSoftInput(ShowFlags show, HideSoftInputFlags hide) => KeyboardShown = !KeyboardShown;
+    }
+}

@@ -1,0 +1,43 @@
+using System.Threading.Tasks;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.Extensions.DependencyInjection;
+using Syteto.PocketAgency.Server;
+using Xunit;
+
+namespace Syteto.PocketAgency.Tests.Support
+{
+    /// <summary>
+    /// Runs the stand-in server (stubs/Server) in this process on port 80, where the providers
+    /// call, for every test of the "Server" collection.
+    /// </summary>
+    public class ServerFixture : IAsyncLifetime
+    {
+        private WebApplication _host;
+
+        /// <summary>
+        /// The running server's data; Reset() brings back data.json.
+        /// </summary>
+        public Store Store => _host.Services.GetRequiredService<Store>();
+
+        public async Task StartAsync()
+        {
+            _host = ServerHost.Create("--Port=80");
+            await _host.StartAsync();
+        }
+
+        public async Task StopAsync()
+        {
+            await _host.StopAsync();
+            await _host.DisposeAsync();
+        }
+
+        Task IAsyncLifetime.InitializeAsync() => StartAsync();
+
+        Task IAsyncLifetime.DisposeAsync() => StopAsync();
+    }
+
+    [CollectionDefinition("Server")]
+    public class ServerCollection : ICollectionFixture<ServerFixture>
+    {
+    }
+}
