@@ -81,7 +81,7 @@ namespace Syteto.PocketAgency.Android.AnalyticsAdapter
             EasyTracker.GetInstance(@this).ActivityStop(@this);
         }
 
-        public static void TrackEvent(this global::Android.Support.V4.App.Fragment @this, string category, string eventName, string label)
+        public static void TrackEvent(this global::Android.Support.V4.App.Fragment @this, string category, string eventName, string label = "")
         {
             tracker = EasyTracker.GetInstance(@this.Activity);
             var evt = MapBuilder.CreateEvent(category,eventName,"",null).Build();

@@ -3,7 +3,6 @@ using System;
 using Android.App;
 using Android.Net;
 using Android.Content;
-using Android.Webkit;
 
 using Newtonsoft.Json;
 

@@ -14,6 +14,6 @@ namespace Syteto.PocketAgency.Contract.Managers
         /// onlyError defaults to true and methodName to null; both are passed on to the
         /// implementation as they are.
         /// </summary>
-        Task ExecuteAsync(Func<Task> action, string methodName = null, bool onlyError = true);
+        Task ExecuteAsync(Func<Task> action = null, string methodName = null, bool onlyError = true);
     }
 }

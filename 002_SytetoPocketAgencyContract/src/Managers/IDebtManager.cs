@@ -10,7 +10,7 @@ namespace Syteto.PocketAgency.Contract.Managers
         /// noAssertions and noValidations both default to false, so checks run unless the caller
         /// turns them off.
         /// </summary>
-        Task<DebtAttendance> GetDebtAsync(Account account, Install facility, bool createProtocol, bool noAssertions = false, bool noValidations = false);
+        Task<DebtAttendance> GetDebtAsync(Account account, Install facility, bool createProtocol = true, bool noAssertions = false, bool noValidations = false);
         Task<DebtAttendance> GetBillAsync(Account account, Install facility, bool createProtocol);
         Task<DuplicateBill> GetDuplicateAsync(Account account, Install facility, Debt debt);
         /// <summary>

@@ -95,7 +95,7 @@ namespace Syteto.PocketAgency.Core.Managers
         /// </summary>
         /// <param name="action">metodo a ser executado</param>
         /// <param name="methodName">Nome do método para tratamento interno do bloqueio</param>
-        public async Task ExecuteAsync(Func<Task> action, string methodName = null, bool onlyError = true)
+        public async Task ExecuteAsync(Func<Task> action = null, string methodName = null, bool onlyError = true)
         {
             if (action == null)
                 return;

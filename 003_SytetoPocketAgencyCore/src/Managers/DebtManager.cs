@@ -56,7 +56,7 @@ namespace Syteto.PocketAgency.Core.Managers
         /// noAssertions skips the local debt checks. noValidations is passed on to the provider, so
         /// its effect depends on the provider.
         /// </summary>
-        public async Task<DebtAttendance> GetDebtAsync(Account account, Install facility, bool createProtocol,bool noAssertions = false,bool noValidations = false)
+        public async Task<DebtAttendance> GetDebtAsync(Account account, Install facility, bool createProtocol = true,bool noAssertions = false,bool noValidations = false)
         {
             var debts = await _debtProvider.GetDebt(account, facility, createProtocol , noValidations);
             if (!noAssertions)

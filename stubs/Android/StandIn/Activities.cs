@@ -174,8 +174,8 @@ namespace Android.StandIn
                 if (!a.MenuDirty || a.State < 2) return;
                 a.MenuDirty = false;
                 var menu = new Menu();
-                a.CreateMenu(menu);
                 a.OptionsMenu = menu;
+                a.CreateMenu(menu);
             });
         }
 

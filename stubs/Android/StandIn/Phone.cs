@@ -321,6 +321,7 @@ namespace Android.StandIn
         {
             if (v == null || v.Visibility != ViewStates.Visible) return;
             var id = IdName(v.Id);
+            var children = Visible(v).ToList();
             var line = Describe(v, id);
             if (line != null) sb.AppendLine(Pad(depth) + line);
             switch (v)
@@ -335,8 +336,6 @@ namespace Android.StandIn
                     if (opts.Count > 0) sb.AppendLine(Pad(depth + 1) + "options: " + string.Join(" | ", opts));
                     return;
                 case AdapterView list:
-                    var rows = Visible(list).ToList();
-                    var headers = (list as ListView)?.Headers.Select(h => h.View).ToList() ?? new List<View>();
                     int n = 0;
                     foreach (var row in list.Rows)
                     {
@@ -353,7 +352,7 @@ namespace Android.StandIn
                     sb.AppendLine(Pad(depth + 1) + "tabs: " + string.Join(" | ", tabs.Titles().Select((t, i) => i + (i == tabs.Pager?.CurrentItem ? "* " : " ") + t)));
                     return;
             }
-            foreach (var c in Visible(v)) Render(sb, c, line != null && v is ViewGroup && id != null ? depth + 1 : depth);
+            foreach (var c in children) Render(sb, c, line != null && v is ViewGroup && id != null ? depth + 1 : depth);
         }
 
         static string Describe(View v, string id)
@@ -375,7 +374,7 @@ namespace Android.StandIn
                 case DrawerLayout dl: return name + " [drawer " + (dl.Drawers.Any(dl.IsOpen) ? "open" : "closed") + "]";
                 case Library.Android.Widget.PagerSlidingTabStrip.TabView: return name + " [tabs]";
                 case ProgressBar: return name + " [progress]";
-                case ImageView iv when v.HasClickHandler || v is ImageButton: return name + " [image button " + iv.Drawable + "]" + flags;
+                case ImageView iv when v.HasClickHandler || v is ImageButton: return name + " [image button" + (iv.Drawable?.Name != null ? " " + iv.Drawable.Name : "") + "]" + flags;
                 default: return v.HasClickHandler && id != null ? name + " [tappable " + v.GetType().Name + "]" + flags : null;
             }
         }

@@ -415,3 +415,16 @@ namespace Android.Support.V7.Widget
         internal bool Close() => _close?.OnClose() ?? false;
     }
 }
+
+namespace Android.Support.V7.Appcompat
+{
+    /// <summary>The AppCompat library's resource ids (same values as the app's).</summary>
+    public partial class Resource
+    {
+        public partial class Id
+        {
+            public static int search_src_text;
+            static Id() { search_src_text = AppResources.Id("id", "search_src_text"); }
+        }
+    }
+}

@@ -9,6 +9,7 @@ using Android.Widget;
 using Net = Android.Net;
 
 using Syteto.PocketAgency.Android.Extensions;
+using Syteto.PocketAgency.Android.UI.Extensions;
 using Syteto.PocketAgency.Android.UI.Screens;
 using Syteto.PocketAgency.Android.Utils;
 using Torbevan.C2M2.Data.Model;

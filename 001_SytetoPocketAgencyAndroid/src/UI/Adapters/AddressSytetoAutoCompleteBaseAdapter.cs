@@ -68,7 +68,7 @@ namespace Syteto.PocketAgency.Android.UI.Adapters
 
         #endregion
 
-        public Filter Filter
+        public global::Android.Widget.Filter Filter
         {
             get { return CustomFilter; }
         }

@@ -23,7 +23,7 @@ namespace Syteto.PocketAgency.Android.UI.Adapters
             {
                 // Views use the application context, not an activity, so they carry no activity
                 // theme.
-                var editText = new EditText(Application.Context);
+                var editText = new EditText(global::Android.App.Application.Context);
                 editText.SetText(new String(title), TextView.BufferType.Normal);
                 _texts[i++] = editText;
             }

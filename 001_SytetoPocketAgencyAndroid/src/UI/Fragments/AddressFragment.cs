@@ -18,7 +18,6 @@ using Android.OS;
 using Android.Support.V4.App;
 using Android.Text;
 using Android.Views;
-using Torbevan.C2M2.Data.Model.Order;
 
 namespace Syteto.PocketAgency.Android.UI.Fragments
 {
@@ -100,7 +99,7 @@ namespace Syteto.PocketAgency.Android.UI.Fragments
             _complementSpinner = rootView.FindViewById<Spinner>(Resource.Id.AddressComplementSpinner);
 
 
-            _district = rootView.FindViewById<AutoCompleteTextView>(Resource.Id.AddressDistrictField);
+            _district = rootView.FindViewById<AutoCompleteTextView>(Resource.Id.AddressDistrict);
             _districtMessage = rootView.FindViewById<TextView>(Resource.Id.AddressDistrictMessage);
             _district.AddTextChangedListener(new FieldTextWatcher(_district, _districtMessage));
             _district.Threshold = 1;

@@ -46,6 +46,7 @@ namespace Syteto.PocketAgency.Android.UI.Fragments
                 }
                 return _icon.Value;
             }
+            set { _icon = value; }
         }
 
         public override void OnCreate(Bundle savedInstanceState)

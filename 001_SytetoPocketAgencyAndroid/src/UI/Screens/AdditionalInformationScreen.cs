@@ -15,11 +15,11 @@ namespace Syteto.PocketAgency.Android.UI.Screens
     using Syteto.PocketAgency.Android.Utils;
 
     using Newtonsoft.Json;
+    using Syteto.PocketAgency.Android.UI.Adapters;
 
     using Torbevan.C2M2.Data.Model;
 
     using Fragment = global::Android.Support.V4.App.Fragment;
-    using Java.Util;
 
     /// <summary>
     /// The additional information screen.
@@ -165,7 +165,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             var damageCause = this._damageCauseSpinner.SelectedItem.ToString();
 
             // Create new attendance
-             var attendance = await this.ManagerFactory.MaintenanceManager.DamageReimbursement(account, facility, equipment, equipmentModel, equipmentBrand, equipmentUsageTime, occurrenceDateTime, equipmentWasRepaired, this._additionalInformation.Text, damageCause);
+             var attendance = await ManagerFactory.MaintenanceManager.DamageReimbursement(account, facility, equipment, equipmentModel, equipmentBrand, equipmentUsageTime, occurrenceDateTime, equipmentWasRepaired, this._additionalInformation.Text, damageCause);
                 
             (this.Activity as BaseActivity).StartFinishedAttendanceScreen(
                attendance.Protocol,

@@ -7,8 +7,6 @@ using Syteto.PocketAgency.Android.Extensions;
 using Syteto.PocketAgency.Android.UI.Activities;
 using Syteto.PocketAgency.Android.UI.Fragments;
 using Syteto.PocketAgency.Contract.Models;
-using Fragment = Syteto.PocketAgency.Android.UI.Fragments.Fragment;
-using Request = Syteto.PocketAgency.Android.UI.Fragments.Request;
 
 namespace Syteto.PocketAgency.Android.UI.Screens
 {

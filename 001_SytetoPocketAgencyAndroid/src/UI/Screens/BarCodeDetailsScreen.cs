@@ -11,6 +11,7 @@ using Syteto.PocketAgency.Android.UI.Fragments;
 using Syteto.PocketAgency.Android.UI.Views;
 using Syteto.PocketAgency.Contract.Managers;
 using Newtonsoft.Json;
+using Syteto.PocketAgency.Android.UI.Screens.AccountDebit;
 using Torbevan.C2M2.Data.Model;
 
 namespace Syteto.PocketAgency.Android.UI.Screens

@@ -11,8 +11,8 @@ using Syteto.PocketAgency.Android.UI.Extensions;
 using Syteto.PocketAgency.Android.UI.Fragments;
 using Syteto.PocketAgency.Contract.Managers;
 using Newtonsoft.Json;
+using Syteto.PocketAgency.Android.UI.Screens.AccountDebit;
 using Torbevan.C2M2.Data.Model;
-using Torbevan.C2M2.Data.Model.Types;
 
 namespace Syteto.PocketAgency.Android.UI.Screens
 {

@@ -2,12 +2,12 @@ using System.Threading.Tasks;
 using Syteto.PocketAgency.Android.UI.Extensions;
 using Syteto.PocketAgency.Android.UI.Fragments;
 using Newtonsoft.Json;
+using Syteto.PocketAgency.Android.UI.Screens.AccountDebit;
 using Torbevan.C2M2.Data.Model;
 
 namespace Syteto.PocketAgency.Android.UI.Screens
 {
     using global::Android.Widget;
-    using Fragment = Fragments.FragmentAttribute;
 
     /// <summary>
     /// FinishOnCancel is set on the Request attribute, so cancelling this request finishes the

@@ -12,7 +12,6 @@ using Syteto.PocketAgency.Contract.Managers;
 using Library.Android.Widget.PagerSlidingTabStrip;
 using System.Threading.Tasks;
 
-using StringUtil = Syteto.PocketAgency.Core.Common.StringUtility;
 using Android.Content;
 using Syteto.PocketAgency.Contract.Models;
 using Syteto.PocketAgency.Contract.Exceptions;

@@ -10,6 +10,7 @@ using System.Threading.Tasks;
 using Torbevan.C2M2.Data.Model;
 using Syteto.PocketAgency.Android.UI.Extensions;
 using Syteto.PocketAgency.Contract.Managers;
+using Syteto.PocketAgency.Android.UI.Screens.AccountDebit;
 
 namespace Syteto.PocketAgency.Android.UI.Screens
 {

@@ -34,8 +34,8 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             base.OnInjectViews(rootView);
             _rootView = rootView;
 
-            _idCardNumber = rootView.FindViewById<EditText>(Resource.Id.idCardNumber);
-            _idCardExpediter = rootView.FindViewById<EditText>(Resource.Id.idCardExpediter);
+            _idCardNumber = rootView.FindViewById<EditText>(Resource.Id.IdCardNumber);
+            _idCardExpediter = rootView.FindViewById<EditText>(Resource.Id.IdCardExpediter);
 			// Both fields share a single handler that lets the extension react whenever the text
 			// changes.
 			_idCardNumber.TextChanged += EditText_AfterTextChanged;

@@ -17,6 +17,7 @@ using Newtonsoft.Json;
 using System;
 using System.Diagnostics;
 using System.Threading.Tasks;
+using Syteto.PocketAgency.Android.UI.Adapters;
 
 namespace Syteto.PocketAgency.Android.UI.Screens
 {

@@ -15,6 +15,7 @@ using Newtonsoft.Json;
 using Syteto.PocketAgency.Android.UI;
 using Syteto.PocketAgency.Android.Extensions;
 using Syteto.PocketAgency.Android.UI.Extensions;
+using Syteto.PocketAgency.Android.UI.Screens.AccountDebit;
 
 namespace Syteto.PocketAgency.Android.UI.Screens
 {

@@ -10,7 +10,6 @@ using Syteto.PocketAgency.Android.UI.Extensions;
 using Syteto.PocketAgency.Android.UI.Fragments;
 using Newtonsoft.Json;
 using Torbevan.C2M2.Data.Model;
-using Fragment = Syteto.PocketAgency.Android.UI.Fragments.Fragment;
 
 namespace Syteto.PocketAgency.Android.UI.Screens
 {

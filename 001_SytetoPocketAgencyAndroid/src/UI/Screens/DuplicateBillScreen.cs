@@ -12,6 +12,7 @@ using Syteto.PocketAgency.Android.UI.Activities;
 using Syteto.PocketAgency.Android.UI.Fragments;
 using Syteto.PocketAgency.Contract.Models;
 using Syteto.PocketAgency.Android.Extensions;
+using Syteto.PocketAgency.Android.UI.Screens.AccountDebit;
 
 namespace Syteto.PocketAgency.Android.UI.Screens
 {

@@ -7,7 +7,6 @@ using Torbevan.C2M2.Data.Model;
 
 namespace Syteto.PocketAgency.Android.UI.Screens
 {
-    using Fragment = FragmentAttribute;
 
     /// <summary>
     /// Finished-attendance screen used under AttendanceScreen; it is the same screen with the

@@ -7,7 +7,6 @@ using Android.Widget;
 using Syteto.PocketAgency.Android.UI.Adapters;
 using Syteto.PocketAgency.Contract.Managers;
 using Syteto.PocketAgency.Android.UI.Fragments;
-using Fragment = Syteto.PocketAgency.Android.UI.Fragments.Fragment;
 
 namespace Syteto.PocketAgency.Android.UI.Screens
 {

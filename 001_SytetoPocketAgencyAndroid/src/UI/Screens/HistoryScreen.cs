@@ -16,7 +16,6 @@ using Syteto.PocketAgency.Android.UI.Fragments;
 using Syteto.PocketAgency.Contract.Managers;
 using Newtonsoft.Json;
 using Torbevan.C2M2.Data.Model;
-using Fragment = Syteto.PocketAgency.Android.UI.Fragments.Fragment;
 using SearchView = Android.Support.V7.Widget.SearchView;
 using Filter = Torbevan.C2M2.Data.Model.Filter;
 using Library.Android.Widget.PagerSlidingTabStrip;

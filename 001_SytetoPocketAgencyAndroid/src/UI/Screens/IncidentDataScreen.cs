@@ -16,8 +16,6 @@ namespace Syteto.PocketAgency.Android.UI.Screens
     using Syteto.PocketAgency.Android.UI.Views;
     using Syteto.PocketAgency.Android.Utils;
 
-    using Java.Util;
-    using Java.Text;
 
     using Newtonsoft.Json;
 

@@ -11,8 +11,8 @@ using Syteto.PocketAgency.Android.UI.Extensions;
 using Syteto.PocketAgency.Android.UI.Fragments;
 using Syteto.PocketAgency.Android.UI.TextWatchers;
 using Syteto.PocketAgency.Contract.Models;
-using Fragment = Syteto.PocketAgency.Android.UI.Fragments.FragmentAttribute;
 using Newtonsoft.Json;
+using Syteto.PocketAgency.Android.UI.Adapters;
 
 namespace Syteto.PocketAgency.Android.UI.Screens
 {

@@ -10,8 +10,8 @@ using Syteto.PocketAgency.Android.UI.Views;
 using Syteto.PocketAgency.Contract.Managers;
 using Newtonsoft.Json;
 using Torbevan.C2M2.Data.Model;
-using Fragment = Syteto.PocketAgency.Android.UI.Fragments.Fragment;
-using Request = Syteto.PocketAgency.Android.UI.Fragments.Request;
+using Fragment = Syteto.PocketAgency.Android.UI.Fragments.FragmentAttribute;
+using Request = Syteto.PocketAgency.Android.UI.Fragments.RequestAttribute;
 using RequestFragment = Syteto.PocketAgency.Android.UI.Fragments.RequestFragment;
 
 namespace Syteto.PocketAgency.Android.UI.Screens

@@ -9,7 +9,6 @@ using Syteto.PocketAgency.Contract.Managers;
 using Newtonsoft.Json;
 using Torbevan.C2M2.Data.Model;
 using Debt = Torbevan.C2M2.Data.Model.Debt;
-using Fragment = Syteto.PocketAgency.Android.UI.Fragments.FragmentAttribute;
 
 namespace Syteto.PocketAgency.Android.UI.Screens
 {

@@ -13,15 +13,12 @@ using Syteto.PocketAgency.Android.UI.Adapters;
 using Syteto.PocketAgency.Android.UI.Activities;
 using Syteto.PocketAgency.Android.UI.Fragments;
 using Syteto.PocketAgency.Android.UI.Views;
-using Fragment = Syteto.PocketAgency.Android.UI.Fragments.Fragment;
 using Torbevan.C2M2.Data.Model;
 using Newtonsoft.Json;
 using System.Threading.Tasks;
 using Syteto.PocketAgency.Contract;
 using Syteto.PocketAgency.Contract.Models;
-using Request = Syteto.PocketAgency.Android.UI.Fragments.Request;
 using Newtonsoft.Json.Linq;
-using Android.Animation;
 
 namespace Syteto.PocketAgency.Android.UI.Screens
 {

@@ -10,7 +10,6 @@ using Syteto.PocketAgency.Android.UI.Fragments;
 using Syteto.PocketAgency.Android.UI.TextWatchers;
 using Syteto.PocketAgency.Contract.Managers;
 using Torbevan.C2M2.Data.Model;
-using Fragment = Syteto.PocketAgency.Android.UI.Fragments.FragmentAttribute;
 
 namespace Syteto.PocketAgency.Android.UI.Screens
 {

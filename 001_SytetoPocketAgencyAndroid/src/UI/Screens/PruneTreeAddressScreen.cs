@@ -9,7 +9,6 @@ using Syteto.PocketAgency.Android.UI.Fragments;
 using Syteto.PocketAgency.Contract.Managers;
 using Newtonsoft.Json;
 using Torbevan.C2M2.Data.Model;
-using Fragment = Syteto.PocketAgency.Android.UI.Fragments.Fragment;
 
 namespace Syteto.PocketAgency.Android.UI.Screens
 {

@@ -5,7 +5,6 @@ using Android.Widget;
 using Syteto.PocketAgency.Android.UI.Fragments;
 using Syteto.PocketAgency.Contract.Managers;
 using Syteto.PocketAgency.Contract.Models;
-using Fragment = Syteto.PocketAgency.Android.UI.Fragments.Fragment;
 
 namespace Syteto.PocketAgency.Android.UI.Screens
 {

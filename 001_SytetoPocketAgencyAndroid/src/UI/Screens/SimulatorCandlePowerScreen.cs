@@ -8,7 +8,6 @@ using Syteto.PocketAgency.Android.UI.Fragments;
 using Syteto.PocketAgency.Android.UI.TextWatchers;
 using Syteto.PocketAgency.Contract.Managers;
 using Syteto.PocketAgency.Contract.Models;
-using Fragment = Syteto.PocketAgency.Android.UI.Fragments.FragmentAttribute;
 
 namespace Syteto.PocketAgency.Android.UI.Screens
 {

@@ -10,7 +10,6 @@ using Syteto.PocketAgency.Android.UI.Fragments;
 using Syteto.PocketAgency.Android.UI.TextWatchers;
 using Syteto.PocketAgency.Contract.Managers;
 using Syteto.PocketAgency.Contract.Models;
-using Fragment = Syteto.PocketAgency.Android.UI.Fragments.FragmentAttribute;
 using Torbevan.C2M2.Data.Model;
 
 namespace Syteto.PocketAgency.Android.UI.Screens

@@ -3,7 +3,6 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using Syteto.PocketAgency.Android.UI.Fragments;
-using Fragment = Syteto.PocketAgency.Android.UI.Fragments.FragmentAttribute;
 
 namespace Syteto.PocketAgency.Android.UI.Screens
 {

@@ -7,7 +7,6 @@ using Syteto.PocketAgency.Android.UI.Adapters;
 using Syteto.PocketAgency.Android.UI.Extensions;
 using Syteto.PocketAgency.Android.UI.Fragments;
 using Library.Android.Widget.PagerSlidingTabStrip;
-using Fragment = Syteto.PocketAgency.Android.UI.Fragments.FragmentAttribute;
 
 namespace Syteto.PocketAgency.Android.UI.Screens
 {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Android.Content;
 
-namespace Syteto.PocketAgency.Android.UI.Views
+namespace Syteto.PocketAgency.Android.UI
 {
     /// <summary>
     /// An option of the bill payment dialog, told apart by its title.
