@@ -49,6 +49,12 @@ namespace Android.StandIn
         }
     }
 
+    /// <summary>A user action the screen does not allow (no such view, not a list …); the app is not involved.</summary>
+    public sealed class PhoneException : InvalidOperationException
+    {
+        public PhoneException(string message) : base(message) { }
+    }
+
     /// <summary>The phone: one app, one UI thread, driven by the host (console or tests) on the calling thread.</summary>
     public static class Phone
     {
@@ -88,7 +94,7 @@ namespace Android.StandIn
             AppResources.Load(app, Directory.Exists(Path.Combine(dir, "Resources")) ? dir : AppContext.BaseDirectory);
             Application.Context = new Application();
             var launcher = AppTypes.FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true)
-                ?? throw new InvalidOperationException("The app has no [Activity(MainLauncher = true)]");
+                ?? throw new PhoneException("The app has no [Activity(MainLauncher = true)]");
             var intent = new Intent(Intent.ActionMain).AddCategory(Intent.CategoryLauncher).SetClass(Application.Context, launcher);
             return Do(() => Activities.Start(Application.Context, intent, -1, null));
         }
@@ -96,6 +102,7 @@ namespace Android.StandIn
         static string Do(Action action)
         {
             try { action(); }
+            catch (PhoneException) { throw; }
             catch (Exception e) { Crashes.Add(e); _notes.Add("! crash: " + Describe(e)); }
             Idle();
             return Screen();
@@ -128,7 +135,7 @@ namespace Android.StandIn
 
         public static string Type(string id, string text) => Do(() =>
         {
-            var v = Need(id) as TextView ?? throw new InvalidOperationException(id + " is not a text field");
+            var v = Need(id) as TextView ?? throw new PhoneException(id + " is not a text field");
             if (!v.Enabled) { _notes.Add("(" + id + " is disabled)"); return; }
             v.RequestFocus();
             Keyboard(true);
@@ -143,7 +150,7 @@ namespace Android.StandIn
         /// <summary>Presses the keyboard's action key (done, next, search, go, send) in a field.</summary>
         public static string Ime(string id, string action) => Do(() =>
         {
-            var v = Need(id) as TextView ?? throw new InvalidOperationException(id + " is not a text field");
+            var v = Need(id) as TextView ?? throw new PhoneException(id + " is not a text field");
             v.OnEditorAction(Enum.Parse<Android.Views.InputMethods.ImeAction>(action, true));
         });
 
@@ -153,25 +160,25 @@ namespace Android.StandIn
             switch (v)
             {
                 case AutoCompleteTextView a:
-                    if (!a.IsPopupShowing || n < 0 || n >= a.Adapter.Count) throw new InvalidOperationException("no suggestion " + n + " in " + id);
+                    if (!a.IsPopupShowing || n < 0 || n >= a.Adapter.Count) throw new PhoneException("no suggestion " + n + " in " + id);
                     a.PickSuggestion(n);
                     break;
                 case AdapterView list:
                     if (list is ExpandableListView ex && ex.ExpandableListAdapter != null) ex.LayoutRows();
                     int count = list is ExpandableListView e2 && e2.ExpandableListAdapter != null ? e2.Rows.Count : list.Count;
-                    if (n < 0 || n >= count) throw new InvalidOperationException(id + " has no item " + n + " (" + count + " items)");
+                    if (n < 0 || n >= count) throw new PhoneException(id + " has no item " + n + " (" + count + " items)");
                     if (!list.Enabled) { _notes.Add("(" + id + " is disabled)"); return; }
                     list.TapRow(n);
                     break;
                 case ViewPager pager: pager.CurrentItem = n; break;
                 case Library.Android.Widget.PagerSlidingTabStrip.TabView tabs: tabs.Select(n); break;
-                default: throw new InvalidOperationException(id + " is not a list");
+                default: throw new PhoneException(id + " is not a list");
             }
         });
 
         public static string Check(string id) => Do(() =>
         {
-            var v = Need(id) as CompoundButton ?? throw new InvalidOperationException(id + " is not a check box, radio button or switch");
+            var v = Need(id) as CompoundButton ?? throw new PhoneException(id + " is not a check box, radio button or switch");
             if (!v.Enabled) { _notes.Add("(" + id + " is disabled)"); return; }
             v.PerformClick();
         });
@@ -179,7 +186,7 @@ namespace Android.StandIn
         /// <summary>An options menu item by id name; "home" (or "up") is the action bar's home button.</summary>
         public static string Menu(string id) => Do(() =>
         {
-            var a = Current ?? throw new InvalidOperationException("no activity");
+            var a = Current ?? throw new PhoneException("no activity");
             if (id == "home" || id == "up")
             {
                 var home = new MenuItem(Android.Resource.Id.Home, "home");
@@ -187,7 +194,7 @@ namespace Android.StandIn
                 return;
             }
             var item = (a.OptionsMenu as Menu)?.Items.FirstOrDefault(i => IdName(i.ItemId) == id && i.IsVisible)
-                ?? throw new InvalidOperationException("no menu item " + id);
+                ?? throw new PhoneException("no menu item " + id);
             if (!item.IsEnabled) { _notes.Add("(" + id + " is disabled)"); return; }
             if (item.ActionView != null && !item.IsActionViewExpanded) { item.ExpandActionView(); item.ActionView.RequestFocus(); return; }
             a.DispatchItemSelected(item);
@@ -207,8 +214,8 @@ namespace Android.StandIn
         /// <summary>The open dialog's button (positive, negative, neutral) or list item (0, 1 …).</summary>
         public static string Dialog(string which) => Do(() =>
         {
-            var d = OpenDialog ?? throw new InvalidOperationException("no dialog is open");
-            if (!d.Press(which)) throw new InvalidOperationException("the dialog has no " + which);
+            var d = OpenDialog ?? throw new PhoneException("no dialog is open");
+            if (!d.Press(which)) throw new PhoneException("the dialog has no " + which);
         });
 
         /// <summary>A link tapped in another app: a VIEW intent for the URI.</summary>
@@ -237,7 +244,7 @@ namespace Android.StandIn
         public static View Find(string id) => Roots().Select(r => Find(r, id)).FirstOrDefault(v => v != null);
         public static T Find<T>(string id) where T : View => Find(id) as T;
 
-        static View Need(string id) => Find(id) ?? throw new InvalidOperationException("no view " + id + " on the screen");
+        static View Need(string id) => Find(id) ?? throw new PhoneException("no view " + id + " on the screen");
 
         static IEnumerable<View> Roots()
         {
