@@ -23,7 +23,6 @@ namespace Android.App
         public bool Exported { get; set; }
         public Android.Content.PM.LaunchMode LaunchMode { get; set; }
         public Android.Content.PM.ScreenOrientation ScreenOrientation { get; set; }
-        public Android.Content.PM.ConfigChanges ConfigurationChanges { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true, Inherited = false)]
@@ -33,10 +32,6 @@ namespace Android.App
         public string[] Actions { get; }
         public string[] Categories { get; set; }
         public string DataScheme { get; set; }
-        public string DataHost { get; set; }
-        public string DataPath { get; set; }
-        public string DataMimeType { get; set; }
-        public int Priority { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
@@ -45,19 +40,13 @@ namespace Android.App
         public bool Enabled { get; set; }
         public bool Exported { get; set; }
         public string Name { get; set; }
-        public string Permission { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
-    public sealed class ServiceAttribute : Attribute
-    {
-        public string Name { get; set; }
-        public bool Exported { get; set; }
-    }
+    public sealed class ServiceAttribute : Attribute { }
 
     public class ContextThemeWrapper : ContextWrapper
     {
-        public virtual void SetTheme(int resId) { }
     }
 
     public class Application : ContextWrapper
@@ -84,7 +73,7 @@ namespace Android.App
         internal Intent ResultData;
         internal IMenu OptionsMenu;
         internal bool MenuDirty = true;
-        internal bool WasStarted;
+        internal bool WasStarted, MenuScheduled;
         internal View Focused;
         internal readonly Android.Widget.FrameLayout Decor;
 
@@ -121,7 +110,6 @@ namespace Android.App
         public virtual bool OnCreateOptionsMenu(IMenu menu) => true;
         public virtual bool OnPrepareOptionsMenu(IMenu menu) => true;
         public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
-        public virtual void OnWindowFocusChanged(bool hasFocus) { }
 
         internal void PerformCreate(Bundle b) => OnCreate(b);
         internal void PerformPostCreate(Bundle b) => OnPostCreate(b);
@@ -161,7 +149,6 @@ namespace Android.App
         public void OverridePendingTransition(int enterAnim, int exitAnim) { }
         public void InvalidateOptionsMenu() => Activities.InvalidateMenu(this);
         public void SetTitle(int resId) => Title = GetString(resId);
-        public void SetRequestedOrientation(Android.Content.PM.ScreenOrientation o) { }
     }
 
     public abstract class Service : ContextWrapper

@@ -39,7 +39,6 @@ namespace Android.App
         public void SetCanceledOnTouchOutside(bool cancel) { }
         public void SetOnDismissListener(IDialogInterfaceOnDismissListener listener) => _dismissListener = listener;
         public void SetOnCancelListener(IDialogInterfaceOnCancelListener listener) => _cancelListener = listener;
-        public bool RequestWindowFeature(int featureId) => true;
 
         public virtual void Show()
         {
@@ -100,8 +99,6 @@ namespace Android.App
         public void SetView(View view) => SetContentView(view);
         public void SetIcon(int resId) { }
         public void SetButton(string text, EventHandler<DialogClickEventArgs> handler) => SetButton(DialogButtonType.Positive, text, handler);
-        public void SetButton2(string text, EventHandler<DialogClickEventArgs> handler) => SetButton(DialogButtonType.Negative, text, handler);
-        public void SetButton3(string text, EventHandler<DialogClickEventArgs> handler) => SetButton(DialogButtonType.Neutral, text, handler);
         public void SetButton(int whichButton, string text, EventHandler<DialogClickEventArgs> handler) => SetButton((DialogButtonType)whichButton, text, handler);
         public void SetButton(DialogButtonType which, string text, EventHandler<DialogClickEventArgs> handler) =>
             ButtonMap[which] = (text, w => handler?.Invoke(this, new DialogClickEventArgs(w)));
@@ -137,7 +134,6 @@ namespace Android.App
         public ProgressDialog(Context context) : base(context) { }
         public ProgressDialog(Context context, int theme) : base(context) { }
         public bool Indeterminate { get; set; }
-        public void SetProgressStyle(ProgressDialogStyle style) { }
         public static ProgressDialog Show(Context context, string title, string message) => Show(context, title, message, true, false);
         public static ProgressDialog Show(Context context, string title, string message, bool indeterminate) => Show(context, title, message, indeterminate, false);
         public static ProgressDialog Show(Context context, string title, string message, bool indeterminate, bool cancelable)
@@ -151,7 +147,6 @@ namespace Android.App
         }
     }
 
-    public enum ProgressDialogStyle { Spinner = 0, Horizontal = 1 }
 }
 
 namespace Android.StandIn

@@ -30,12 +30,9 @@ namespace Android.App
             internal Android.Net.Uri Uri;
             internal string Title, Dir, FileName;
             public Request SetTitle(string title) { Title = title; return this; }
-            public Request SetDescription(string description) => this;
             public Request SetDestinationInExternalPublicDir(string dirType, string subPath) { Dir = dirType; FileName = subPath; return this; }
             public Request SetShowRunningNotification(bool show) => this;
             public Request SetNotificationVisibility(DownloadVisibility visibility) => this;
-            public Request SetMimeType(string mimeType) => this;
-            public Request AddRequestHeader(string header, string value) => this;
         }
 
         public class Query : Java.Lang.Object
@@ -109,7 +106,6 @@ namespace Android.App
     {
         internal Intent Intent;
         public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent { Intent = intent };
-        public static PendingIntent GetBroadcast(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent { Intent = intent };
     }
 }
 
@@ -122,7 +118,6 @@ namespace Android.Net
         readonly System.Uri _uri;
         Uri(string text) { _text = text; System.Uri.TryCreate(text, UriKind.Absolute, out _uri); }
         public static Uri Parse(string text) => new Uri(text);
-        public static Uri FromFile(Java.IO.File file) => new Uri(new System.Uri(System.IO.Path.GetFullPath(file.Path)).AbsoluteUri);
         public string Scheme { get { var i = _text.IndexOf(':'); return i > 0 ? _text.Substring(0, i) : null; } }
         public string Host => _uri?.Host;
         public string Path => _uri?.AbsolutePath;
@@ -140,14 +135,11 @@ namespace Android.Net
     {
         public enum State { Connecting = 0, Connected = 1, Suspended = 2, Disconnecting = 3, Disconnected = 4, Unknown = 5 }
         public State GetState() => State.Connected;
-        public bool IsConnected => true;
-        public bool IsConnectedOrConnecting => true;
     }
 
     /// <summary>The phone is always online (the network itself decides what answers).</summary>
     public class ConnectivityManager : Java.Lang.Object
     {
-        public NetworkInfo ActiveNetworkInfo => new NetworkInfo();
         public NetworkInfo[] GetAllNetworkInfo() => new[] { new NetworkInfo() };
     }
 }

@@ -8,7 +8,6 @@ using Android.StandIn;
 
 namespace Android.Content
 {
-    public enum FileCreationMode { Private = 0 }
 
     public abstract class Context : Java.Lang.Object
     {
@@ -18,7 +17,6 @@ namespace Android.Content
         public const string ConnectivityService = "connectivity";
         public const string NotificationService = "notification";
         public const string LayoutInflaterService = "layout_inflater";
-        public const string TelephonyService = "phone";
 
         public virtual Android.Content.Res.Resources Resources => Android.Content.Res.Resources.Instance;
         public virtual string PackageName => AppResources.PackageName;
@@ -43,7 +41,6 @@ namespace Android.Content
         public virtual void UnregisterReceiver(BroadcastReceiver receiver) => Broadcasts.Unregister(receiver);
         public virtual void SendBroadcast(Intent intent) => Broadcasts.Send(intent);
 
-        public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) => SharedPrefs.Get(name);
     }
 
     public class ContextWrapper : Context
@@ -81,11 +78,6 @@ namespace Android.Content
         public const string ActionChooser = "android.intent.action.CHOOSER";
         public const string ExtraIntent = "android.intent.extra.INTENT";
         public const string ExtraTitle = "android.intent.extra.TITLE";
-        public const string ExtraText = "android.intent.extra.TEXT";
-        public const string ExtraSubject = "android.intent.extra.SUBJECT";
-        public const string ExtraEmail = "android.intent.extra.EMAIL";
-        public const string CategoryDefault = "android.intent.category.DEFAULT";
-        public const string CategoryBrowsable = "android.intent.category.BROWSABLE";
         public const string CategoryLauncher = "android.intent.category.LAUNCHER";
 
         Bundle _extras;
@@ -104,21 +96,16 @@ namespace Android.Content
         public string Action { get; set; }
         public Android.Net.Uri Data { get; set; }
         public string Type { get; set; }
-        public string DataString => Data?.ToString();
         public ComponentName Component { get; set; }
         public ActivityFlags Flags { get; set; }
         public List<string> Categories { get; } = new List<string>();
         public Bundle Extras => _extras == null ? null : new Bundle(_extras);
         Bundle E => _extras ??= new Bundle();
 
-        public Intent SetAction(string action) { Action = action; return this; }
-        public Intent SetData(Android.Net.Uri data) { Data = data; return this; }
-        public Intent SetType(string type) { Type = type; return this; }
         public Intent SetDataAndType(Android.Net.Uri data, string type) { Data = data; Type = type; return this; }
         public Intent SetClass(Context context, Type type) { Component = new ComponentName(context, type); return this; }
         public Intent SetClassName(Context context, string className) { Component = new ComponentName(context, className); return this; }
         public Intent SetClassName(string packageName, string className) { Component = new ComponentName(packageName, className); return this; }
-        public Intent SetComponent(ComponentName component) { Component = component; return this; }
         public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
         public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
         public Intent AddCategory(string category) { Categories.Add(category); return this; }
@@ -135,20 +122,13 @@ namespace Android.Content
         public Intent PutExtras(Bundle extras) { if (extras != null) E.PutAll(extras); return this; }
         public Intent PutExtras(Intent src) { if (src?._extras != null) E.PutAll(src._extras); return this; }
         public Intent PutParcelableArrayListExtra(string name, IList<IParcelable> value) { E.PutParcelableArrayList(name, value); return this; }
-        public Intent PutStringArrayListExtra(string name, IList<string> value) { E.PutStringArrayList(name, value); return this; }
-        public void RemoveExtra(string name) => _extras?.Remove(name);
 
         public bool HasExtra(string name) => _extras != null && _extras.ContainsKey(name);
         public string GetStringExtra(string name) => _extras?.GetString(name);
         public int GetIntExtra(string name, int def) => _extras == null ? def : _extras.GetInt(name, def);
         public long GetLongExtra(string name, long def) => _extras == null ? def : _extras.GetLong(name, def);
         public bool GetBooleanExtra(string name, bool def) => _extras == null ? def : _extras.GetBoolean(name, def);
-        public double GetDoubleExtra(string name, double def) => _extras != null && _extras.Get(name) is double d ? d : def;
-        public string[] GetStringArrayExtra(string name) => _extras?.GetStringArray(name);
         public Java.Lang.Object GetParcelableExtra(string name) => _extras?.GetParcelable(name);
-        public IList<IParcelable> GetParcelableArrayListExtra(string name) => _extras?.GetParcelableArrayList(name);
-        public IList<string> GetStringArrayListExtra(string name) => _extras?.GetStringArrayList(name);
-        public Bundle GetBundleExtra(string name) => _extras?.GetBundle(name);
 
         public static Intent CreateChooser(Intent target, string title)
         {
@@ -168,7 +148,6 @@ namespace Android.Content
         readonly List<string> _actions = new List<string>();
         public IntentFilter() { }
         public IntentFilter(string action) { _actions.Add(action); }
-        public void AddAction(string action) => _actions.Add(action);
         public bool HasAction(string action) => _actions.Contains(action);
     }
 
@@ -249,6 +228,5 @@ namespace Android.Content
             get => Text == null ? null : ClipData.NewPlainText("", Text);
             set => Text = value?.Text;
         }
-        public bool HasPrimaryClip => Text != null;
     }
 }

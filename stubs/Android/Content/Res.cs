@@ -27,12 +27,9 @@ namespace Android.Content.Res
         public string GetString(int id, params object[] formatArgs) => AppResources.Format(AppResources.GetString(id), formatArgs);
         public string GetText(int id) => AppResources.GetString(id);
         public string[] GetStringArray(int id) => AppResources.Array(id).Select(AppResources.Resolve).ToArray();
-        public int[] GetIntArray(int id) => AppResources.Array(id).Select(s => int.Parse(AppResources.Resolve(s))).ToArray();
         public TypedArray ObtainTypedArray(int id) => new TypedArray(AppResources.Array(id));
         public bool GetBoolean(int id) => bool.Parse(AppResources.Value(id));
         public int GetInteger(int id) => int.Parse(AppResources.Value(id));
-        public float GetDimension(int id) => 0f;
-        public int GetDimensionPixelSize(int id) => 0;
         public Android.Graphics.Color GetColor(int id) => Android.Graphics.Color.ParseColor(AppResources.Value(id));
         public Drawable GetDrawable(int id) => new Drawable(AppResources.NameOrThrow(id).name);
 
@@ -48,7 +45,6 @@ namespace Android.Content.Res
             var (kind, name) = AppResources.NameOrThrow(id);
             return AppResources.PackageName + ":" + kind + "/" + name;
         }
-        public string GetResourceEntryName(int id) => AppResources.NameOrThrow(id).name;
     }
 
     /// <summary>An array resource: items are literals or references (@string/x, @drawable/x, @array/x …).</summary>
@@ -83,7 +79,6 @@ namespace Android.Content.PM
 {
     public enum ScreenOrientation { Unspecified = -1, Landscape = 0, Portrait = 1, Sensor = 4 }
     public enum LaunchMode { Multiple = 0, SingleTop = 1, SingleTask = 2, SingleInstance = 3 }
-    [Flags] public enum ConfigChanges { Orientation = 0x80, ScreenSize = 0x400, KeyboardHidden = 0x20 }
     [Flags] public enum PackageInfoFlags { Activities = 1 }
 
     public class PackageInfo : Java.Lang.Object

@@ -13,12 +13,10 @@ namespace Android.Graphics
         public int ToArgb() => (int)_argb;
         public byte A => (byte)(_argb >> 24);
         public byte R => (byte)(_argb >> 16);
-        public byte G => (byte)(_argb >> 8);
         public byte B => (byte)_argb;
         public static Color White => new Color(unchecked((int)0xFFFFFFFF));
         public static Color Black => new Color(unchecked((int)0xFF000000));
         public static Color Gray => new Color(unchecked((int)0xFF888888));
-        public static Color Red => new Color(unchecked((int)0xFFFF0000));
         public static Color Transparent => new Color(0);
         public static Color ParseColor(string s)
         {
@@ -28,22 +26,11 @@ namespace Android.Graphics
             return new Color((int)(hex.Length <= 6 ? 0xFF000000 | v : v));
         }
         public static int Argb(int a, int r, int g, int b) => a << 24 | r << 16 | g << 8 | b;
-        public static int Rgb(int r, int g, int b) => Argb(255, r, g, b);
         public static implicit operator int(Color c) => c.ToArgb();
         public override string ToString() => "#" + _argb.ToString("X8");
     }
 
-    public enum TypefaceStyle { Normal = 0, Bold = 1, Italic = 2, BoldItalic = 3 }
-    [Flags] public enum PaintFlags { UnderlineText = 8, StrikeThruText = 16, AntiAlias = 1 }
 
-    public class Typeface : Java.Lang.Object
-    {
-        public static Typeface Default { get; } = new Typeface();
-        public static Typeface DefaultBold { get; } = new Typeface();
-        public static Typeface Create(Typeface family, TypefaceStyle style) => family;
-    }
-
-    public class Bitmap : Java.Lang.Object { }
 }
 
 namespace Android.Graphics.Drawables

@@ -14,7 +14,6 @@ namespace Java.Lang
         public IntPtr Handle => IntPtr.Zero;
         public void Dispose() { Dispose(true); }
         protected virtual void Dispose(bool disposing) { }
-        public T JavaCast<T>() where T : class => this as T;
 
         public static implicit operator Object(string value) => value == null ? null : new String(value);
         public static implicit operator Object(int value) => new Integer(value);
@@ -89,7 +88,6 @@ namespace Java.Lang
         public static Thread CurrentThread() => new Thread { Name = System.Threading.Thread.CurrentThread.Name ?? "main" };
     }
 
-    public interface IRunnable { void Run(); }
 }
 
 namespace Java.IO

@@ -35,7 +35,6 @@ namespace Gcm.Client
             });
         }
 
-        public static void UnRegister(Context context) { _ = Id; _id = null; }
     }
 
     public abstract class GcmServiceBase : IntentService
@@ -71,7 +70,6 @@ namespace Google.Analytics.Tracking
         public static EasyTracker GetInstance(Context context) => Instance;
         public void Set(string key, string value) => Phone.Record.Analytics.Add("set " + key + "=" + value);
         public void Send(IDictionary<string, string> hit) => Phone.Record.Analytics.Add("send " + string.Join(", ", hit.Select(kv => kv.Key + "=" + kv.Value)));
-        public void ActivityStart(Activity activity) => Phone.Record.Analytics.Add("start " + activity?.GetType().Name);
         public void ActivityStop(Activity activity) => Phone.Record.Analytics.Add("stop " + activity?.GetType().Name);
     }
 
@@ -98,8 +96,6 @@ namespace Google.Analytics.Tracking
     public static class Log
     {
         public static void E(string message) { }
-        public static void W(string message) { }
-        public static void I(string message) { }
     }
 }
 

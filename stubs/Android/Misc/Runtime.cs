@@ -8,21 +8,6 @@ namespace Android.Runtime
 {
     public enum JniHandleOwnership { DoNotTransfer = 0, TransferLocalRef = 1, TransferGlobalRef = 2 }
 
-    [AttributeUsage(AttributeTargets.All, AllowMultiple = false)]
-    public sealed class RegisterAttribute : Attribute
-    {
-        public RegisterAttribute(string name) { Name = name; }
-        public string Name { get; }
-    }
-
-    [AttributeUsage(AttributeTargets.Assembly)]
-    public sealed class ResourceDesignerAttribute : Attribute
-    {
-        public ResourceDesignerAttribute(string fullName) { FullName = fullName; }
-        public string FullName { get; }
-        public bool IsApplication { get; set; }
-    }
-
     public static class ResourceIdManager
     {
         static bool _done;
@@ -58,7 +43,6 @@ namespace Android.Util
     {
         public static int Debug(string tag, string msg) => 0;
         public static int Info(string tag, string msg) => 0;
-        public static int Warn(string tag, string msg) => 0;
         public static int Error(string tag, string msg) => 0;
         public static int D(string tag, string msg) => 0;
         public static int E(string tag, string msg) => 0;
@@ -71,7 +55,6 @@ namespace Android.OS
 
     public static class Build
     {
-        public static string Manufacturer => "StandIn";
         public static string Model => "Phone";
         public static class VERSION
         {
@@ -86,7 +69,6 @@ namespace Android.OS
         public static string DirectoryDownloads => "Download";
         public static Java.IO.File GetExternalStoragePublicDirectory(string type) =>
             new Java.IO.File(System.IO.Path.Combine(Android.StandIn.Phone.DataDir, type));
-        public static Java.IO.File ExternalStorageDirectory => new Java.IO.File(Android.StandIn.Phone.DataDir);
     }
 
     public class Bundle : Java.Lang.Object, IParcelable
@@ -98,7 +80,6 @@ namespace Android.OS
         T Get<T>(string key, T def) => Map.TryGetValue(key, out var v) && v is T t ? t : def;
         public object Get(string key) => Map.TryGetValue(key, out var v) ? v : null;
         public bool ContainsKey(string key) => Map.ContainsKey(key);
-        public ICollection<string> KeySet() => Map.Keys.ToList();
         public bool IsEmpty => Map.Count == 0;
         public int Size() => Map.Count;
         public void Remove(string key) => Map.Remove(key);
@@ -118,7 +99,6 @@ namespace Android.OS
         public bool GetBoolean(string key) => Get(key, false);
         public bool GetBoolean(string key, bool def) => Get(key, def);
         public void PutDouble(string key, double value) => Map[key] = value;
-        public double GetDouble(string key) => Get(key, 0d);
         public void PutFloat(string key, float value) => Map[key] = value;
         public float GetFloat(string key) => Get(key, 0f);
         public void PutParcelable(string key, IParcelable value) => Map[key] = value;
@@ -131,8 +111,6 @@ namespace Android.OS
         public IList<string> GetStringArrayList(string key) => Get<IList<string>>(key, null);
         public void PutBundle(string key, Bundle value) => Map[key] = value;
         public Bundle GetBundle(string key) => Get<Bundle>(key, null);
-        public void PutSerializable(string key, object value) => Map[key] = value;
-        public object GetSerializable(string key) => Get(key);
         public int DescribeContents() => 0;
         public void WriteToParcel(Parcel dest, ParcelableWriteFlags flags) { }
     }
@@ -155,26 +133,16 @@ namespace Android.OS
     public class Parcel : Java.Lang.Object
     {
         readonly Queue<object> _values = new Queue<object>();
-        public static Parcel Obtain() => new Parcel();
         public void Recycle() { }
         public void WriteString(string value) => _values.Enqueue(value);
         public string ReadString() => _values.Count > 0 ? _values.Dequeue() as string : null;
         public void WriteInt(int value) => _values.Enqueue(value);
         public int ReadInt() => _values.Count > 0 ? Convert.ToInt32(_values.Dequeue()) : 0;
-        public void WriteLong(long value) => _values.Enqueue(value);
-        public long ReadLong() => _values.Count > 0 ? Convert.ToInt64(_values.Dequeue()) : 0;
-        public void WriteDouble(double value) => _values.Enqueue(value);
-        public double ReadDouble() => _values.Count > 0 ? Convert.ToDouble(_values.Dequeue()) : 0;
-        public void WriteFloat(float value) => _values.Enqueue(value);
-        public float ReadFloat() => _values.Count > 0 ? Convert.ToSingle(_values.Dequeue()) : 0;
-        public void WriteByte(sbyte value) => _values.Enqueue(value);
-        public sbyte ReadByte() => _values.Count > 0 ? Convert.ToSByte(_values.Dequeue()) : (sbyte)0;
     }
 
     public class Looper : Java.Lang.Object
     {
         public static Looper MainLooper { get; } = new Looper();
-        public static Looper MyLooper() => MainLooper;
     }
 
     /// <summary>Posts work to the UI queue.</summary>
@@ -186,5 +154,4 @@ namespace Android.OS
         public bool PostDelayed(Action action, long delayMillis) { Android.StandIn.UiThread.Current.EnqueueDelayed(action, delayMillis); return true; }
     }
 
-    public interface IBinder { }
 }

@@ -137,7 +137,7 @@ namespace Android.StandIn
                 a.PerformResume();
                 a.State = 3;
                 a.DispatchFragments(4);
-                InvalidateMenu(a);
+                if (a.MenuDirty) InvalidateMenu(a);
             }
         }
 
@@ -165,12 +165,15 @@ namespace Android.StandIn
             Destroy(a);
         }
 
+        /// <summary>invalidateOptionsMenu: the menu is made again (create, then prepare) on the UI queue once the activity is visible.</summary>
         public static void InvalidateMenu(Activity a)
         {
-            if (a.MenuDirty && a.OptionsMenu != null) return;
             a.MenuDirty = true;
+            if (a.MenuScheduled) return;
+            a.MenuScheduled = true;
             UiThread.Current.Enqueue(() =>
             {
+                a.MenuScheduled = false;
                 if (!a.MenuDirty || a.State < 2) return;
                 a.MenuDirty = false;
                 var menu = new Menu();

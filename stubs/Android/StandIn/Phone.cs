@@ -373,7 +373,7 @@ namespace Android.StandIn
                     return name + " [" + v.GetType().Name + "] \"" + e.Text + "\"" + (e.Hint != null && e.Text.Length == 0 ? " hint=\"" + e.Hint + "\"" : "")
                         + (e.Error != null ? " error=\"" + e.Error + "\"" : "") + (e.IsFocused ? " (focused)" : "") + flags;
                 case Button b: return name + " [Button] \"" + b.Text + "\"" + flags;
-                case TextView t when t.Text.Length > 0 || id != null: return name + ": \"" + t.Text + "\"" + (t.Error != null ? " error=\"" + t.Error + "\"" : "");
+                case TextView t when t.Text.Length > 0 || t.Error != null: return name + ": \"" + t.Text + "\"" + (t.Error != null ? " error=\"" + t.Error + "\"" : "");
                 case TextView: return null;
                 case Spinner s: return name + " [Spinner] selected #" + s.SelectedItemPosition + flags;
                 case AdapterView l: return name + " [" + l.GetType().Name + "] " + l.Rows.Count + " rows" + flags;

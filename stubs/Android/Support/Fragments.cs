@@ -43,12 +43,8 @@ namespace Android.Support.V4.App
         public Fragment ParentFragment => Manager?.Host;
         public bool IsAdded => Added && Activity != null;
         public bool IsHidden { get; internal set; }
-        public bool IsDetached => Detached;
         public bool IsRemoving { get; internal set; }
-        public bool IsResumed => Level >= 4;
         public bool IsVisible => IsAdded && !IsHidden && View != null && View.IsShown;
-        public bool IsInLayout => false;
-        public bool RetainInstance { get; set; }
         public bool UserVisibleHint { get; set; } = true;
         public bool MenuVisibility { get; private set; } = true;
         public bool HasOptionsMenu
@@ -63,7 +59,6 @@ namespace Android.Support.V4.App
         public string GetString(int resId, params object[] formatArgs) => Resources.GetString(resId, formatArgs);
         public string GetText(int resId) => Resources.GetText(resId);
         public void SetTargetFragment(Fragment fragment, int requestCode) { TargetFragment = fragment; TargetRequestCode = requestCode; }
-        public void SetHasOptionsMenu(bool hasMenu) => HasOptionsMenu = hasMenu;
         public virtual void SetMenuVisibility(bool visible) { MenuVisibility = visible; }
         public void StartActivity(Intent intent) => Activity.StartActivity(intent);
         public void StartActivityForResult(Intent intent, int requestCode) => Activities.Start(Activity, intent, requestCode, this);
@@ -74,7 +69,6 @@ namespace Android.Support.V4.App
         public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
         public virtual void OnViewCreated(View view, Bundle savedInstanceState) { }
         public virtual void OnActivityCreated(Bundle savedInstanceState) { }
-        public virtual void OnViewStateRestored(Bundle savedInstanceState) { }
         public virtual void OnStart() { }
         public virtual void OnResume() { }
         public virtual void OnPause() { }
@@ -89,7 +83,6 @@ namespace Android.Support.V4.App
         public virtual void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater) { }
         public virtual void OnPrepareOptionsMenu(IMenu menu) { }
         public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
-        public virtual void OnDestroyOptionsMenu() { }
 
         internal virtual void CreateViewStep(LayoutInflater inflater, ViewGroup container)
         {
@@ -112,14 +105,12 @@ namespace Android.Support.V4.App
 
     public class DialogFragment : Fragment, IDialogInterfaceOnCancelListener, IDialogInterfaceOnDismissListener
     {
-        public const int StyleNormal = 0, StyleNoTitle = 1, StyleNoFrame = 2;
         bool _dismissed, _viewDestroyed;
 
         public Dialog Dialog { get; private set; }
         public bool ShowsDialog { get; set; } = true;
         public bool Cancelable { get; set; } = true;
 
-        public void SetStyle(int style, int theme) { }
         public virtual Dialog OnCreateDialog(Bundle savedInstanceState) => new Dialog(Activity);
         public virtual void OnCancel(IDialogInterface dialog) { }
         public virtual void OnDismiss(IDialogInterface dialog) { if (!_viewDestroyed) DismissInternal(); }
@@ -139,7 +130,6 @@ namespace Android.Support.V4.App
         }
 
         public virtual void Dismiss() => DismissInternal();
-        public virtual void DismissAllowingStateLoss() => DismissInternal();
 
         void DismissInternal()
         {
@@ -213,7 +203,6 @@ namespace Android.Support.V4.App
         public FragmentTransaction AddToBackStack(string name) { AddToStack = true; Name = name; return this; }
         public FragmentTransaction SetCustomAnimations(int enter, int exit) => this;
         public FragmentTransaction SetCustomAnimations(int enter, int exit, int popEnter, int popExit) => this;
-        public FragmentTransaction SetTransition(int transit) => this;
         public bool IsEmpty => Ops.Count == 0;
 
         public int Commit()
@@ -224,7 +213,6 @@ namespace Android.Support.V4.App
         }
         public int CommitAllowingStateLoss() => Commit();
         public void CommitNow() { Commit(); _manager.ExecutePendingTransactions(); }
-        public void CommitNowAllowingStateLoss() => CommitNow();
     }
 
     /// <summary>Fragments of an activity (or of a fragment, as its child manager) and their named back stack.</summary>
@@ -263,11 +251,9 @@ namespace Android.Support.V4.App
 
         public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
         public void AddOnBackStackChangedListener(IOnBackStackChangedListener l) => _listeners.Add(l);
-        public void RemoveOnBackStackChangedListener(IOnBackStackChangedListener l) => _listeners.Remove(l);
 
         public Fragment FindFragmentByTag(string tag) =>
             tag == null ? null : _added.LastOrDefault(f => f.Tag == tag) ?? _active.LastOrDefault(f => f.Tag == tag);
-        public Fragment FindFragmentById(int id) => _added.LastOrDefault(f => f.ContainerId == id) ?? _active.LastOrDefault(f => f.ContainerId == id);
 
         internal int Enqueue(FragmentTransaction t)
         {
@@ -613,11 +599,6 @@ namespace Android.Support.V4.App
         }
 
         public override bool IsViewFromObject(View view, Java.Lang.Object obj) => ((Fragment)obj).View == view;
-    }
-
-    public abstract class FragmentStatePagerAdapter : FragmentPagerAdapter
-    {
-        protected FragmentStatePagerAdapter(FragmentManager fm) : base(fm) { }
     }
 
     public static class NotificationCompat

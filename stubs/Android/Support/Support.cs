@@ -24,7 +24,6 @@ namespace Android.Support.V4.View
         public virtual void StartUpdate(ViewGroup container) { }
         public virtual void FinishUpdate(ViewGroup container) { }
         public virtual void SetPrimaryItem(ViewGroup container, int position, Java.Lang.Object obj) { }
-        public virtual int GetItemPosition(Java.Lang.Object obj) => PositionUnchanged;
         public virtual Java.Lang.ICharSequence GetPageTitleFormatted(int position) => null;
         public string GetPageTitle(int position) => GetPageTitleFormatted(position)?.ToString();
         public virtual void NotifyDataSetChanged() => Changed?.Invoke();
@@ -98,7 +97,6 @@ namespace Android.Support.V4.View
         }
 
         public void SetOnPageChangeListener(IOnPageChangeListener listener) => _listener = listener;
-        public void AddOnPageChangeListener(IOnPageChangeListener listener) => _listeners.Add(listener);
 
         void Populate()
         {
@@ -134,7 +132,6 @@ namespace Android.Support.V4.View
             return item;
         }
         public static IMenuItem SetActionView(IMenuItem item, View view) => item.SetActionView(view);
-        public static View GetActionView(IMenuItem item) => item.ActionView;
         public static bool CollapseActionView(IMenuItem item) => item.CollapseActionView();
         public static bool ExpandActionView(IMenuItem item) => item.ExpandActionView();
         public static void SetShowAsAction(IMenuItem item, int actionEnum) { }
@@ -174,16 +171,12 @@ namespace Android.Support.V4.Widget
         View DrawerFor(int gravity) => Drawers.FirstOrDefault();
 
         public void SetDrawerListener(IDrawerListener listener) { _listeners.Clear(); if (listener != null) _listeners.Add(listener); }
-        public void AddDrawerListener(IDrawerListener listener) => _listeners.Add(listener);
-        public void SetDrawerShadow(int resId, int gravity) { }
-        public void SetDrawerLockMode(int lockMode) { }
         public bool IsDrawerOpen(View drawer) => _open.Contains(DrawerFor(drawer));
         public bool IsDrawerOpen(int gravity) => _open.Count > 0;
         public void OpenDrawer(View drawer) => Open(DrawerFor(drawer));
         public void OpenDrawer(int gravity) => Open(DrawerFor(gravity));
         public void CloseDrawer(View drawer) => Close(DrawerFor(drawer));
         public void CloseDrawer(int gravity) => Close(DrawerFor(gravity));
-        public void CloseDrawers() { foreach (var d in _open.ToList()) Close(d); }
 
         void Open(View d)
         {
@@ -347,8 +340,6 @@ namespace Android.Support.V7.App
         public ActionBar SupportActionBar => _bar ??= new ActionBarImpl(this);
         internal ActionBarImpl Bar => (ActionBarImpl)SupportActionBar;
         public virtual bool OnSupportNavigateUp() => false;
-        public void SetSupportActionBar(Android.Support.V7.Widget.Toolbar toolbar) { }
-        public void SupportRequestWindowFeature(int featureId) { }
     }
 
     public class ActionBarActivity : AppCompatActivity { }
@@ -403,8 +394,6 @@ namespace Android.Support.V7.Widget
         public string QueryHint { get => _query.Hint; set => _query.Hint = value; }
         public string Query => _query.Text;
         public int InputType { get => (int)_query.InputType; set => _query.InputType = (Android.Text.InputTypes)value; }
-        public bool Iconified { get; set; } = true;
-        public void SetIconifiedByDefault(bool iconified) { }
         public void SetOnQueryTextListener(IOnQueryTextListener listener) => _listener = listener;
         public void SetOnCloseListener(IOnCloseListener listener) => _close = listener;
         public void SetQuery(string query, bool submit)

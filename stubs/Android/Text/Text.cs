@@ -44,14 +44,6 @@ namespace Android.Text
         ICharSequence FilterFormatted(ICharSequence source, int start, int end, ISpanned dest, int dstart, int dend);
     }
 
-    public class InputFilterLengthFilter : Java.Lang.Object, IInputFilter
-    {
-        readonly int _max;
-        public InputFilterLengthFilter(int max) { _max = max; }
-        public ICharSequence FilterFormatted(ICharSequence source, int start, int end, ISpanned dest, int dstart, int dend) => null;
-        internal int Max => _max;
-    }
-
     public interface IKeyListener : IJavaObject { }
 
     public class TextChangedEventArgs : EventArgs
@@ -105,7 +97,6 @@ namespace Android.Text
     public class ClipboardManager : Java.Lang.Object
     {
         public string Text { get => Android.StandIn.Phone.Record.Clipboard; set => Android.StandIn.Phone.Record.Clipboard = value; }
-        public bool HasText => Text != null;
     }
 }
 
@@ -116,17 +107,11 @@ namespace Android.Text.Style
         public ImageSpan(Context context, int resourceId) { }
         public ImageSpan(Android.Graphics.Drawables.Drawable d) { }
     }
-    public class ForegroundColorSpan : Java.Lang.Object { public ForegroundColorSpan(Android.Graphics.Color color) { } }
-    public class UnderlineSpan : Java.Lang.Object { }
 }
 
 namespace Android.Text.Method
 {
     public interface IMovementMethod : IJavaObject { }
-    public class LinkMovementMethod : Java.Lang.Object, IMovementMethod
-    {
-        public static IMovementMethod Instance { get; } = new LinkMovementMethod();
-    }
     public class DigitsKeyListener : Java.Lang.Object, IKeyListener
     {
         public static DigitsKeyListener GetInstance(string accepted) => new DigitsKeyListener();

@@ -45,11 +45,6 @@ namespace Android.Views
         bool CollapseActionView();
     }
 
-    public static class MenuItemExtensions
-    {
-        public static string Title(this IMenuItem item) => item.TitleFormatted;
-    }
-
     /// <summary>The options menu of the current activity.</summary>
     public class Menu : Java.Lang.Object, IMenu
     {

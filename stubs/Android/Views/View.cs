@@ -26,16 +26,9 @@ namespace Android.Views
             public bool HasFocus { get; }
         }
 
-        public class LongClickEventArgs : EventArgs
-        {
-            public bool Handled { get; set; } = true;
-        }
-
         public interface IOnClickListener : Java.Lang.IJavaObject { void OnClick(View v); }
-        public interface IOnFocusChangeListener : Java.Lang.IJavaObject { void OnFocusChange(View v, bool hasFocus); }
 
         IOnClickListener _clickListener;
-        IOnFocusChangeListener _focusListener;
         ViewStates _visibility;
 
         public View(Context context) { Context = context; }
@@ -48,13 +41,7 @@ namespace Android.Views
         public virtual ViewStates Visibility { get => _visibility; set => _visibility = value; }
         public virtual bool Enabled { get; set; } = true;
         public bool Focusable { get; set; }
-        public bool FocusableInTouchMode { get; set; }
         public bool Clickable { get; set; }
-        public bool LongClickable { get; set; }
-        public bool Selected { get; set; }
-        public bool Activated { get; set; }
-        public bool Pressed { get; set; }
-        public float Alpha { get; set; } = 1;
         public Java.Lang.Object Tag { get; set; }
         /// <summary>android:layout_gravity from the layout XML (DrawerLayout reads it to tell drawers).</summary>
         internal string LayoutGravity;
@@ -67,23 +54,18 @@ namespace Android.Views
         public int PaddingBottom { get; private set; }
         public int Width => 0;
         public int Height => 0;
-        public int MeasuredHeight => 0;
-        public int MeasuredWidth => 0;
         public Java.Lang.Object WindowToken => Owner;
         public bool IsShown => Visibility == ViewStates.Visible && (Parent is not View p || p.IsShown);
         public bool IsFocused => OwnerActivity?.Focused == this;
         public bool HasFocus => IsFocused;
-        public View RootView { get { var v = this; while (v.Parent is View p) v = p; return v; } }
 
         public event EventHandler Click;
-        public event EventHandler<LongClickEventArgs> LongClick;
         public event EventHandler<FocusChangeEventArgs> FocusChange;
 
         internal Android.App.Activity OwnerActivity => Activities.Of(Context);
         Java.Lang.Object Owner => OwnerActivity;
 
         public void SetOnClickListener(IOnClickListener l) { _clickListener = l; Clickable = true; }
-        public void SetOnFocusChangeListener(IOnFocusChangeListener l) => _focusListener = l;
         internal bool HasClickHandler => Click != null || _clickListener != null;
 
         public virtual bool PerformClick()
@@ -92,13 +74,6 @@ namespace Android.Views
             Click?.Invoke(this, EventArgs.Empty);
             _clickListener?.OnClick(this);
             return true;
-        }
-
-        public bool PerformLongClick()
-        {
-            var e = new LongClickEventArgs();
-            LongClick?.Invoke(this, e);
-            return LongClick != null && e.Handled;
         }
 
         public bool RequestFocus()
@@ -124,7 +99,6 @@ namespace Android.Views
         internal void OnFocusChanged(bool hasFocus)
         {
             FocusChange?.Invoke(this, new FocusChangeEventArgs(hasFocus));
-            _focusListener?.OnFocusChange(this, hasFocus);
         }
 
         public View FindViewById(int id) => Find(id);
@@ -137,17 +111,9 @@ namespace Android.Views
         public static View Inflate(Context context, int resource, ViewGroup root) => new LayoutInflater(context).Inflate(resource, root);
 
         public void SetPadding(int left, int top, int right, int bottom) { PaddingLeft = left; PaddingTop = top; PaddingRight = right; PaddingBottom = bottom; }
-        public void SetBackgroundColor(Color color) => Background = new ColorDrawable(color);
-        public void SetBackgroundResource(int resId) => Background = resId == 0 ? null : new Drawable(AppResources.Name(resId).name);
         public void SetBackgroundDrawable(Drawable d) => Background = d;
-        public void SetMinimumHeight(int h) { }
-        public void SetMinimumWidth(int w) { }
-        public void Invalidate() { }
-        public void RequestLayout() { }
         public bool Post(Action action) { UiThread.Current.Enqueue(action); return true; }
         public bool PostDelayed(Action action, long delay) { UiThread.Current.EnqueueDelayed(action, delay); return true; }
-        public void StartAnimation(Android.Views.Animations.Animation animation) { }
-        public void ClearAnimation() { }
     }
 
     public class ViewGroup : View, IViewParent
@@ -167,7 +133,6 @@ namespace Android.Views
             public int TopMargin { get; set; }
             public int RightMargin { get; set; }
             public int BottomMargin { get; set; }
-            public void SetMargins(int l, int t, int r, int b) { LeftMargin = l; TopMargin = t; RightMargin = r; BottomMargin = b; }
         }
 
         readonly List<View> _children = new List<View>();
@@ -178,7 +143,6 @@ namespace Android.Views
 
         public int ChildCount => _children.Count;
         public View GetChildAt(int index) => index >= 0 && index < _children.Count ? _children[index] : null;
-        public int IndexOfChild(View child) => _children.IndexOf(child);
         internal override IEnumerable<View> Children => _children;
 
         public virtual void AddView(View child) => AddView(child, -1);
@@ -192,7 +156,6 @@ namespace Android.Views
         public virtual void AddView(View child, int index, LayoutParams lp) { child.LayoutParameters = lp; AddView(child, index); }
         public virtual void AddView(View child, int width, int height) => AddView(child, new LayoutParams(width, height));
         public virtual void RemoveView(View child) { if (_children.Remove(child)) child.Parent = null; }
-        public void RemoveViewAt(int index) => RemoveView(GetChildAt(index));
         public virtual void RemoveAllViews() { foreach (var c in _children) c.Parent = null; _children.Clear(); }
 
         internal override View Find(int id) => base.Find(id) ?? Children.Select(c => c.Find(id)).FirstOrDefault(v => v != null);
@@ -213,14 +176,11 @@ namespace Android.Views
         internal Window(Java.Lang.Object owner) { _owner = owner; }
         public WindowManagerLayoutParams Attributes { get; set; } = new WindowManagerLayoutParams();
         public View CurrentFocus => (_owner as Android.App.Activity)?.CurrentFocus;
-        public View DecorView => (_owner as Android.App.Activity)?.Decor;
         public void SetSoftInputMode(SoftInput mode) => Attributes.SoftInputMode = mode;
         public bool RequestFeature(WindowFeatures feature) => true;
         public void SetLayout(int width, int height) { Attributes.Width = width; Attributes.Height = height; }
         public void SetBackgroundDrawable(Drawable d) { }
-        public void SetBackgroundDrawableResource(int resId) { }
         public void AddFlags(WindowManagerFlags flags) => Attributes.Flags |= flags;
-        public void ClearFlags(WindowManagerFlags flags) => Attributes.Flags &= ~flags;
         public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) => Attributes.Flags = (Attributes.Flags & ~mask) | (flags & mask);
         public void SetGravity(GravityFlags gravity) => Attributes.Gravity = gravity;
     }
@@ -241,17 +201,12 @@ namespace Android.Views
 namespace Android.Views.Animations
 {
     public class Animation : Java.Lang.Object { }
-    public static class AnimationUtils
-    {
-        public static Animation LoadAnimation(Context context, int id) => new Animation();
-    }
 }
 
 namespace Android.Views.InputMethods
 {
-    public enum ImeAction { ImeNull = 0, Unspecified = 0, None = 1, Go = 2, Search = 3, Send = 4, Next = 5, Done = 6, Previous = 7 }
     [Flags] public enum HideSoftInputFlags { None = 0, ImplicitOnly = 1, NotAlways = 2 }
-    [Flags] public enum ShowFlags { Implicit = 1, Forced = 2 }
+    public enum ImeAction { ImeNull = 0, Unspecified = 0, None = 1, Go = 2, Search = 3, Send = 4, Next = 5, Done = 6, Previous = 7 }
 
     public class InputMethodManager : Java.Lang.Object
     {
@@ -259,7 +214,5 @@ namespace Android.Views.InputMethods
         public bool KeyboardShown { get; internal set; }
         public bool HideSoftInputFromWindow(Java.Lang.Object windowToken, HideSoftInputFlags flags) { var was = KeyboardShown; KeyboardShown = false; return was; }
         public bool HideSoftInputFromWindow(Java.Lang.Object windowToken, int flags) => HideSoftInputFromWindow(windowToken, (HideSoftInputFlags)flags);
-        public bool ShowSoftInput(View view, ShowFlags flags) { KeyboardShown = true; return true; }
-        public void ToggleSoftInput(ShowFlags show, HideSoftInputFlags hide) => KeyboardShown = !KeyboardShown;
     }
 }

@@ -74,7 +74,6 @@ namespace Android.Widget
         public virtual bool HasStableIds => false;
         public virtual bool IsEmpty => Count == 0;
         public virtual int ViewTypeCount => 1;
-        public virtual int GetItemViewType(int position) => 0;
         public void RegisterDataSetObserver(DataSetObserver observer) => _observers.Add(observer);
         public void UnregisterDataSetObserver(DataSetObserver observer) => _observers.Remove(observer);
         public virtual void NotifyDataSetChanged() { foreach (var o in _observers.ToList()) o.OnChanged(); }
@@ -166,8 +165,6 @@ namespace Android.Widget
         public ArrayAdapter(Context context, int resource, int textViewResourceId, IList<T> objects) : base(context, resource, textViewResourceId, (System.Collections.IList)objects.ToList()) { }
         public new T GetItem(int position) => (T)Items[position];
         public void Add(T item) { Items.Add(item); NotifyDataSetChanged(); }
-        public void AddAll(IEnumerable<T> items) { Items.AddRange(items.Cast<object>()); NotifyDataSetChanged(); }
-        public int GetPosition(T item) => Items.IndexOf(item);
     }
 
     public abstract class Filter : Java.Lang.Object

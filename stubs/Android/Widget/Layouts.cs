@@ -55,12 +55,8 @@ namespace Android.Widget
     {
         public ScrollView(Context context) : base(context) { }
         public ScrollView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public void ScrollTo(int x, int y) { }
-        public bool FullScroll(FocusSearchDirection direction) => true;
-        public void SmoothScrollTo(int x, int y) { }
     }
 
-    public enum FocusSearchDirection { Up = 33, Down = 130 }
 
     public class HorizontalScrollView : FrameLayout
     {
@@ -84,7 +80,6 @@ namespace Android.Widget
         System.Collections.Generic.IEnumerable<RadioButton> Buttons() => Children.OfType<RadioButton>();
 
         public void Check(int id) { var b = Buttons().FirstOrDefault(x => x.Id == id); if (b != null) b.Checked = true; }
-        public void ClearCheck() { foreach (var b in Buttons()) b.Checked = false; }
 
         bool _busy;
         internal void ChildChecked(RadioButton button)
@@ -119,8 +114,6 @@ namespace Android.Widget
         public int Month { get; private set; }
         public int DayOfMonth { get; private set; }
         public DateTime DateTime => new DateTime(Year, Month + 1, DayOfMonth);
-        public long MinDate { get; set; }
-        public long MaxDate { get; set; }
         public event EventHandler<DateChangedEventArgs> DateChanged;
 
         public void Init(int year, int monthOfYear, int dayOfMonth, IOnDateChangedListener listener) { Year = year; Month = monthOfYear; DayOfMonth = dayOfMonth; _listener = listener; }
@@ -147,9 +140,6 @@ namespace Android.Widget
         int _hour, _minute;
         public int Hour { get => _hour; set { _hour = value; Changed(); } }
         public int Minute { get => _minute; set { _minute = value; Changed(); } }
-        public Java.Lang.Integer CurrentHour { get => new Java.Lang.Integer(Hour); set => Hour = value.Value; }
-        public Java.Lang.Integer CurrentMinute { get => new Java.Lang.Integer(Minute); set => Minute = value.Value; }
-        public void SetIs24HourView(Java.Lang.Boolean is24) { }
         public event EventHandler<TimeChangedEventArgs> TimeChanged;
         void Changed() => TimeChanged?.Invoke(this, new TimeChangedEventArgs(_hour, _minute));
     }

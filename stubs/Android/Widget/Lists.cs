@@ -56,11 +56,7 @@ namespace Android.Widget
         public int Count => RawAdapter?.Count ?? 0;
         public virtual int SelectedItemPosition => _selected;
         public Java.Lang.Object SelectedItem => _selected >= 0 && _selected < Count ? RawAdapter.GetItem(_selected) : null;
-        public long SelectedItemId => _selected >= 0 && _selected < Count ? RawAdapter.GetItemId(_selected) : long.MinValue;
-        public Java.Lang.Object GetItemAtPosition(int position) => RawAdapter?.GetItem(position);
-        public long GetItemIdAtPosition(int position) => RawAdapter?.GetItemId(position) ?? -1;
         public View SelectedView => _selected >= 0 && _selected < Rows.Count ? Rows[_selected] : null;
-        public View EmptyView { get; set; }
 
         public virtual void SetSelection(int position)
         {
@@ -167,14 +163,11 @@ namespace Android.Widget
         }
         internal virtual IListAdapter Wrap(IListAdapter adapter) => adapter;
         public ChoiceMode ChoiceMode { get; set; }
-        public int CheckedItemPosition => _checked.Count == 0 ? -1 : _checked.First();
         public void SetItemChecked(int position, bool value)
         {
             if (ChoiceMode == ChoiceMode.Single || ChoiceMode == ChoiceMode.None) _checked.Clear();
             if (value) _checked.Add(position); else _checked.Remove(position);
         }
-        public bool IsItemChecked(int position) => _checked.Contains(position);
-        public void SmoothScrollToPosition(int position) { }
     }
 
     public class ListView : AbsListView
@@ -193,9 +186,7 @@ namespace Android.Widget
         public ListView(Context context, IAttributeSet attrs) : base(context) { }
 
         public int HeaderViewsCount => Headers.Count;
-        public int FooterViewsCount => Footers.Count;
         public Android.Graphics.Drawables.Drawable Divider { get; set; }
-        public int DividerHeight { get; set; }
 
         internal override IListAdapter Wrap(IListAdapter adapter) =>
             adapter != null && (Headers.Count > 0 || Footers.Count > 0) && !(adapter is HeaderViewListAdapter) ? new HeaderViewListAdapter(this, adapter) : adapter;
@@ -204,8 +195,6 @@ namespace Android.Widget
         public void AddHeaderView(View v, Java.Lang.Object data, bool isSelectable) { Headers.Add(new FixedViewInfo { View = v, Data = data, IsSelectable = isSelectable }); Rewrap(); }
         public void AddFooterView(View v) => AddFooterView(v, null, true);
         public void AddFooterView(View v, Java.Lang.Object data, bool isSelectable) { Footers.Add(new FixedViewInfo { View = v, Data = data, IsSelectable = isSelectable }); Rewrap(); }
-        public bool RemoveHeaderView(View v) => Headers.RemoveAll(h => h.View == v) > 0;
-        public bool RemoveFooterView(View v) => Footers.RemoveAll(h => h.View == v) > 0;
 
         void Rewrap()
         {
@@ -220,7 +209,6 @@ namespace Android.Widget
         public GridView(Context context) : base(context) { }
         public GridView(Context context, IAttributeSet attrs) : base(context) { }
         public int NumColumns { get; set; } = 1;
-        public void SetNumColumns(int n) => NumColumns = n;
     }
 
     public class ExpandableListView : ListView
@@ -247,11 +235,9 @@ namespace Android.Widget
         }
 
         public interface IOnGroupClickListener : Java.Lang.IJavaObject { bool OnGroupClick(ExpandableListView parent, View clickedView, int groupPosition, long id); }
-        public interface IOnChildClickListener : Java.Lang.IJavaObject { bool OnChildClick(ExpandableListView parent, View clickedView, int groupPosition, int childPosition, long id); }
 
         readonly HashSet<int> _expanded = new HashSet<int>();
         IOnGroupClickListener _groupListener;
-        IOnChildClickListener _childListener;
         IExpandableListAdapter _adapter;
         readonly List<(int group, int child)> _flat = new List<(int, int)>();
 
@@ -263,8 +249,6 @@ namespace Android.Widget
         public IExpandableListAdapter ExpandableListAdapter => _adapter;
         public void SetAdapter(IExpandableListAdapter adapter) { _adapter = adapter; Rows = new List<View>(); }
         public void SetOnGroupClickListener(IOnGroupClickListener l) => _groupListener = l;
-        public void SetOnChildClickListener(IOnChildClickListener l) => _childListener = l;
-        public void SetGroupIndicator(Android.Graphics.Drawables.Drawable d) { }
         public bool ExpandGroup(int groupPosition) => _expanded.Add(groupPosition);
         public bool CollapseGroup(int groupPosition) => _expanded.Remove(groupPosition);
         public bool IsGroupExpanded(int groupPosition) => _expanded.Contains(groupPosition);
@@ -303,7 +287,7 @@ namespace Android.Widget
             else if (_adapter.IsChildSelectable(g, c))
             {
                 var e = new ChildClickEventArgs(this, view, g, c, _adapter.GetChildId(g, c));
-                if (_childListener == null || !_childListener.OnChildClick(this, view, g, c, e.Id)) ChildClick?.Invoke(this, e);
+                ChildClick?.Invoke(this, e);
             }
         }
     }
@@ -321,7 +305,6 @@ namespace Android.Widget
     {
         public Spinner(Context context) : base(context) { }
         public Spinner(Context context, IAttributeSet attrs) : base(context) { }
-        public string Prompt { get; set; }
 
         /// <summary>The spinner shows its selected row; the drop-down rows are listed on the screen as options.</summary>
         internal override void LayoutRows()
@@ -355,7 +338,6 @@ namespace Android.Widget
         public IListAdapter Adapter { get => _adapter; set { _adapter = value; IsPopupShowing = false; } }
         public void SetAdapter<T>(T adapter) where T : IListAdapter, IFilterable => Adapter = adapter;
         public void DismissDropDown() => IsPopupShowing = false;
-        public void ShowDropDown() => IsPopupShowing = _adapter != null;
         public bool EnoughToFilter() => Text.Length >= Threshold;
         bool _replacing;
 

@@ -26,11 +26,9 @@ namespace Android.Widget
             public bool Handled { get; set; } = true;
         }
 
-        public interface IOnEditorActionListener : Java.Lang.IJavaObject { bool OnEditorAction(TextView v, ImeAction actionId, KeyEvent e); }
 
         string _text = "";
         readonly List<ITextWatcher> _watchers = new List<ITextWatcher>();
-        IOnEditorActionListener _editorListener;
         Editable _editable;
 
         public TextView(Context context) : base(context) { }
@@ -42,16 +40,11 @@ namespace Android.Widget
         public string Hint { get; set; }
         public string Error { get; set; }
         public InputTypes InputType { get; set; }
-        public ImeAction ImeOptions { get; set; }
         public IKeyListener KeyListener { get; set; } = new KeyListenerImpl();
-        public IInputFilter[] GetFilters() => Filters;
         public IInputFilter[] Filters { get; set; } = new IInputFilter[0];
-        public IMovementMethod MovementMethod { get; set; }
         public Color CurrentTextColor { get; private set; }
         public float TextSize { get; set; }
         public GravityFlags Gravity { get; set; }
-        public Typeface Typeface { get; set; }
-        public PaintFlags PaintFlags { get; set; }
         public int Length() => _text.Length;
         public IEditable EditableText => _editable ??= new Editable(this);
         internal Drawable[] CompoundDrawables = new Drawable[4];
@@ -66,27 +59,17 @@ namespace Android.Widget
         public void SetText(Java.Lang.ICharSequence text, BufferType type) => Text = text?.ToString();
         public void SetText(string text, BufferType type) => Text = text;
         public void Append(string text) => Text = _text + text;
-        public void SetError(string error, Drawable icon) => Error = error;
-        public void SetHint(int resId) => Hint = AppResources.GetString(resId);
         public void SetTextColor(Color color) => CurrentTextColor = color;
         public void SetTextColor(int color) => CurrentTextColor = new Color(color);
         public void SetHintTextColor(Color color) { }
-        public void SetTextSize(Android.Util.ComplexUnitType unit, float size) => TextSize = size;
-        public void SetTypeface(Typeface tf, TypefaceStyle style) => Typeface = tf;
-        public void SetMaxLines(int lines) { }
-        public void SetLines(int lines) { }
-        public void SetSingleLine(bool single) { }
         public void SetCompoundDrawablesWithIntrinsicBounds(Drawable left, Drawable top, Drawable right, Drawable bottom) => CompoundDrawables = new[] { left, top, right, bottom };
         public void SetCompoundDrawablesWithIntrinsicBounds(int left, int top, int right, int bottom) =>
             CompoundDrawables = new[] { left, top, right, bottom }.Select(id => id == 0 ? null : new Drawable(AppResources.Name(id).name)).ToArray();
         public void AddTextChangedListener(ITextWatcher watcher) => _watchers.Add(watcher);
-        public void RemoveTextChangedListener(ITextWatcher watcher) => _watchers.Remove(watcher);
-        public void SetOnEditorActionListener(IOnEditorActionListener l) => _editorListener = l;
 
         /// <summary>The keyboard's action key (Done, Next …) pressed in this field.</summary>
         public bool OnEditorAction(ImeAction action)
         {
-            if (_editorListener != null && _editorListener.OnEditorAction(this, action, null)) return true;
             if (EditorAction == null) return false;
             var e = new EditorActionEventArgs(action, null);
             EditorAction(this, e);
@@ -146,7 +129,6 @@ namespace Android.Widget
         public EditText(Context context, IAttributeSet attrs, int defStyle) : this(context) { }
         public int SelectionStart { get; private set; }
         public void SetSelection(int index) => SelectionStart = index;
-        public void SelectAll() { }
     }
 
     public class Button : TextView
@@ -163,10 +145,8 @@ namespace Android.Widget
             public bool IsChecked { get; }
         }
 
-        public interface IOnCheckedChangeListener : Java.Lang.IJavaObject { void OnCheckedChanged(CompoundButton buttonView, bool isChecked); }
 
         bool _checked;
-        IOnCheckedChangeListener _listener;
 
         public CompoundButton(Context context) : base(context) { }
         public CompoundButton(Context context, IAttributeSet attrs) : base(context) { }
@@ -181,11 +161,9 @@ namespace Android.Widget
                 if (_checked == value) return;
                 _checked = value;
                 CheckedChange?.Invoke(this, new CheckedChangeEventArgs(value));
-                _listener?.OnCheckedChanged(this, value);
                 (Parent as RadioGroup)?.ChildChecked(this as RadioButton);
             }
         }
-        public void SetOnCheckedChangeListener(IOnCheckedChangeListener l) => _listener = l;
         public virtual void Toggle() => Checked = !Checked;
 
         public override bool PerformClick()
@@ -236,10 +214,6 @@ namespace Android.Widget
         public Drawable Drawable { get; private set; }
         public void SetImageDrawable(Drawable d) => Drawable = d;
         public void SetImageResource(int resId) => Drawable = resId == 0 ? null : new Drawable(AppResources.Name(resId).name);
-        public void SetImageBitmap(Bitmap bm) => Drawable = new Drawable("bitmap");
-        public void SetColorFilter(Color color) { }
-        public void SetScaleType(ScaleType scaleType) { }
-        public enum ScaleType { FitCenter = 3, CenterCrop = 6, Center = 5 }
     }
 
     public class ImageButton : ImageView
@@ -276,5 +250,4 @@ namespace Android.Widget
 
 namespace Android.Util
 {
-    public enum ComplexUnitType { Px = 0, Dip = 1, Sp = 2 }
 }

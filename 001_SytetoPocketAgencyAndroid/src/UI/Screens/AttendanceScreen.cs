@@ -117,9 +117,8 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             _searchView.SetOnQueryTextListener(new QueryTextListener(this));
             _searchView.SetOnCloseListener(new CloseListener(this));
 
-            // Assumes the search view's text field has this id; if the lookup returns null the
-            // cast succeeds and SetTextColor throws.
-            var searchText = (TextView)_searchView.FindViewById(Resource.Id.SearchTextView);
+            // The search view's own text field, as the other search screens find it.
+            var searchText = (TextView)_searchView.FindViewById(Resource.Id.search_src_text);
             searchText.SetTextColor(Color.White);
             searchText.SetHintTextColor(Resources.GetColor(Resource.Color.Whitesmoke));
             MenuItemCompat.SetActionView(_menuItem, _searchView);
