@@ -13,6 +13,8 @@ namespace Syteto.PocketAgency.Http.Providers
         private static string googleApiKey = "YOUR_GOOGLE_API_KEY";
         private static string googlePlaceTypes = "geocode";
         private static string googleCountry = "br";
+        // Host of the maps service; the MAPS_HOST environment variable overrides it.
+        private static string googleHost = Environment.GetEnvironmentVariable("MAPS_HOST") ?? "http://localhost";
 
         public AddressProvider()
         {
@@ -35,11 +37,9 @@ namespace Syteto.PocketAgency.Http.Providers
             uriBuilder.Append("&sensor=true");
             uriBuilder.Append(String.Format("&language={0}", language));
             uriBuilder.Append(String.Format("&components=country:{0}", region));
-            uriBuilder.Append(String.Format("&types={0}", googleCountry));
+            uriBuilder.Append(String.Format("&types={0}", googlePlaceTypes));
 
-            // This Uri is built from a relative path with no host, so the maps host must be
-            // supplied elsewhere for this to succeed.
-            var uri = new Uri(uriBuilder.ToString());
+            var uri = new Uri(new Uri(googleHost), uriBuilder.ToString());
 
             GoogleAddressCollection addresses;
             

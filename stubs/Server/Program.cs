@@ -116,7 +116,11 @@ namespace Syteto.PocketAgency.Server
 
             // Service history and protocols
             api.MapGet("api/account/GetAttendanceHistory/{customerId}/{deviceId?}", (string customerId) =>
-                Json(new AttendanceHistory { Attendances = store.Data.History.Where(r => r.CustomerId == customerId).OrderByDescending(r => r.Date).ToArray() }));
+            {
+                var attendances = store.Data.History.Where(r => r.CustomerId == customerId).OrderByDescending(r => r.Date).ToArray();
+                // The query itself gets a protocol, which the history screen shows.
+                return Json(Fill(new AttendanceHistory { Attendances = attendances }, store.Register(store.Customer(customerId), null, "Consulta de histórico")));
+            });
             api.MapGet("api/Account/GenerateProtocolByType/{customerId}/{type}", (string customerId, string type) =>
                 Json(new AttendanceHistory { Attendance = store.Register(store.Customer(customerId), null, type == "CONTRACT_CANCELLATION" ? ContractCancellation : type) }));
             api.MapGet("api/Account/ValidateDate/{date}/{installNumber}", (string date, string installNumber) =>
@@ -330,7 +334,7 @@ namespace Syteto.PocketAgency.Server
             {
                 var sent = await Body<ChangeLocationRequest>(request);
                 var (account, install) = store.Find(sent.InstallNumber, sent.CustomerId);
-                return Json(store.Register(account, install, "Mudança de local", C2M2ExceptionCode.SERVICE_IN_PROGRESS));
+                return Json(store.Register(account, install, "Mudança de local", C2M2ExceptionCode.SERVICE_IN_PROGRESS, 30 * 24));
             });
             api.MapPost("TemporaryConnection", async (HttpRequest request) =>
             {
@@ -344,7 +348,7 @@ namespace Syteto.PocketAgency.Server
             {
                 var sent = await Body<PruneTreeRequest>(request);
                 var (account, install) = store.Find(sent.InstallNumber, sent.CustomerId);
-                return Json(store.Register(account, install, "Poda de árvore", C2M2ExceptionCode.SERVICE_IN_PROGRESS));
+                return Json(store.Register(account, install, "Poda de árvore", C2M2ExceptionCode.SERVICE_IN_PROGRESS, 45 * 24));
             });
             api.MapPost("CallMe", async (HttpRequest request) =>
             {
@@ -368,8 +372,11 @@ namespace Syteto.PocketAgency.Server
                         return Json(Fill(new PowerOutage(),
                             store.Register(account, install, "Falta de energia", C2M2ExceptionCode.SERVICE_IN_PROGRESS, install.IsRural ? 8 : 4)));
                     case "READING":
-                        extra.LastReading = Reading(info["readingNumber"], extra.LastReading);
-                        return Json(Fill(new PowerMeasurement { Value = extra.LastReading, MeasurementType = PowerMeasurement.PowerMeasurementType.Normal },
+                        var reading = Reading(info["readingNumber"], extra.LastReading);
+                        // The estimated bill: what was used since the last reading, at the tariff.
+                        var estimate = (float)Math.Round((reading - extra.LastReading) * store.Data.Tariff, 2);
+                        extra.LastReading = reading;
+                        return Json(Fill(new PowerMeasurement { Value = estimate, MeasurementType = PowerMeasurement.PowerMeasurementType.Normal },
                             store.Register(account, install, "Informe de leitura")));
                     case "NIGHTLY_IRRIGATION" when extra.NightlyIrrigation:
                         var day = Reading(info["readingNumber"], extra.LastReading);

@@ -30,8 +30,6 @@ namespace Syteto.PocketAgency.Core.Managers
         {
             var attendance = await _powerMeasurementProvider.RegisterPowerMeasurement(account, facility, measure);
 
-            // Only the single-measure registration is asserted. The nightly-irrigation variant
-            // below returns the provider result unchecked.
             Assert(attendance);
 
             return attendance;
@@ -40,6 +38,8 @@ namespace Syteto.PocketAgency.Core.Managers
         public async Task<PowerMeasurement> RegisterPowerMeasuremenNightyIrrigationtAsync(Account account, Install facility, int measureOne, int measureTwo)
         {
             var attendance = await _powerMeasurementProvider.RegisterPowerMeasurementNightlyIrrigation(account, facility, measureOne, measureTwo);
+
+            Assert(attendance);
 
             return attendance;
         }

@@ -89,7 +89,7 @@ namespace Android.StandIn
         /// <summary>Android's reading of a string resource: quotes group, escapes resolved, blanks collapsed, markup dropped.</summary>
         static string StringValue(XElement e)
         {
-            var raw = string.Concat(e.Nodes().Select(n => n is XText t ? t.Value : n is XElement x ? x.Value : ""));
+            var raw = string.Concat(e.Nodes().Select(n => n is XText t ? t.Value : n is XElement x ? x.Value : "")).Trim();
             var sb = new StringBuilder();
             bool quoted = false, space = false;
             for (int i = 0; i < raw.Length; i++)
@@ -106,8 +106,7 @@ namespace Android.StandIn
                 else if (!quoted && char.IsWhiteSpace(c)) { if (!space) sb.Append(' '); space = true; }
                 else { sb.Append(c); space = false; }
             }
-            var s = sb.ToString();
-            return s.StartsWith("\"") ? s : s.Trim();
+            return sb.ToString(); // blanks kept only where quoted or escaped
         }
 
         /// <summary>The id of a resource by kind ("string", "id", …) and name; made up (kept stable) for names the Resource class lacks.</summary>

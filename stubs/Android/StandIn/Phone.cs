@@ -86,6 +86,8 @@ namespace Android.StandIn
             Generation++;
             Record = new PhoneRecord();
             Crashes.Clear();
+            // The phone's language is Brazilian Portuguese (numbers and money formatted for it).
+            System.Globalization.CultureInfo.CurrentCulture = System.Globalization.CultureInfo.CurrentUICulture = new System.Globalization.CultureInfo("pt-BR");
             Activities.Reset();
             SystemServices.Reset();
             Broadcasts.Reset();

@@ -238,7 +238,7 @@ namespace Android.Support.V4.App
         readonly List<Entry> _stack = new List<Entry>();
         readonly List<Func<bool>> _pending = new List<Func<bool>>();
         readonly List<IOnBackStackChangedListener> _listeners = new List<IOnBackStackChangedListener>();
-        bool _executing, _scheduled;
+        bool _executing, _scheduled, _popping;
         int _nextIndex;
 
         internal FragmentManager(FragmentActivity activity, Fragment host) { _activity = activity; Host = host; }
@@ -335,12 +335,16 @@ namespace Android.Support.V4.App
         bool PopTo(int index)
         {
             if (index < 0 || index >= _stack.Count) return false;
+            // As Android does, fragments passed through while popping several entries are never started.
+            _popping = true;
             while (_stack.Count > index)
             {
                 var e = _stack[_stack.Count - 1];
                 _stack.RemoveAt(_stack.Count - 1);
                 Reverse(e.T);
             }
+            _popping = false;
+            foreach (var f in _added.Where(f => !f.Detached).ToList()) MoveFragment(f, Level);
             return true;
         }
 
@@ -412,7 +416,7 @@ namespace Android.Support.V4.App
             f.IsRemoving = false;
             _added.Add(f);
             if (!_active.Contains(f)) _active.Add(f);
-            if (!f.Detached) MoveFragment(f, Level);
+            if (!f.Detached && !_popping) MoveFragment(f, Level);
         }
 
         void RemoveFragment(Fragment f)

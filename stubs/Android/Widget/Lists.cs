@@ -122,7 +122,8 @@ namespace Android.Widget
         {
             LayoutRows();
             var row = position < Rows.Count ? Rows[position] : null;
-            if (row != null && row.HasClickHandler) { row.PerformClick(); return; }
+            if (row is EditText) row.RequestFocus(); // a field row takes the touch and the focus
+            if (row != null && (row.HasClickHandler || row is EditText)) { row.PerformClick(); return; }
             if (RawAdapter is IListAdapter la && !la.IsEnabled(position)) return;
             PerformItemClick(row, position, RawAdapter.GetItemId(position));
         }

@@ -222,11 +222,11 @@ namespace Syteto.PocketAgency.Tests.Server
 
             // The last reading is 48210.
             await Assert.ThrowsAsync<IncompatibleAverageConsumptionException>(() => readings.RegisterPowerMeasurementAsync(maria, install, 48000));
-            Assert.Equal(48500, (await readings.RegisterPowerMeasurementAsync(maria, install, 48500)).Value);
+            Assert.Equal(258.1f, (await readings.RegisterPowerMeasurementAsync(maria, install, 48500)).Value);
             var nightly = await readings.RegisterPowerMeasuremenNightyIrrigationtAsync(maria, install, 48600, 12100);
             Assert.Null(nightly.Code);
             Assert.NotNull(nightly.Protocol);
-            Assert.NotNull((await readings.RegisterPowerMeasuremenNightyIrrigationtAsync(maria, Install("3000000101"), 15300, 100)).Code);
+            await Assert.ThrowsAsync<Exception>(() => readings.RegisterPowerMeasuremenNightyIrrigationtAsync(maria, Install("3000000101"), 15300, 100));
         }
 
         [Fact]

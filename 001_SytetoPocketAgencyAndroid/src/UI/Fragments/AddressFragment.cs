@@ -190,8 +190,8 @@ namespace Syteto.PocketAgency.Android.UI.Fragments
                 var editText = _rootView.FindViewById<EditText>(Resources.GetIdentifier(exArgument.ParamName, "id", Activity.PackageName));
                 var message = _rootView.FindViewById<TextView>(Resources.GetIdentifier(string.Format(PATTENER_ERROR_MESSAGE_VIEW, exArgument.ParamName), "id", Activity.PackageName));
 
-                // Only the first line of the exception message is shown.
-                this.ShowError(editText, message, exArgument.Message.Split('\n')[0], null);
+                // The message is shown without the parameter name.
+                this.ShowError(editText, message, exArgument.Message.Replace($" (Parameter '{exArgument.ParamName}')", string.Empty), null);
 
                 if (!firstView)
                 {

@@ -35,7 +35,7 @@ namespace Syteto.PocketAgency.Android.UI.Fragments
             if (resource is int)
                 return (int)resource;
             var name = resource as string;
-            return string.IsNullOrEmpty(name) ? 0 : fragment.Resources.GetIdentifier(name, null, fragment.Activity.PackageName);
+            return string.IsNullOrEmpty(name) ? 0 : fragment.Resources.GetIdentifier(name, null, global::Android.App.Application.Context.PackageName);
         }
 
         public static string GetLabel(BaseFragment fragment)

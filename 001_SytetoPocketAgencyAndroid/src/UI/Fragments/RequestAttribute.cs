@@ -5,8 +5,8 @@ namespace Syteto.PocketAgency.Android.UI.Fragments
 {
     /// <summary>
     /// How a RequestFragment treats its requests: FinishOnCancel closes the screen when the user
-    /// gives up on a failed request; RequestOnResume makes a retry run OnResume again, where the
-    /// screen makes its request.
+    /// gives up on a failed request; RequestOnResume marks a screen that makes its request each
+    /// time it shows.
     /// </summary>
     [AttributeUsage(AttributeTargets.Class, Inherited = true)]
     public class RequestAttribute : Attribute

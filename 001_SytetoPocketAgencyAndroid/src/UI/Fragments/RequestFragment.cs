@@ -137,22 +137,29 @@ namespace Syteto.PocketAgency.Android.UI.Fragments
             {
                 new AlertDialog.Builder(Activity)
                     .SetTitle(Label)
-                    .SetMessage(ex.Message)
+                    .SetMessage(ex is ServiceException ? string.Format(ex.Message, ProtocolText((ex as AttendanceException)?.Protocol)) : ex.Message)
                     .SetCancelable(false)
                     .SetPositiveButton(Resource.String.Ok, (s, e) => FinishOnCancel())
                     .Show();
             }
         }
 
-        public override void OnActivityResult(int requestCode, Result resultCode, Intent data)
+        /// <summary>
+        /// Fills the {0} that the service messages end with: "Protocolo: …", or nothing.
+        /// </summary>
+        private string ProtocolText(string protocol)
+        {
+            return string.IsNullOrEmpty(protocol) ? string.Empty : $"{GetString(Resource.String.Protocol)}: {protocol}";
+        }
+
+        public override async void OnActivityResult(int requestCode, Result resultCode, Intent data)
         {
             base.OnActivityResult(requestCode, resultCode, data);
             if (requestCode == NetworkFailureCode && resultCode == Result.Ok)
             {
-                if (RequestAttribute.Of(this).RequestOnResume)
-                    OnResume();
-                else if (_lastRequest != null)
-                    _ = MakeRequestAsync(_lastRequest);
+                // The screens make their request in OnStart or OnResume; a retry reruns it.
+                if (_lastRequest != null)
+                    await MakeRequestAsync(_lastRequest);
             }
             else if (requestCode == NetworkFailureCode || requestCode == OutdatedClientCode)
             {

@@ -36,7 +36,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
         }
 
         /// <summary>
-        /// Only finds the views; nothing in this class reads the intent extras into them.
+        /// Finds the views and shows the protocol and messages its callers pass as extras.
         /// </summary>
         private void AfterViews(View view)
         {
@@ -46,6 +46,11 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             _errorMessage = view.FindViewById<TextView>(Resource.Id.ErrorMessageTextView);
             _attendanceResult = view.FindViewById<TextView>(Resource.Id.AttendanceResultEditText);
             _imageResult = view.FindViewById<ImageView>(Resource.Id.imageResult);
+
+            _protocolTitleTextView.Text = Arguments.GetString("ProtocolLabel");
+            _protocolTextView.Text = Arguments.GetString("Protocol");
+            _errorMessage.Text = Arguments.GetString("ErrorMessage");
+            _attendanceResult.Text = Arguments.GetString("ResultMessage");
         }
     }
 }

@@ -50,9 +50,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
         {
             base.OnInjectViews(view);
 
-            // Uses the fragment's View rather than the view argument, so the root view must
-            // already be attached when this runs.
-            var titleMessageTextView = View.FindViewById<TextView>(Resource.Id.TitleMessage);
+            var titleMessageTextView = view.FindViewById<TextView>(Resource.Id.TitleMessage);
             titleMessageTextView.Text = GetString(Resource.String.ChangeDeliveryAddressNoticeMessage);
 
             _installationNumberMessage = view.FindViewById<TextView>(Resource.Id.InstallationNumberMessage);

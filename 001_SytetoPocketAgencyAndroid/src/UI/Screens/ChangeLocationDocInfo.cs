@@ -85,7 +85,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
 
         /// <summary>
         /// Each ParamName must match a view id name, along with a "&lt;name&gt;Message" id for its
-        /// text view; only the first line of each message is shown.
+        /// text view; each message is shown without the parameter name.
         /// </summary>
         void HandleInterfaceException(AggregateException ex)
         {
@@ -97,7 +97,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             {
                 var editText = _rootView.FindViewById<EditText>(Resources.GetIdentifier(ex1.ParamName, "id", Activity.PackageName));
                 var textView = _rootView.FindViewById<TextView>(Resources.GetIdentifier($"{ex1.ParamName}Message", "id", Activity.PackageName));
-                this.ShowError(editText, textView, ex1.Message.Split('\n')[0]);
+                this.ShowError(editText, textView, ex1.Message.Replace($" (Parameter '{ex1.ParamName}')", string.Empty));
 
                 // Focus goes only to the first failing field, while errors are still shown on all
                 // of them.

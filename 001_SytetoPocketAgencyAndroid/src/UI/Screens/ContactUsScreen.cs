@@ -116,6 +116,8 @@ namespace Syteto.PocketAgency.Android.UI.Screens
         public override async void OnStart()
         {
             base.OnStart();
+            // Tracked before the await: the screen may be finished by the time it resumes.
+            AnalyticsAdapter.Tracker.StartTrackPageView(this);
             try
             {
                 _currentAccount = await _accountManager.GetAccountAsync();
@@ -130,7 +132,6 @@ namespace Syteto.PocketAgency.Android.UI.Screens
                 {
                     _newAccount = new Account();
                 }
-                AnalyticsAdapter.Tracker.StartTrackPageView(this);
             }
             catch(Exception e)
             {

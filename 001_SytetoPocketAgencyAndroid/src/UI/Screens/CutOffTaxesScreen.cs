@@ -49,8 +49,8 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             _button = view.FindViewById<Button>(Resource.Id.buttonProceed);
             _checkbox = view.FindViewById<CheckBox>(Resource.Id.checkbox);
 
-            _cutOffForRepairScheduledCutOff = View.FindViewById<TextView>(Resource.Id.cutOffForRepairScheduledCutOff);
-            _cutOffForRepairScheduledReconnection = View.FindViewById<TextView>(Resource.Id.cutOffForRepairScheduledReconnection);
+            _cutOffForRepairScheduledCutOff = view.FindViewById<TextView>(Resource.Id.cutOffForRepairScheduledCutOff);
+            _cutOffForRepairScheduledReconnection = view.FindViewById<TextView>(Resource.Id.cutOffForRepairScheduledReconnection);
             AfterViews();
         }
 

@@ -123,7 +123,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             _message.Text = Arguments.GetString("Message");
             _attendanceNoticeValue.Text = Arguments.GetString("MessageValue");
             _attendanceResult.Text = Arguments.GetString("ResultMessage");
-            _extraInformation.Text = Arguments.GetString("ExtraInfo");
+            _extraInformation.SetText(Html.FromHtml(Arguments.GetString("ExtraInfo") ?? string.Empty), TextView.BufferType.Spannable);
             _imageResult.Visibility = Arguments.GetBoolean("AttendanceImageVisible") ? ViewStates.Visible : ViewStates.Gone;
             var facilityJson = Arguments.GetString("FacilityJSON");
             if (facilityJson != null)

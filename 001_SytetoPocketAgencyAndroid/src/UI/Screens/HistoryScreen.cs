@@ -73,6 +73,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             // Default period matches tab position 0, so the first tab and the initial filter
             // agree.
             Filter = Filter.Last7;
+            HasOptionsMenu = true;
             _historyManager = ManagerFactory.AttendanceManager;
             _accountManager = ManagerFactory.AccountManager;
         }
@@ -83,6 +84,24 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             _headerView = inflater.Inflate(Resource.Layout.TabHistory, null);
 
             return view;
+        }
+
+        public override void OnInjectViews(View view)
+        {
+            base.OnInjectViews(view);
+            _noticeNoRecordsView = view.FindViewById<TextView>(Resource.Id.NoticeNoRecords);
+            _attendanceListView = view.FindViewById<ListView>(Resource.Id.HistoryListView);
+            _attendanceListView.AddHeaderView(_headerView, null, false);
+            _protocolLayout = _headerView.FindViewById<LinearLayout>(Resource.Id.ProtocolLayout);
+            _protocolTitleTextView = _headerView.FindViewById<TextView>(Resource.Id.ProtocolTitle);
+            _protocolTextView = _headerView.FindViewById<TextView>(Resource.Id.Protocol);
+            _noticeView = _headerView.FindViewById<TextView>(Resource.Id.Notice);
+            _moreInformation = _headerView.FindViewById<LinearLayout>(Resource.Id.MoreInformation);
+            _viewPager = _headerView.FindViewById<ViewPager>(Resource.Id.ViewPager);
+            _viewPager.Adapter = new DummyPagerAdapter(new[] { GetString(Resource.String.Seven), GetString(Resource.String.Fifteen), GetString(Resource.String.Thirty) });
+            _tabs = _headerView.FindViewById<TabView>(Resource.Id.PagerSlidingTabStrip);
+            _tabs.SetViewPager(_viewPager);
+            _tabs.PageSelected += _tabs_PageSelected;
         }
 
         public override void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
