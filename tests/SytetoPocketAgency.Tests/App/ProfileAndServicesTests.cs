@@ -2,6 +2,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Android.StandIn;
 using Android.Widget;
+using Syteto.PocketAgency.Android;
 using Syteto.PocketAgency.Android.UI.Activities;
 using Syteto.PocketAgency.Android.UI.Screens;
 using Syteto.PocketAgency.Tests.Support;
@@ -40,7 +41,7 @@ namespace Syteto.PocketAgency.Tests.App
             Phone.Type("cpf_cnpj_edit_text", "31846207517");
             Phone.Tap("register_button");
             Assert.IsType<MainActivity>(Phone.Current);
-            Assert.Equal("Maria Aparecida Souza", Text("Username"));
+            Assert.Equal("Maria Aparecida Souza", Phone.Current.FindViewById<TextView>(Resource.Id.Username).Text);
 
             Phone.Menu("home");
             Phone.Item("rightMenuListView", 0);
@@ -87,7 +88,7 @@ namespace Syteto.PocketAgency.Tests.App
             Phone.Item("facility_list", 3);
             Assert.IsType<FacilityRequestScreen>(Phone.Current);
             Phone.Item("tabs", 1);
-            Phone.Type("customerNumberEditText", "7000000202");
+            Phone.Type("customerNumberEditText", "7000000101");
             Phone.Tap("facilityRequestButton");
             Assert.Equal("Campo obrigatório.", Text("installationNumberMessage"));
             Phone.Tap("installationCoachMarkLayout");
@@ -95,11 +96,11 @@ namespace Syteto.PocketAgency.Tests.App
             Phone.Back();
             Phone.Back();
 
-            Phone.Type("installationNumberEditText", "3000000201");
+            Phone.Type("installationNumberEditText", "3000000101");
             Assert.Contains("facility_list [ListView] 3 rows", Phone.Tap("facilityRequestButton"));
             Phone.Item("facility_list", 1);
             Assert.Equal("DebtScreen", Fragment());
-            Assert.StartsWith("Avenida Brasil, 1500", Text("addres_text"));
+            Assert.StartsWith("Rua das Acácias, 120", Text("addres_text"));
             Assert.Empty(Phone.Crashes);
         }
 
