@@ -69,8 +69,8 @@ namespace Syteto.PocketAgency.Tests.App
         public void Debts_of_an_installation_with_only_paid_bills_show_the_no_pending_debts_notice()
         {
             AppSession.StartRegistered("47251963000121", "7000000202");
-            Open(1, "3000000201");
-            Assert.Equal(new NoPendingDebtsException(null).Message.Replace("{0}", "Protocolo: " + _server.Store.Data.History.Last().Protocol), Phone.OpenDialog.Message);
+            var screen = Open(1, "3000000201");
+            Assert.Contains("message: " + new NoPendingDebtsException(null).Message.Replace("{0}", "Protocolo: " + _server.Store.Data.History.Last().Protocol) + "\n", screen);
             Assert.Empty(Phone.Crashes);
         }
 
@@ -179,8 +179,7 @@ namespace Syteto.PocketAgency.Tests.App
             Assert.Equal(paid, Bill("3000000102", "100202").PaymentDate.Value);
             Assert.Equal(_server.Store.Data.History.Last().Protocol, Text("protocol_text"));
 
-            Phone.Open("pocketagency://pagamento/OK");
-            Assert.Equal(new BillAlreadyNotifiedException(null).Message, Phone.OpenDialog.Message);
+            Assert.Contains("message: " + new BillAlreadyNotifiedException(null).Message + "\n", Phone.Open("pocketagency://pagamento/OK"));
             Assert.Empty(Phone.Crashes);
         }
 

@@ -135,9 +135,9 @@ namespace Syteto.PocketAgency.Tests.App
             Phone.Check("FacilityShutdownYes");
             Phone.Tap("ConfirmationButton");
             Assert.Equal("R$ 151,30", Text("BillValue"));
-            LastRecord("Cancelamento de contrato");
 
             Phone.Tap("ContinueButton");
+            LastRecord("Cancelamento de contrato");
             Assert.Contains("Download/Bill/", Phone.Downloads.Last().Url);
             Assert.Equal("CONTRATO ENCERRADO", Text("message_text_field"));
             Assert.Empty(Phone.Crashes);

@@ -78,6 +78,7 @@ namespace Syteto.PocketAgency.Tests.App
             Phone.Type("readingNumberMeterTwoEditText", "100");
             Assert.Contains("message: Leitura inconsistente.", Phone.Tap("confirmationButton"));
             Phone.Dialog("positive");
+            Phone.Type("readingNumberMeterOneEditText", "48500");
             Phone.Type("readingNumberMeterTwoEditText", "12100");
             Phone.Tap("confirmationButton");
             Assert.Equal("Leitura registrada com sucesso.", Text("PowerMeasurementResponseSucessTextView"));
