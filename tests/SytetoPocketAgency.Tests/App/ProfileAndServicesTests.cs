@@ -48,6 +48,8 @@ namespace Syteto.PocketAgency.Tests.App
             Assert.IsType<ProfileActivity>(Phone.Current);
             Assert.Equal("maria.souza@exemplo.com.br", Text("email_edit_text"));
             Assert.Equal("Atualizar cadastro", Text("register_button"));
+            Phone.Back();
+            Assert.IsType<MainActivity>(Phone.Current);
             Assert.Empty(Phone.Crashes);
         }
 
