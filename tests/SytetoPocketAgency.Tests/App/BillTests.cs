@@ -8,6 +8,7 @@ using Syteto.PocketAgency.Android;
 using Syteto.PocketAgency.Contract.Exceptions;
 using Syteto.PocketAgency.Server;
 using Syteto.PocketAgency.Tests.Support;
+using static Syteto.PocketAgency.Tests.Support.AppSession;
 using Torbevan.C2M2.Data.Model;
 using Xunit;
 
@@ -27,8 +28,6 @@ namespace Syteto.PocketAgency.Tests.App
             _server = server;
             server.Store.Reset();
         }
-
-        private static string Text(string id) => Phone.Find<TextView>(id).Text;
 
         private static string Str(int id) => Phone.Current.GetString(id);
 

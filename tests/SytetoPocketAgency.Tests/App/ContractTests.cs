@@ -2,6 +2,7 @@ using System.Linq;
 using Android.StandIn;
 using Android.Widget;
 using Syteto.PocketAgency.Tests.Support;
+using static Syteto.PocketAgency.Tests.Support.AppSession;
 using Xunit;
 
 namespace Syteto.PocketAgency.Tests.App
@@ -20,15 +21,6 @@ namespace Syteto.PocketAgency.Tests.App
             _server = server;
             server.Store.Reset();
         }
-
-        private static void Open(int row)
-        {
-            AppSession.StartRegistered();
-            Phone.Item("AttendanceListView", row);
-            Phone.Item("facility_list", 1);
-        }
-
-        private static string Text(string id) => Phone.Find<TextView>(id).Text;
 
         private Syteto.PocketAgency.Server.Record LastRecord(string type)
         {

@@ -4,6 +4,7 @@ using System.Linq;
 using Android.StandIn;
 using Android.Widget;
 using Syteto.PocketAgency.Tests.Support;
+using static Syteto.PocketAgency.Tests.Support.AppSession;
 using Xunit;
 
 namespace Syteto.PocketAgency.Tests.App
@@ -18,16 +19,6 @@ namespace Syteto.PocketAgency.Tests.App
             _server = server;
             server.Store.Reset();
         }
-
-        /// <summary>Opens the service at this row of the services list for install 3000000101.</summary>
-        private static void Open(int row)
-        {
-            AppSession.StartRegistered();
-            Phone.Item("AttendanceListView", row);
-            Phone.Item("facility_list", 1);
-        }
-
-        private static string Text(string id) => Phone.Find<TextView>(id).Text;
 
         private static string Error(string id) => Phone.Find<EditText>(id).Error;
 

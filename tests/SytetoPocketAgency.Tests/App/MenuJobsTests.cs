@@ -2,6 +2,7 @@ using System.Linq;
 using Android.StandIn;
 using Android.Widget;
 using Syteto.PocketAgency.Tests.Support;
+using static Syteto.PocketAgency.Tests.Support.AppSession;
 using Torbevan.C2M2.Data.Model;
 using Xunit;
 
@@ -24,8 +25,6 @@ namespace Syteto.PocketAgency.Tests.App
             Phone.Menu("home");
             return Phone.Item("rightMenuListView", row);
         }
-
-        private static string Text(string id) => Phone.Find<TextView>(id).Text;
 
         [Fact]
         public void Hints_list_each_title_with_its_texts()

@@ -6,6 +6,7 @@ using Android.Widget;
 using Syteto.PocketAgency.Android.UI.Adapters;
 using Syteto.PocketAgency.Contract.Exceptions;
 using Syteto.PocketAgency.Tests.Support;
+using static Syteto.PocketAgency.Tests.Support.AppSession;
 using Xunit;
 
 namespace Syteto.PocketAgency.Tests.App
@@ -20,8 +21,6 @@ namespace Syteto.PocketAgency.Tests.App
             _server = server;
             server.Store.Reset();
         }
-
-        private static string Text(string id) => Phone.Find<TextView>(id).Text;
 
         /// <summary>From the services list, the outage of Maria's first install, confirmed.</summary>
         private static string ReportOutage()

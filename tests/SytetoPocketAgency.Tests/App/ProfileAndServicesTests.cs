@@ -6,6 +6,7 @@ using Syteto.PocketAgency.Android;
 using Syteto.PocketAgency.Android.UI.Activities;
 using Syteto.PocketAgency.Android.UI.Screens;
 using Syteto.PocketAgency.Tests.Support;
+using static Syteto.PocketAgency.Tests.Support.AppSession;
 using Torbevan.C2M2.Data.Model;
 using Xunit;
 
@@ -21,8 +22,6 @@ namespace Syteto.PocketAgency.Tests.App
             _server = server;
             server.Store.Reset();
         }
-
-        private static string Text(string id) => Phone.Find<TextView>(id).Text;
 
         private static string Fragment() => ((BaseActivity)Phone.Current).GetCurrentFragment().GetType().Name;
 

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using Android.StandIn;
+using Android.Widget;
 using Syteto.PocketAgency.Android;
 
 namespace Syteto.PocketAgency.Tests.Support
@@ -26,6 +27,19 @@ namespace Syteto.PocketAgency.Tests.Support
             Phone.Tap("register_button");
             return Register(cpfCnpj, customerNumber);
         }
+
+        /// <summary>
+        /// Registers Maria and opens the service at this row of the services list for her
+        /// install 3000000101.
+        /// </summary>
+        public static string Open(int row)
+        {
+            StartRegistered();
+            Phone.Item("AttendanceListView", row);
+            return Phone.Item("facility_list", 1);
+        }
+
+        public static string Text(string id) => Phone.Find<TextView>(id).Text;
 
         public static string Register(string cpfCnpj, string customerNumber)
         {
