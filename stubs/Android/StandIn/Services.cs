@@ -41,7 +41,7 @@ namespace Android.StandIn
         readonly string _name;
         string _path;
         int _generation = -1;
-        readonly Dictionary<string, object> _map = new Dictionary<string, object>();
+        readonly Dictionary<string, string> _map = new Dictionary<string, string>();
 
         public static SharedPrefs Get(string name)
         {
@@ -52,7 +52,7 @@ namespace Android.StandIn
         SharedPrefs(string name) { _name = name; }
 
         /// <summary>Apps keep preference objects in statics: a new phone start (another data directory) reloads the same object.</summary>
-        Dictionary<string, object> Map
+        Dictionary<string, string> Map
         {
             get
             {
@@ -67,25 +67,11 @@ namespace Android.StandIn
             _path = Path.Combine(Phone.DataDir, "shared_prefs", _name + ".json");
             _map.Clear();
             if (!File.Exists(_path)) return;
-            foreach (var kv in JsonSerializer.Deserialize<Dictionary<string, JsonElement>>(File.ReadAllText(_path)))
-                _map[kv.Key] = kv.Value.ValueKind switch
-                {
-                    JsonValueKind.String => kv.Value.GetString(),
-                    JsonValueKind.True => true,
-                    JsonValueKind.False => false,
-                    JsonValueKind.Number => kv.Value.TryGetInt32(out var i) ? i : kv.Value.TryGetInt64(out var l) ? l : (object)kv.Value.GetSingle(),
-                    _ => null,
-                };
+            foreach (var kv in JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(_path)))
+                _map[kv.Key] = kv.Value;
         }
 
-        T Read<T>(string key, T def) { lock (_map) return Map.TryGetValue(key, out var v) && v is T t ? t : def; }
-        public string GetString(string key, string defValue) => Read(key, defValue);
-        public int GetInt(string key, int defValue) => Read(key, defValue);
-        public long GetLong(string key, long defValue) { lock (_map) return Map.TryGetValue(key, out var v) && (v is long || v is int) ? Convert.ToInt64(v) : defValue; }
-        public bool GetBoolean(string key, bool defValue) => Read(key, defValue);
-        public float GetFloat(string key, float defValue) { lock (_map) return Map.TryGetValue(key, out var v) && (v is float || v is int) ? Convert.ToSingle(v) : defValue; }
-        public bool Contains(string key) { lock (_map) return Map.ContainsKey(key); }
-        public IDictionary<string, object> All { get { lock (_map) return new Dictionary<string, object>(Map); } }
+        public string GetString(string key, string defValue) { lock (_map) return Map.TryGetValue(key, out var v) ? v : defValue; }
         public ISharedPreferencesEditor Edit() => new Editor(this);
 
         void Save()
@@ -97,31 +83,26 @@ namespace Android.StandIn
         sealed class Editor : Java.Lang.Object, ISharedPreferencesEditor
         {
             readonly SharedPrefs _prefs;
-            readonly Dictionary<string, object> _puts = new Dictionary<string, object>();
+            readonly Dictionary<string, string> _puts = new Dictionary<string, string>();
             readonly HashSet<string> _removes = new HashSet<string>();
-            bool _clear;
             public Editor(SharedPrefs prefs) { _prefs = prefs; }
-            ISharedPreferencesEditor Put(string key, object value) { _puts[key] = value; return this; }
-            public ISharedPreferencesEditor PutString(string key, string value) => value == null ? Remove(key) : Put(key, value);
-            public ISharedPreferencesEditor PutInt(string key, int value) => Put(key, value);
-            public ISharedPreferencesEditor PutLong(string key, long value) => Put(key, value);
-            public ISharedPreferencesEditor PutBoolean(string key, bool value) => Put(key, value);
-            public ISharedPreferencesEditor PutFloat(string key, float value) => Put(key, value);
+            public ISharedPreferencesEditor PutString(string key, string value)
+            {
+                if (value == null) return Remove(key);
+                _puts[key] = value;
+                return this;
+            }
             public ISharedPreferencesEditor Remove(string key) { _removes.Add(key); return this; }
-            public ISharedPreferencesEditor Clear() { _clear = true; return this; }
-            public bool Commit()
+            public void Apply()
             {
                 lock (_prefs._map)
                 {
                     var map = _prefs.Map;
-                    if (_clear) map.Clear();
                     foreach (var k in _removes) map.Remove(k);
                     foreach (var kv in _puts) map[kv.Key] = kv.Value;
                     _prefs.Save();
                 }
-                return true;
             }
-            public void Apply() => Commit();
         }
     }
 

@@ -15,13 +15,8 @@ namespace Syteto.PocketAgency.Android.UI.Views
         }
     }
 
-    public class HintListItemChildView : ListItemView<string>
+    public class HintListItemChildView : HintListItemView
     {
         public HintListItemChildView(Context context) : base(context) { }
-
-        public override void Bind(string text)
-        {
-            Show(text);
-        }
     }
 }
