@@ -132,6 +132,7 @@ namespace Android.StandIn
             {
                 if (A(e, "text") is string text) tv.Text = AppResources.Resolve(text);
                 if (A(e, "hint") is string hint) tv.Hint = AppResources.Resolve(hint);
+                if (A(e, "inputType") == "number") tv.InputType = Android.Text.InputTypes.ClassNumber;
             }
             if (view is CompoundButton cb && A(e, "checked") == "true") cb.Checked = true;
             if (view is ImageView iv && (A(e, "src") ?? A(e, "srcCompat")) is string src) iv.SetImageDrawable(new Android.Graphics.Drawables.Drawable(AppResources.ParseRef(src)?.name ?? src));

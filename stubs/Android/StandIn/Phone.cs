@@ -139,6 +139,8 @@ namespace Android.StandIn
         {
             var v = Need(id) as TextView ?? throw new PhoneException(id + " is not a text field");
             if (!v.Enabled) { _notes.Add("(" + id + " is disabled)"); return; }
+            // A number keyboard has no letters: the field keeps what it had.
+            if (((int)v.InputType & 0xF) == (int)Android.Text.InputTypes.ClassNumber && !(text ?? "").All(char.IsDigit)) { _notes.Add("(" + id + " takes digits only)"); return; }
             v.RequestFocus();
             Keyboard(true);
             if (v.Text.Length > 0) v.EditableText.Clear();

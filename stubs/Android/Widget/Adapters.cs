@@ -220,6 +220,8 @@ namespace Android.Widget
         public View GetView(int position, View convertView, ViewGroup parent)
         {
             var (kind, i) = Locate(position);
+            // Android never hands a header or footer view to the adapter for reuse.
+            if (_list.Headers.Concat(_list.Footers).Any(f => f.View == convertView)) convertView = null;
             return kind == 1 ? WrappedAdapter.GetView(i, convertView, parent) : (kind == 0 ? _list.Headers[i] : _list.Footers[i]).View;
         }
         public bool AreAllItemsEnabled() => false;

@@ -61,6 +61,12 @@ namespace Syteto.PocketAgency.Tests.App
             Assert.Contains("#20: Quitação anual de débitos", list);
 
             Phone.Menu("action_search");
+            Assert.Contains("Nenhum resultado encontrado.", Phone.Type("search_src_text", "xyzw"));
+            Assert.Contains("#2: Quitação anual de débitos", Phone.Type("search_src_text", "debito"));
+            Phone.Back();
+            Assert.Contains("#21: Ligue para mim", Phone.Back());
+
+            Phone.Menu("action_search");
             Assert.Contains("AttendanceListView [ListView] 9 rows", Phone.Type("search_src_text", "fatura"));
             Phone.Item("AttendanceListView", 1);
             Assert.Equal("AccountScreen", Fragment());
