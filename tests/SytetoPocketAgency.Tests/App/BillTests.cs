@@ -128,7 +128,12 @@ namespace Syteto.PocketAgency.Tests.App
 
             Phone.Item("gridview", 1);
             Assert.Equal(Store.BarCode(Bill("3000000101", "100103"))[1], Phone.Clipboard);
-            Assert.NotNull(Phone.LastToast);
+            Assert.Equal("Bloco 2 do código de barras copiado.", Phone.LastToast);
+            Phone.Item("gridview", 0);
+            Assert.StartsWith("Bloco 1 ", Phone.LastToast);
+            Phone.Show();
+            Phone.Item("gridview", 3);
+            Assert.StartsWith("Bloco 4 ", Phone.LastToast);
             Assert.Empty(Phone.Crashes);
         }
 

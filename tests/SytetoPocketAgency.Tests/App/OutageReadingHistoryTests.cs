@@ -62,6 +62,7 @@ namespace Syteto.PocketAgency.Tests.App
             Phone.Type("readingNumberMeterOneEditText", "15300");
             Phone.Tap("confirmationButton");
             Assert.Equal(62.3.ToString("C2", new CultureInfo("pt-BR")), Text("estimatedValueTextView"));
+            Assert.Equal(("Valor estimado da sua próxima fatura:", "Leitura referente ao endereço:"), (Text("PowerMeasurementResponseSucessTextView"), Text("facilityNoticeTextView")));
             Assert.Equal(_server.Store.Data.History.Last().Protocol, Text("protocolTextView"));
             Assert.Equal(15300, _server.Store.Data.Installs["3000000101"].LastReading);
 

@@ -15,7 +15,6 @@ namespace Syteto.PocketAgency.Android.UI.Adapters
     /// </summary>
     public class BarCodeAdapter : ArrayAdapter
     {
-        private List<View> views = new List<View>();
         private int _resource;
         private ClipboardManager _clipboardManager;
         private Toast _toastMessage;
@@ -34,20 +33,17 @@ namespace Syteto.PocketAgency.Android.UI.Adapters
         {
             string barcode = (string) GetItem(position);
 
-            // Views are never reused, and every call adds another entry to views, so the list
-            // grows with each redraw.
             EditText item = (EditText) LayoutInflater.From(Context).Inflate(_resource, null);
 
             item.Text = barcode;
-            item.FocusChange += ItemFocus;
+            item.FocusChange += (sender, e) => ItemFocus(sender, e, position);
             // Clearing KeyListener blocks typing while keeping the field focusable, which is what
             // triggers the copy.
             item.KeyListener = null;
-            views.Add(item);
             return item;
         }
 
-        private void ItemFocus(object sender, View.FocusChangeEventArgs e)
+        private void ItemFocus(object sender, View.FocusChangeEventArgs e, int position)
         {
             if (e.HasFocus)
             {
@@ -56,9 +52,8 @@ namespace Syteto.PocketAgency.Android.UI.Adapters
 
                 // The earlier toast is cancelled so rapid taps do not queue up messages.
                 _toastMessage.Cancel();
-                // The message format gets the field's index in views, which is the order GetView
-                // was called, not necessarily the list position.
-                _toastMessage = Toast.MakeText(Context, string.Format(_message, views.IndexOf(item)), ToastLength.Long);
+                // The message format gets the block's number, counted from 1.
+                _toastMessage = Toast.MakeText(Context, string.Format(_message, position + 1), ToastLength.Long);
                 _toastMessage.Show();
             }
         }

@@ -39,8 +39,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             if (savedInstanceState == null)
                 return;
 
-            // Reads "HistoryListJSON", but OnSaveInstanceState writes "AttendanceJSON".
-            var attendanceJSON = savedInstanceState.GetString("HistoryListJSON");
+            var attendanceJSON = savedInstanceState.GetString("AttendanceJSON");
             Attendance = JsonConvert.DeserializeObject<Attendance>(attendanceJSON);
 
             var facilityJSON = savedInstanceState.GetString( "FacilityJSON" );
