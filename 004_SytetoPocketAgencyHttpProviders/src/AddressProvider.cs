@@ -14,7 +14,7 @@ namespace Syteto.PocketAgency.Http.Providers
         private static string googlePlaceTypes = "geocode";
         private static string googleCountry = "br";
         // Host of the maps service; the MAPS_HOST environment variable overrides it.
-        private static string googleHost = Environment.GetEnvironmentVariable("MAPS_HOST") ?? "http://localhost";
+        private static string googleHost = Environment.GetEnvironmentVariable("MAPS_HOST") ?? "https://maps.googleapis.com";
 
         public AddressProvider()
         {

@@ -147,7 +147,8 @@ namespace Syteto.PocketAgency.Server
             api.MapGet("debt/ddadebt", (string clientNumber, string facilityCode) =>
             {
                 var (account, install) = store.Find(facilityCode, clientNumber);
-                return Json(new DebtAttendance { Date = DateTime.Now, Debts = install.Debts.OrderByDescending(d => d.Period).ToArray() });
+                return Json(Fill(new DebtAttendance { Date = DateTime.Now, Debts = install.Debts.OrderByDescending(d => d.Period).ToArray() },
+                    store.Register(account, install, "Histórico de faturas")));
             });
             api.MapGet("duplicate/{billId}", (string billId, string clientNumber) =>
             {
@@ -222,7 +223,7 @@ namespace Syteto.PocketAgency.Server
                 var change = await Body<DueDateChangeRequest>(request);
                 var (account, install) = store.Find(change.InstallNumber, change.CustomerId);
                 var extra = store.Extra(install);
-                if (extra.DueDayChanged > DateTime.Now.AddDays(-30))
+                if (extra.DueDayChanged > DateTime.Now.AddMonths(-12))
                     throw new C2M2Exception(C2M2ExceptionCode.DUEDATE_ALREADY_CHANGED);
                 if (!store.Data.DueDays.Contains(change.NewDueDateDay))
                     throw new C2M2Exception(C2M2ExceptionCode.INVALID_DATE);

@@ -92,6 +92,7 @@ namespace Syteto.PocketAgency.Tests.App
             AppSession.StartRegistered();
             Open(6, "3000000101");
             Phone.Item("BillHistoryListView", 4);
+            Assert.Equal(_server.Store.Data.History.Last(r => r.Type == "Histórico de faturas").Protocol, Text("Fragment_BillHistoryDetail_ProtocolText"));
             Assert.EndsWith(" - paga", Text("Fragment_BillHistoryDetail_MonthText"));
             Assert.Null(Phone.Find("Fragment_BillHistoryDetail_PayButton"));
             Phone.Back();

@@ -59,6 +59,8 @@ namespace Syteto.PocketAgency.Tests.App
             Phone.Tap("changeButton");
             LastRecord("Alteração de vencimento");
             Assert.Equal(20, _server.Store.Data.Installs["3000000101"].DueDay);
+            // A change eleven months ago is still within the 12 months.
+            _server.Store.Data.Installs["3000000101"].DueDayChanged = System.DateTime.Now.AddMonths(-11);
 
             Phone.Back();
             Phone.Item("AttendanceListView", 11);

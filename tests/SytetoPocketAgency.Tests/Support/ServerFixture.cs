@@ -1,3 +1,5 @@
+using System;
+using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.DependencyInjection;
@@ -18,6 +20,12 @@ namespace Syteto.PocketAgency.Tests.Support
         /// The running server's data; Reset() brings back data.json.
         /// </summary>
         public Store Store => _host.Services.GetRequiredService<Store>();
+
+        /// <summary>
+        /// Before any test, the app's maps host is set to this server rather than the real one.
+        /// </summary>
+        [ModuleInitializer]
+        internal static void UseServerForMaps() => Environment.SetEnvironmentVariable("MAPS_HOST", "http://localhost");
 
         public async Task StartAsync()
         {
