@@ -2913,9 +2913,6 @@ namespace Syteto.PocketAgency.Android {
             // aapt resource value: 0x7f090174
             public const int addressContent = 2131296628;
             
-            // aapt resource value: 0x7f090175
-            public const int AddressDistrictField = 2131296629;
-            
             // aapt resource value: 0x7f090176
             public const int addressTextView = 2131296630;
             
@@ -3267,26 +3264,14 @@ namespace Syteto.PocketAgency.Android {
             // aapt resource value: 0x7f0901ea
             public const int iconImageView = 2131296746;
             
-            // aapt resource value: 0x7f0901eb
-            public const int idCardExpediter = 2131296747;
-            
             // aapt resource value: 0x7f0901ec
             public const int IdCardExpediterEditText = 2131296748;
-            
-            // aapt resource value: 0x7f0901ed
-            public const int idCardExpediterMessage = 2131296749;
             
             // aapt resource value: 0x7f0901ee
             public const int IdCardExpediterMessageTextView = 2131296750;
             
-            // aapt resource value: 0x7f0901ef
-            public const int idCardNumber = 2131296751;
-            
             // aapt resource value: 0x7f0901f0
             public const int IdCardNumberEditText = 2131296752;
-            
-            // aapt resource value: 0x7f0901f1
-            public const int idCardNumberMessage = 2131296753;
             
             // aapt resource value: 0x7f0901f2
             public const int IdCardNumberMessageTextView = 2131296754;
@@ -3596,9 +3581,6 @@ namespace Syteto.PocketAgency.Android {
             
             // aapt resource value: 0x7f090258
             public const int ScreenNotifyPaidBill_ValueTextView = 2131296856;
-            
-            // aapt resource value: 0x7f090259
-            public const int SearchTextView = 2131296857;
             
             // aapt resource value: 0x7f09025a
             public const int sendButton = 2131296858;

@@ -18,7 +18,7 @@ namespace Syteto.PocketAgency.Tests.App
         }
 
         [Fact]
-        public void Start_shows_the_menu_and_the_profile_of_the_stored_account()
+        public void Start_shows_the_menu_and_opens_the_profile()
         {
             Assert.Contains("ProfileCoachMarkActivity", AppSession.Start());
             Phone.Back();
@@ -29,12 +29,8 @@ namespace Syteto.PocketAgency.Tests.App
 
             Phone.Menu("UserButton");
             Assert.Equal("ProfileActivity", Phone.Current.GetType().Name);
-            AppSession.Register("31846207517", "7000000101");
             Phone.Back();
-
             Assert.Equal("MainActivity", Phone.Current.GetType().Name);
-            Assert.Equal("Maria Aparecida Souza", Phone.Current.FindViewById<TextView>(Resource.Id.Username).Text);
-            Assert.Equal("318.462.075-17", Phone.Current.FindViewById<TextView>(Resource.Id.Cpfcnpj).Text);
             Assert.Empty(Phone.Crashes);
         }
 

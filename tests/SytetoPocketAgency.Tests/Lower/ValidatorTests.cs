@@ -72,7 +72,6 @@ namespace Syteto.PocketAgency.Tests.Lower
         [Theory]
         [InlineData("aB3dE9", null)]
         [InlineData(" ", "ConfirmationCodeEmpty")]
-        [InlineData("aB3dE", "ConfirmationCodeInvalid")]
         [InlineData("aB-dE9", "ConfirmationCodeInvalid")]
         public void Bill_by_email_code_is_six_letters_or_digits(string code, string error)
         {

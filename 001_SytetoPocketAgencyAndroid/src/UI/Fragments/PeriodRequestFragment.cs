@@ -63,11 +63,13 @@ namespace Syteto.PocketAgency.Android.UI.Fragments
         /// </summary>
         protected void Validate()
         {
-            FieldException first = null;
-            first = Check(StartDate, ValidateDates) ?? first;
-            first = Check(EndDate, ValidateDatesEnd) ?? first;
-            first = CheckPeriod(StartPeriodMorning, StartPeriodAfternoon, StartPeriodMessageTextView) ?? first;
-            first = CheckPeriod(EndPeriodMorning, EndPeriodAfternoon, EndPeriodMessageTextView) ?? first;
+            var first = Array.Find(new[]
+            {
+                Check(StartDate, ValidateDates),
+                Check(EndDate, ValidateDatesEnd),
+                CheckPeriod(StartPeriodMorning, StartPeriodAfternoon, StartPeriodMessageTextView),
+                CheckPeriod(EndPeriodMorning, EndPeriodAfternoon, EndPeriodMessageTextView)
+            }, e => e != null);
             if (first != null)
                 throw first;
         }
