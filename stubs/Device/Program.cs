@@ -1,6 +1,6 @@
 // Stand-in for the phone: runs the app and takes one user action per line of standard input, printing the screen after each.
 // Usage: Device [data-folder]   (default ./phone-data)
-// Commands: show | tap ID | type ID TEXT | item ID N | check ID | menu ID | ime ID ACTION | back | dialog positive|negative|neutral|N | open URI | quit
+// Commands: show | tap ID | type ID TEXT | item ID N | check ID | menu ID | ime ID ACTION | back | dialog positive|negative|neutral | open URI | quit
 using System;
 using System.IO;
 using Android.StandIn;

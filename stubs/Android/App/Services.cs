@@ -9,9 +9,9 @@ using Android.StandIn;
 
 namespace Android.App
 {
-    public enum DownloadStatus { Pending = 1, Running = 2, Paused = 4, Successful = 8, Failed = 16 }
-    public enum DownloadVisibility { Visible = 0, VisibleNotifyCompleted = 1, Hidden = 2 }
-    [Flags] public enum PendingIntentFlags { UpdateCurrent = 0x8000000, OneShot = 0x40000000, CancelCurrent = 0x10000000 }
+    public enum DownloadStatus { Running = 2, Successful = 8, Failed = 16 }
+    public enum DownloadVisibility { VisibleNotifyCompleted = 1 }
+    [Flags] public enum PendingIntentFlags { UpdateCurrent = 0x8000000 }
 
     /// <summary>Downloads with HttpClient into the data directory's Download folder, then broadcasts DOWNLOAD_COMPLETE.</summary>
     public class DownloadManager : Java.Lang.Object
@@ -20,9 +20,7 @@ namespace Android.App
         public const string ExtraDownloadId = "extra_download_id";
         public const string ColumnStatus = "status";
         public const string ColumnLocalUri = "local_uri";
-        public const string ColumnTitle = "title";
-        public const string ColumnUri = "uri";
-        static readonly string[] Columns = { ColumnStatus, ColumnLocalUri, ColumnTitle, ColumnUri };
+        static readonly string[] Columns = { ColumnStatus, ColumnLocalUri };
 
         public class Request : Java.Lang.Object
         {
@@ -70,7 +68,7 @@ namespace Android.App
 
         public ICursor InvokeQuery(Query query) =>
             new ListCursor(Columns, Phone.Record.Downloads.Where(d => query.Ids == null || query.Ids.Contains(d.Id))
-                .Select(d => new object[] { (int)d.Status, d.Status == DownloadStatus.Successful ? new Uri(Path.GetFullPath(d.LocalPath)).AbsoluteUri : null, d.Title, d.Url }).ToList());
+                .Select(d => new object[] { (int)d.Status, d.Status == DownloadStatus.Successful ? new Uri(Path.GetFullPath(d.LocalPath)).AbsoluteUri : null }).ToList());
     }
 
     /// <summary>A cursor over rows held in memory.</summary>
@@ -80,13 +78,10 @@ namespace Android.App
         readonly List<object[]> _rows;
         int _pos = -1;
         public ListCursor(string[] columns, List<object[]> rows) { _columns = columns; _rows = rows; }
-        public int Count => _rows.Count;
         public bool MoveToFirst() { _pos = 0; return _rows.Count > 0; }
-        public bool MoveToNext() => ++_pos < _rows.Count;
         public int GetColumnIndex(string columnName) => Array.IndexOf(_columns, columnName);
         public string GetString(int i) => _rows[_pos][i]?.ToString();
         public int GetInt(int i) => Convert.ToInt32(_rows[_pos][i]);
-        public long GetLong(int i) => Convert.ToInt64(_rows[_pos][i]);
         public void Close() { }
     }
 
@@ -99,7 +94,6 @@ namespace Android.App
     public class NotificationManager : Java.Lang.Object
     {
         public void Notify(int id, Notification notification) => Phone.Record.Notify(id, notification.Title, notification.Text);
-        public void Cancel(int id) { }
     }
 
     public class PendingIntent : Java.Lang.Object
@@ -119,13 +113,9 @@ namespace Android.Net
         Uri(string text) { _text = text; System.Uri.TryCreate(text, UriKind.Absolute, out _uri); }
         public static Uri Parse(string text) => new Uri(text);
         public string Scheme { get { var i = _text.IndexOf(':'); return i > 0 ? _text.Substring(0, i) : null; } }
-        public string Host => _uri?.Host;
         public string Path => _uri?.AbsolutePath;
-        public string Query => _uri?.Query.TrimStart('?');
         public IList<string> PathSegments => (Path ?? "").Split('/', StringSplitOptions.RemoveEmptyEntries).Select(System.Uri.UnescapeDataString).ToList();
         public string LastPathSegment => PathSegments.LastOrDefault();
-        public string GetQueryParameter(string key) =>
-            (Query ?? "").Split('&').Select(p => p.Split('=', 2)).Where(p => System.Uri.UnescapeDataString(p[0]) == key).Select(p => p.Length > 1 ? System.Uri.UnescapeDataString(p[1]) : "").FirstOrDefault();
         public override string ToString() => _text;
         public override bool Equals(object obj) => obj is Uri u && u._text == _text;
         public override int GetHashCode() => _text.GetHashCode();
@@ -133,7 +123,7 @@ namespace Android.Net
 
     public class NetworkInfo : Java.Lang.Object
     {
-        public enum State { Connecting = 0, Connected = 1, Suspended = 2, Disconnecting = 3, Disconnected = 4, Unknown = 5 }
+        public enum State { Connected = 1 }
         public State GetState() => State.Connected;
     }
 

@@ -16,17 +16,12 @@ namespace Android.Content
         public const string DownloadService = "download";
         public const string ConnectivityService = "connectivity";
         public const string NotificationService = "notification";
-        public const string LayoutInflaterService = "layout_inflater";
 
         public virtual Android.Content.Res.Resources Resources => Android.Content.Res.Resources.Instance;
         public virtual string PackageName => AppResources.PackageName;
         public virtual Android.Content.PM.PackageManager PackageManager => Android.Content.PM.PackageManager.Instance;
-        public virtual Context ApplicationContext => Application.Context;
-        public virtual Android.Content.Res.Resources.Theme Theme => null;
 
         public string GetString(int resId) => Resources.GetString(resId);
-        public string GetString(int resId, params object[] formatArgs) => Resources.GetString(resId, formatArgs);
-        public string GetText(int resId) => Resources.GetText(resId);
 
         public virtual Java.Lang.Object GetSystemService(string name) => SystemServices.Get(name, this);
 
@@ -39,16 +34,10 @@ namespace Android.Content
             return null;
         }
         public virtual void UnregisterReceiver(BroadcastReceiver receiver) => Broadcasts.Unregister(receiver);
-        public virtual void SendBroadcast(Intent intent) => Broadcasts.Send(intent);
 
     }
 
-    public class ContextWrapper : Context
-    {
-        public ContextWrapper() { }
-        public ContextWrapper(Context baseContext) { BaseContext = baseContext; }
-        public Context BaseContext { get; }
-    }
+    public class ContextWrapper : Context { }
 
     public class ComponentName : Java.Lang.Object
     {
@@ -64,20 +53,13 @@ namespace Android.Content
     [Flags]
     public enum ActivityFlags
     {
-        ClearTop = 0x04000000, NewTask = 0x10000000, SingleTop = 0x20000000, NoHistory = 0x40000000, ClearTask = 0x8000, ReorderToFront = 0x20000,
+        NewTask = 0x10000000,
     }
 
     public class Intent : Java.Lang.Object, IParcelable
     {
         public const string ActionView = "android.intent.action.VIEW";
         public const string ActionMain = "android.intent.action.MAIN";
-        public const string ActionSend = "android.intent.action.SEND";
-        public const string ActionSendto = "android.intent.action.SENDTO";
-        public const string ActionDial = "android.intent.action.DIAL";
-        public const string ActionCall = "android.intent.action.CALL";
-        public const string ActionChooser = "android.intent.action.CHOOSER";
-        public const string ExtraIntent = "android.intent.extra.INTENT";
-        public const string ExtraTitle = "android.intent.extra.TITLE";
         public const string CategoryLauncher = "android.intent.category.LAUNCHER";
 
         Bundle _extras;
@@ -105,8 +87,6 @@ namespace Android.Content
         public Intent SetDataAndType(Android.Net.Uri data, string type) { Data = data; Type = type; return this; }
         public Intent SetClass(Context context, Type type) { Component = new ComponentName(context, type); return this; }
         public Intent SetClassName(Context context, string className) { Component = new ComponentName(context, className); return this; }
-        public Intent SetClassName(string packageName, string className) { Component = new ComponentName(packageName, className); return this; }
-        public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
         public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
         public Intent AddCategory(string category) { Categories.Add(category); return this; }
 
@@ -114,39 +94,22 @@ namespace Android.Content
         public Intent PutExtra(string name, int value) { E.PutInt(name, value); return this; }
         public Intent PutExtra(string name, long value) { E.PutLong(name, value); return this; }
         public Intent PutExtra(string name, bool value) { E.PutBoolean(name, value); return this; }
-        public Intent PutExtra(string name, double value) { E.PutDouble(name, value); return this; }
         public Intent PutExtra(string name, float value) { E.PutFloat(name, value); return this; }
-        public Intent PutExtra(string name, string[] value) { E.PutStringArray(name, value); return this; }
         public Intent PutExtra(string name, IParcelable value) { E.PutParcelable(name, value); return this; }
-        public Intent PutExtra(string name, Bundle value) { E.PutBundle(name, value); return this; }
         public Intent PutExtras(Bundle extras) { if (extras != null) E.PutAll(extras); return this; }
-        public Intent PutExtras(Intent src) { if (src?._extras != null) E.PutAll(src._extras); return this; }
         public Intent PutParcelableArrayListExtra(string name, IList<IParcelable> value) { E.PutParcelableArrayList(name, value); return this; }
 
-        public bool HasExtra(string name) => _extras != null && _extras.ContainsKey(name);
         public string GetStringExtra(string name) => _extras?.GetString(name);
         public int GetIntExtra(string name, int def) => _extras == null ? def : _extras.GetInt(name, def);
         public long GetLongExtra(string name, long def) => _extras == null ? def : _extras.GetLong(name, def);
         public bool GetBooleanExtra(string name, bool def) => _extras == null ? def : _extras.GetBoolean(name, def);
-        public Java.Lang.Object GetParcelableExtra(string name) => _extras?.GetParcelable(name);
 
-        public static Intent CreateChooser(Intent target, string title)
-        {
-            var chooser = new Intent(ActionChooser);
-            chooser.PutExtra(ExtraIntent, target);
-            chooser.PutExtra(ExtraTitle, title);
-            return chooser;
-        }
-
-        public int DescribeContents() => 0;
-        public void WriteToParcel(Parcel dest, ParcelableWriteFlags flags) { }
         public override string ToString() => "Intent { " + (Action != null ? "act=" + Action + " " : "") + (Data != null ? "dat=" + Data + " " : "") + (Component != null ? "cmp=" + Component.ClassName + " " : "") + "}";
     }
 
     public class IntentFilter : Java.Lang.Object
     {
         readonly List<string> _actions = new List<string>();
-        public IntentFilter() { }
         public IntentFilter(string action) { _actions.Add(action); }
         public bool HasAction(string action) => _actions.Contains(action);
     }
@@ -158,7 +121,6 @@ namespace Android.Content
 
     public class ActivityNotFoundException : Java.Lang.RuntimeException
     {
-        public ActivityNotFoundException() { }
         public ActivityNotFoundException(string message) : base(message) { }
     }
 
@@ -175,46 +137,15 @@ namespace Android.Content
         void Apply();
     }
 
-    public interface IDialogInterface : Java.Lang.IJavaObject
-    {
-        void Cancel();
-        void Dismiss();
-    }
+    public interface IDialogInterface : Java.Lang.IJavaObject { }
 
-    public interface IDialogInterfaceOnClickListener : Java.Lang.IJavaObject { void OnClick(IDialogInterface dialog, int which); }
     public interface IDialogInterfaceOnDismissListener : Java.Lang.IJavaObject { void OnDismiss(IDialogInterface dialog); }
-    public interface IDialogInterfaceOnCancelListener : Java.Lang.IJavaObject { void OnCancel(IDialogInterface dialog); }
+    public interface IDialogInterfaceOnCancelListener : Java.Lang.IJavaObject { }
 
     public class DialogClickEventArgs : EventArgs
     {
-        public DialogClickEventArgs(int which) { Which = which; }
-        public int Which { get; }
+        public DialogClickEventArgs(int which) { }
     }
 
     public enum DialogButtonType { Positive = -1, Negative = -2, Neutral = -3 }
-
-    public class ClipData : Java.Lang.Object
-    {
-        public string Label { get; }
-        public string Text { get; }
-        ClipData(string label, string text) { Label = label; Text = text; }
-        public static ClipData NewPlainText(string label, string text) => new ClipData(label, text);
-        public int ItemCount => 1;
-        public Item GetItemAt(int index) => new Item(Text);
-        public class Item : Java.Lang.Object
-        {
-            public Item(string text) { Text = text; }
-            public string Text { get; }
-        }
-    }
-
-    /// <summary>The newer clipboard (Android.Content.ClipboardManager); shares the recorded text with the old one.</summary>
-    public class ClipboardManager : Android.Text.ClipboardManager
-    {
-        public ClipData PrimaryClip
-        {
-            get => Text == null ? null : ClipData.NewPlainText("", Text);
-            set => Text = value?.Text;
-        }
-    }
 }

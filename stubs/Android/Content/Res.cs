@@ -15,21 +15,12 @@ namespace Android.Content.Res
 
         public class NotFoundException : Java.Lang.RuntimeException
         {
-            public NotFoundException() { }
             public NotFoundException(string message) : base(message) { }
         }
 
-        public class Theme : Java.Lang.Object { }
-
-        public Configuration Configuration { get; } = new Configuration();
-
         public string GetString(int id) => AppResources.GetString(id);
-        public string GetString(int id, params object[] formatArgs) => AppResources.Format(AppResources.GetString(id), formatArgs);
-        public string GetText(int id) => AppResources.GetString(id);
         public string[] GetStringArray(int id) => AppResources.Array(id).Select(AppResources.Resolve).ToArray();
         public TypedArray ObtainTypedArray(int id) => new TypedArray(AppResources.Array(id));
-        public bool GetBoolean(int id) => bool.Parse(AppResources.Value(id));
-        public int GetInteger(int id) => int.Parse(AppResources.Value(id));
         public Android.Graphics.Color GetColor(int id) => Android.Graphics.Color.ParseColor(AppResources.Value(id));
         public Drawable GetDrawable(int id) => new Drawable(AppResources.NameOrThrow(id).name);
 
@@ -55,7 +46,6 @@ namespace Android.Content.Res
         public int Length() => _items.Count;
         string Raw(int i) => i >= 0 && i < _items.Count ? _items[i] : null;
         public string GetString(int i) => AppResources.Resolve(Raw(i));
-        public string GetText(int i) => GetString(i);
         public int GetResourceId(int i, int def)
         {
             var raw = Raw(i);
@@ -68,17 +58,14 @@ namespace Android.Content.Res
             return r == null ? null : new Drawable(r.Value.name);
         }
         public bool GetBoolean(int i, bool def) => bool.TryParse(GetString(i), out var b) ? b : def;
-        public int GetInt(int i, int def) => int.TryParse(GetString(i), out var v) ? v : def;
-        public int GetInteger(int i, int def) => GetInt(i, def);
-        public bool HasValue(int i) => Raw(i) != null;
         public void Recycle() { }
     }
 }
 
 namespace Android.Content.PM
 {
-    public enum ScreenOrientation { Unspecified = -1, Landscape = 0, Portrait = 1, Sensor = 4 }
-    public enum LaunchMode { Multiple = 0, SingleTop = 1, SingleTask = 2, SingleInstance = 3 }
+    public enum ScreenOrientation { Portrait = 1 }
+    public enum LaunchMode { SingleTask = 2 }
     [Flags] public enum PackageInfoFlags { Activities = 1 }
 
     public class PackageInfo : Java.Lang.Object

@@ -8,12 +8,6 @@ namespace Android.Graphics
     {
         readonly uint _argb;
         public Color(int argb) { _argb = (uint)argb; }
-        public Color(byte r, byte g, byte b) : this(255 << 24 | r << 16 | g << 8 | b) { }
-        public Color(byte r, byte g, byte b, byte a) : this(a << 24 | r << 16 | g << 8 | b) { }
-        public int ToArgb() => (int)_argb;
-        public byte A => (byte)(_argb >> 24);
-        public byte R => (byte)(_argb >> 16);
-        public byte B => (byte)_argb;
         public static Color White => new Color(unchecked((int)0xFFFFFFFF));
         public static Color Black => new Color(unchecked((int)0xFF000000));
         public static Color Gray => new Color(unchecked((int)0xFF888888));
@@ -25,8 +19,6 @@ namespace Android.Graphics
             var v = uint.Parse(hex, NumberStyles.HexNumber);
             return new Color((int)(hex.Length <= 6 ? 0xFF000000 | v : v));
         }
-        public static int Argb(int a, int r, int g, int b) => a << 24 | r << 16 | g << 8 | b;
-        public static implicit operator int(Color c) => c.ToArgb();
         public override string ToString() => "#" + _argb.ToString("X8");
     }
 

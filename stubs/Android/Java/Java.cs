@@ -5,19 +5,15 @@ using System.Linq;
 
 namespace Java.Lang
 {
-    public interface IJavaObject : IDisposable { IntPtr Handle { get; } }
+    public interface IJavaObject : IDisposable { }
 
     public class Object : IJavaObject
     {
         public Object() { }
-        public Object(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) { }
-        public IntPtr Handle => IntPtr.Zero;
         public void Dispose() { Dispose(true); }
         protected virtual void Dispose(bool disposing) { }
 
         public static implicit operator Object(string value) => value == null ? null : new String(value);
-        public static implicit operator Object(int value) => new Integer(value);
-        public static implicit operator Object(bool value) => new Boolean(value);
         public static implicit operator Object(Object[] value) => value == null ? null : new Array(value);
         public static explicit operator string(Object value) => value?.ToString();
     }
@@ -25,18 +21,16 @@ namespace Java.Lang
     /// <summary>A Java array held as an object (FilterResults.Values).</summary>
     public class Array : Object
     {
-        public Object[] Items { get; }
-        public Array(Object[] items) { Items = items; }
+        public Array(Object[] items) { }
     }
 
-    public interface ICharSequence : IEnumerable<char> { int Length(); char CharAt(int index); string ToString(); }
+    public interface ICharSequence : IEnumerable<char> { int Length(); string ToString(); }
 
     public sealed class String : Object, ICharSequence
     {
         readonly string _value;
         public String(string value) { _value = value ?? ""; }
         public int Length() => _value.Length;
-        public char CharAt(int index) => _value[index];
         public override string ToString() => _value;
         public override bool Equals(object obj) => obj is String s && s._value == _value;
         public override int GetHashCode() => _value.GetHashCode();
@@ -44,16 +38,9 @@ namespace Java.Lang
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    public sealed class Integer : Object
-    {
-        public int Value { get; }
-        public Integer(int value) { Value = value; }
-        public override string ToString() => Value.ToString();
-    }
-
     public sealed class Boolean : Object
     {
-        public static readonly Boolean True = new Boolean(true), False = new Boolean(false);
+        public static readonly Boolean False = new Boolean(false);
         public bool Value { get; }
         public Boolean(bool value) { Value = value; }
         public override string ToString() => Value ? "true" : "false";
@@ -61,19 +48,16 @@ namespace Java.Lang
 
     public class Throwable : System.Exception
     {
-        public Throwable() { }
         public Throwable(string message) : base(message) { }
     }
 
     public class Exception : Throwable
     {
-        public Exception() { }
         public Exception(string message) : base(message) { }
     }
 
     public class RuntimeException : Exception
     {
-        public RuntimeException() { }
         public RuntimeException(string message) : base(message) { }
     }
 
@@ -94,7 +78,6 @@ namespace Java.IO
 {
     public class IOException : Java.Lang.Exception
     {
-        public IOException() { }
         public IOException(string message) : base(message) { }
     }
 
@@ -103,7 +86,6 @@ namespace Java.IO
         public string Path { get; }
         public File(string path) { Path = path; }
         public File(File dir, string name) { Path = System.IO.Path.Combine(dir.Path, name); }
-        public string AbsolutePath => System.IO.Path.GetFullPath(Path);
         public bool Exists() => System.IO.File.Exists(Path) || System.IO.Directory.Exists(Path);
         public override string ToString() => Path;
     }
@@ -173,16 +155,7 @@ namespace Java.Interop
     [AttributeUsage(AttributeTargets.Method | AttributeTargets.Field | AttributeTargets.Property)]
     public sealed class ExportFieldAttribute : Attribute
     {
-        public ExportFieldAttribute(string name) { Name = name; }
-        public string Name { get; }
-    }
-
-    [AttributeUsage(AttributeTargets.Method)]
-    public sealed class ExportAttribute : Attribute
-    {
-        public ExportAttribute() { }
-        public ExportAttribute(string name) { Name = name; }
-        public string Name { get; }
+        public ExportFieldAttribute(string name) { }
     }
 }
 
@@ -208,7 +181,6 @@ namespace Org.Json
             return v;
         }
         public JSONArray GetJSONArray(string name) => new JSONArray(Get(name));
-        public JSONObject GetJSONObject(string name) => new JSONObject(Get(name));
         public string GetString(string name) { var v = Get(name); return v.ValueKind == System.Text.Json.JsonValueKind.String ? v.GetString() : v.GetRawText(); }
     }
 

@@ -39,19 +39,12 @@ namespace Gcm.Client
 
     public abstract class GcmServiceBase : IntentService
     {
-        protected GcmServiceBase(params string[] senderIds) { SenderIds = senderIds; }
-        public string[] SenderIds { get; }
+        protected GcmServiceBase(params string[] senderIds) { }
         internal void Registered(Context context, string id) => OnRegistered(context, id);
-        protected override void OnHandleIntent(Intent intent) { }
         protected abstract void OnRegistered(Context context, string registrationId);
         protected abstract void OnUnRegistered(Context context, string registrationId);
         protected abstract void OnMessage(Context context, Intent intent);
         protected abstract void OnError(Context context, string errorId);
-    }
-
-    public class GcmBroadcastReceiverBase<TService> : BroadcastReceiver where TService : GcmServiceBase
-    {
-        public override void OnReceive(Context context, Intent intent) { }
     }
 
     /// <summary>The library's resource ids (the app's Resource.UpdateIdValues sets them).</summary>
@@ -82,7 +75,6 @@ namespace Google.Analytics.Tracking
             new MapBuilder(("&t", "event"), ("&ec", category), ("&ea", action), ("&el", label), ("&ev", value?.ToString()));
         public static MapBuilder CreateException(string description, Java.Lang.Boolean fatal) =>
             new MapBuilder(("&t", "exception"), ("&exd", description), ("&exf", fatal?.Value == true ? "1" : "0"));
-        public MapBuilder Set(string key, string value) { _map[key] = value; return this; }
         public IDictionary<string, string> Build() => new Dictionary<string, string>(_map);
     }
 
@@ -102,10 +94,9 @@ namespace Google.Analytics.Tracking
 namespace Library.Android.Widget.PagerSlidingTabStrip
 {
     /// <summary>The tab strip over a ViewPager: one tab per page title; selecting a tab moves the pager.</summary>
-    public class TabView : global::Android.Widget.HorizontalScrollView
+    public class TabView : global::Android.Widget.FrameLayout
     {
         ViewPager.IOnPageChangeListener _delegate;
-        public TabView(Context context) : base(context) { }
         public TabView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
         internal ViewPager Pager { get; private set; }
@@ -155,10 +146,5 @@ namespace Library.Android.Widget.PagerSlidingTabStrip
 
 namespace Java.Lang
 {
-    public sealed class Long : Object
-    {
-        public long Value { get; }
-        public Long(long value) { Value = value; }
-        public override string ToString() => Value.ToString();
-    }
+    public sealed class Long : Object { }
 }

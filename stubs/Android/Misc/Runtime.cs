@@ -1,4 +1,4 @@
-// Stand-in for Android.Runtime, Android.Util and Android.OS (process level, Bundle, Parcel, Handler): plain .NET state.
+// Stand-in for Android.Runtime, Android.Util and Android.OS (process level, Bundle, Parcel): plain .NET state.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -31,31 +31,15 @@ namespace Android.Runtime
 
 namespace Android.Util
 {
-    public interface IAttributeSet
-    {
-        int AttributeCount { get; }
-        string GetAttributeName(int index);
-        string GetAttributeValue(int index);
-        string GetAttributeValue(string namespaceUri, string name);
-    }
-
-    public static class Log
-    {
-        public static int Debug(string tag, string msg) => 0;
-        public static int Info(string tag, string msg) => 0;
-        public static int Error(string tag, string msg) => 0;
-        public static int D(string tag, string msg) => 0;
-        public static int E(string tag, string msg) => 0;
-    }
+    public interface IAttributeSet { }
 }
 
 namespace Android.OS
 {
-    public enum BuildVersionCodes { Base = 1, Honeycomb = 11, IceCreamSandwich = 14, JellyBean = 16, Kitkat = 19, Lollipop = 21, M = 23, N = 24, O = 26, P = 28, Q = 29 }
+    public enum BuildVersionCodes { Q = 29 }
 
     public static class Build
     {
-        public static string Model => "Phone";
         public static class VERSION
         {
             public static string Release => "10";
@@ -79,11 +63,6 @@ namespace Android.OS
 
         T Get<T>(string key, T def) => Map.TryGetValue(key, out var v) && v is T t ? t : def;
         public object Get(string key) => Map.TryGetValue(key, out var v) ? v : null;
-        public bool ContainsKey(string key) => Map.ContainsKey(key);
-        public bool IsEmpty => Map.Count == 0;
-        public int Size() => Map.Count;
-        public void Remove(string key) => Map.Remove(key);
-        public void Clear() => Map.Clear();
         public void PutAll(Bundle other) { foreach (var kv in other.Map) Map[kv.Key] = kv.Value; }
 
         public void PutString(string key, string value) => Map[key] = value;
@@ -98,60 +77,28 @@ namespace Android.OS
         public void PutBoolean(string key, bool value) => Map[key] = value;
         public bool GetBoolean(string key) => Get(key, false);
         public bool GetBoolean(string key, bool def) => Get(key, def);
-        public void PutDouble(string key, double value) => Map[key] = value;
         public void PutFloat(string key, float value) => Map[key] = value;
         public float GetFloat(string key) => Get(key, 0f);
         public void PutParcelable(string key, IParcelable value) => Map[key] = value;
         public Java.Lang.Object GetParcelable(string key) => Get(key) as Java.Lang.Object;
         public void PutParcelableArrayList(string key, IList<IParcelable> value) => Map[key] = value;
         public IList<IParcelable> GetParcelableArrayList(string key) => Get(key) as IList<IParcelable>;
-        public void PutStringArray(string key, string[] value) => Map[key] = value;
-        public string[] GetStringArray(string key) => Get<string[]>(key, null);
-        public void PutStringArrayList(string key, IList<string> value) => Map[key] = value;
-        public IList<string> GetStringArrayList(string key) => Get<IList<string>>(key, null);
-        public void PutBundle(string key, Bundle value) => Map[key] = value;
-        public Bundle GetBundle(string key) => Get<Bundle>(key, null);
-        public int DescribeContents() => 0;
-        public void WriteToParcel(Parcel dest, ParcelableWriteFlags flags) { }
     }
 
     [Flags] public enum ParcelableWriteFlags { None = 0, ReturnValue = 1 }
 
-    public interface IParcelable : Java.Lang.IJavaObject
-    {
-        int DescribeContents();
-        void WriteToParcel(Parcel dest, ParcelableWriteFlags flags);
-    }
+    public interface IParcelable : Java.Lang.IJavaObject { }
 
-    public interface IParcelableCreator : Java.Lang.IJavaObject
-    {
-        Java.Lang.Object CreateFromParcel(Parcel source);
-        Java.Lang.Object[] NewArray(int size);
-    }
+    public interface IParcelableCreator : Java.Lang.IJavaObject { }
 
     /// <summary>A parcel as a queue of values.</summary>
     public class Parcel : Java.Lang.Object
     {
         readonly Queue<object> _values = new Queue<object>();
-        public void Recycle() { }
         public void WriteString(string value) => _values.Enqueue(value);
         public string ReadString() => _values.Count > 0 ? _values.Dequeue() as string : null;
         public void WriteInt(int value) => _values.Enqueue(value);
         public int ReadInt() => _values.Count > 0 ? Convert.ToInt32(_values.Dequeue()) : 0;
-    }
-
-    public class Looper : Java.Lang.Object
-    {
-        public static Looper MainLooper { get; } = new Looper();
-    }
-
-    /// <summary>Posts work to the UI queue.</summary>
-    public class Handler : Java.Lang.Object
-    {
-        public Handler() { }
-        public Handler(Looper looper) { }
-        public bool Post(Action action) { Android.StandIn.UiThread.Current.Enqueue(action); return true; }
-        public bool PostDelayed(Action action, long delayMillis) { Android.StandIn.UiThread.Current.EnqueueDelayed(action, delayMillis); return true; }
     }
 
 }

@@ -12,33 +12,23 @@ namespace Android.StandIn
     public static class Activities
     {
         static readonly string[] OutsideSchemes = { "http", "https", "market", "tel", "mailto" };
-        static readonly string[] OutsideActions = { Intent.ActionSend, Intent.ActionSendto, Intent.ActionDial, Intent.ActionCall };
         internal static readonly List<Activity> Stack = new List<Activity>();
 
         public static Activity Top => Stack.LastOrDefault();
 
-        internal static Activity Of(Context context)
-        {
-            while (context != null)
-            {
-                if (context is Activity a) return a;
-                context = (context as ContextWrapper)?.BaseContext;
-            }
-            return null;
-        }
+        internal static Activity Of(Context context) => context as Activity;
 
         /// <summary>startActivity: an app activity is launched on the UI queue; outside apps are recorded; nothing to take it throws.</summary>
         public static void Start(Context from, Intent intent, int requestCode, Android.Support.V4.App.Fragment fragment)
         {
             intent = new Intent(intent);
-            if (intent.Action == Intent.ActionChooser && intent.GetParcelableExtra(Intent.ExtraIntent) is Intent inner) intent = new Intent(inner);
             var type = Resolve(intent);
             if (type == null)
             {
                 var scheme = intent.Data?.Scheme?.ToLowerInvariant();
-                if ((intent.Action == Intent.ActionView && OutsideSchemes.Contains(scheme)) || OutsideActions.Contains(intent.Action))
+                if (intent.Action == Intent.ActionView && OutsideSchemes.Contains(scheme))
                 {
-                    Phone.Record.External(intent.Action == Intent.ActionView ? intent.Data.ToString() : intent.ToString());
+                    Phone.Record.External(intent.Data.ToString());
                     return;
                 }
                 throw new ActivityNotFoundException("No Activity found to handle " + intent);
@@ -86,7 +76,6 @@ namespace Android.StandIn
             if (!activity.IsFinishing)
             {
                 Show(activity);
-                activity.PerformPostCreate(null);
             }
             if (prev != null && Stack.Contains(prev) && prev != Top)
             {
@@ -107,7 +96,6 @@ namespace Android.StandIn
         {
             if (a.State < 2) return;
             Pause(a);
-            a.PerformStop();
             a.DispatchFragments(2);
             a.State = 1;
         }
@@ -126,8 +114,6 @@ namespace Android.StandIn
         {
             if (a.State == 1)
             {
-                if (a.WasStarted) a.PerformRestart();
-                a.WasStarted = true;
                 a.PerformStart();
                 a.State = 2;
                 a.DispatchFragments(3);
@@ -158,7 +144,6 @@ namespace Android.StandIn
             if (resultTo != null && Stack.Contains(resultTo))
             {
                 if (a.ResultFragment != null) a.ResultFragment.OnActivityResult(a.RequestCode, (int)a.ResultCode, a.ResultData);
-                else resultTo.DeliverResult(a.RequestCode, a.ResultCode, a.ResultData);
             }
             if (top && Top != null) Show(Top);
             Stop(a);

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
-using System.Text.RegularExpressions;
 using System.Xml.Linq;
 
 namespace Android.StandIn
@@ -213,35 +212,6 @@ namespace Android.StandIn
             var (kind, name) = NameOrThrow(id);
             var path = FilePath(folder, name) ?? throw new Android.Content.Res.Resources.NotFoundException(folder + "/" + name);
             return XDocument.Load(path).Root;
-        }
-
-        /// <summary>Android's String.format conversions (%s, %d, %1$s, %.2f, %%) applied in .NET.</summary>
-        public static string Format(string format, object[] args)
-        {
-            int next = 0;
-            return Regex.Replace(format, @"%(\d+\$)?([-#+ 0,(]*)(\d+)?(\.\d+)?([sSdfxXc%n])", m =>
-            {
-                var conv = m.Groups[5].Value;
-                if (conv == "%") return "%";
-                if (conv == "n") return "\n";
-                int index = m.Groups[1].Success ? int.Parse(m.Groups[1].Value.TrimEnd('$')) - 1 : next++;
-                var arg = index < args.Length ? args[index] : null;
-                string text = conv switch
-                {
-                    "d" => Convert.ToInt64(arg).ToString(m.Groups[2].Value.Contains(",") ? "N0" : "D"),
-                    "f" => Convert.ToDouble(arg).ToString("F" + (m.Groups[4].Success ? m.Groups[4].Value.Substring(1) : "6")),
-                    "x" => Convert.ToInt64(arg).ToString("x"),
-                    "X" => Convert.ToInt64(arg).ToString("X"),
-                    "S" => Convert.ToString(arg)?.ToUpperInvariant() ?? "NULL",
-                    _ => arg?.ToString() ?? "null",
-                };
-                if (m.Groups[3].Success)
-                {
-                    int width = int.Parse(m.Groups[3].Value);
-                    text = m.Groups[2].Value.Contains("-") ? text.PadRight(width) : text.PadLeft(width, m.Groups[2].Value.Contains("0") ? '0' : ' ');
-                }
-                return text;
-            });
         }
     }
 }

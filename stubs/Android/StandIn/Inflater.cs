@@ -86,7 +86,7 @@ namespace Android.StandIn
             var name = e.Name.LocalName == "view" ? (string)e.Attribute("class") : e.Name.LocalName;
             if (name == "fragment") return new FrameLayout(context);
             var type = FindType(name) ?? throw new Android.Views.InflateException("Binary XML file: Error inflating class " + name);
-            var attrs = new XmlAttributes(e);
+            var attrs = new XmlAttributes();
             var ctor = type.GetConstructor(new[] { typeof(Context), typeof(IAttributeSet) });
             if (ctor != null) return (View)Invoke(ctor, context, attrs);
             ctor = type.GetConstructor(new[] { typeof(Context) }) ?? throw new Android.Views.InflateException("No constructor (Context[, IAttributeSet]) for " + name);
@@ -144,17 +144,8 @@ namespace Android.StandIn
             }
         }
 
-        /// <summary>The XML element's attributes as Android passes them to view constructors.</summary>
-        sealed class XmlAttributes : Java.Lang.Object, IAttributeSet
-        {
-            readonly List<XAttribute> _attrs;
-            public XmlAttributes(XElement e) { _attrs = e.Attributes().Where(a => !a.IsNamespaceDeclaration).ToList(); }
-            public int AttributeCount => _attrs.Count;
-            public string GetAttributeName(int index) => _attrs[index].Name.LocalName;
-            public string GetAttributeValue(int index) => _attrs[index].Value;
-            public string GetAttributeValue(string namespaceUri, string name) =>
-                _attrs.FirstOrDefault(a => a.Name.LocalName == name && (namespaceUri == null || a.Name.NamespaceName == namespaceUri))?.Value;
-        }
+        /// <summary>The attribute set Android passes to view constructors (no view here reads it).</summary>
+        sealed class XmlAttributes : Java.Lang.Object, IAttributeSet { }
     }
 }
 

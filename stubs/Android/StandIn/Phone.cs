@@ -67,7 +67,6 @@ namespace Android.StandIn
         static readonly List<string> _notes = new List<string>();
 
         public static Activity Current => Activities.Top;
-        public static IReadOnlyList<Activity> ActivityStack => Activities.Stack;
         public static string LastToast => Record.Toasts.LastOrDefault();
         public static Dialog OpenDialog => Record.Dialogs.LastOrDefault();
         public static IReadOnlyList<string> ExternalLinks => Record.ExternalLinks;
@@ -215,7 +214,7 @@ namespace Android.StandIn
             a?.OnBackPressed();
         });
 
-        /// <summary>The open dialog's button (positive, negative, neutral) or list item (0, 1 …).</summary>
+        /// <summary>The open dialog's button (positive, negative, neutral).</summary>
         public static string Dialog(string which) => Do(() =>
         {
             var d = OpenDialog ?? throw new PhoneException("no dialog is open");
@@ -313,7 +312,6 @@ namespace Android.StandIn
             {
                 sb.AppendLine("-- dialog" + (d.Title != null ? ": " + d.Title : "") + " --");
                 if (d.Message != null) sb.AppendLine("  message: " + d.Message);
-                if (d.ListItems != null) sb.AppendLine("  items: " + string.Join(" | ", d.ListItems.Select((t, i) => i + " " + t)));
                 if (d.Buttons.Any()) sb.AppendLine("  buttons: " + string.Join(" | ", d.Buttons));
                 if (d.ContentView != null) Render(sb, d.ContentView, 1);
             }
@@ -384,7 +382,6 @@ namespace Android.StandIn
                 case ViewPager p: return name + " [ViewPager] page " + p.CurrentItem + " of " + (p.Adapter?.Count ?? 0);
                 case DrawerLayout dl: return name + " [drawer " + (dl.Drawers.Any(dl.IsOpen) ? "open" : "closed") + "]";
                 case Library.Android.Widget.PagerSlidingTabStrip.TabView: return name + " [tabs]";
-                case ProgressBar: return name + " [progress]";
                 case ImageView iv when v.HasClickHandler || v is ImageButton: return name + " [image button" + (iv.Drawable?.Name != null ? " " + iv.Drawable.Name : "") + "]" + flags;
                 default: return v.HasClickHandler && id != null ? name + " [tappable " + v.GetType().Name + "]" + flags : null;
             }

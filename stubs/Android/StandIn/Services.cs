@@ -22,14 +22,13 @@ namespace Android.StandIn
             s = name switch
             {
                 Context.InputMethodService => new Android.Views.InputMethods.InputMethodManager(),
-                Context.ClipboardService => new Android.Content.ClipboardManager(),
+                Context.ClipboardService => new Android.Text.ClipboardManager(),
                 Context.DownloadService => new DownloadManager(),
                 Context.ConnectivityService => new Android.Net.ConnectivityManager(),
                 Context.NotificationService => new NotificationManager(),
-                Context.LayoutInflaterService => new Android.Views.LayoutInflater(context),
                 _ => null,
             };
-            if (s != null && name != Context.LayoutInflaterService) _services[name] = s;
+            if (s != null) _services[name] = s;
             return s;
         }
     }

@@ -12,7 +12,6 @@ namespace Android.StandIn
 
         readonly object _lock = new object();
         readonly Queue<Action> _queue = new Queue<Action>();
-        readonly List<(DateTime due, Action action)> _delayed = new List<(DateTime, Action)>();
         readonly AutoResetEvent _signal = new AutoResetEvent(false);
         int _operations;
         int _threadId;
@@ -51,13 +50,6 @@ namespace Android.StandIn
             _signal.Set();
         }
 
-        public void EnqueueDelayed(Action action, long delayMillis)
-        {
-            if (delayMillis <= 0) { Enqueue(action); return; }
-            lock (_lock) _delayed.Add((DateTime.UtcNow.AddMilliseconds(delayMillis), action));
-            _signal.Set();
-        }
-
         /// <summary>Runs the action now when on the UI thread, otherwise queues it (Activity.RunOnUiThread).</summary>
         public void Run(Action action)
         {
@@ -72,14 +64,9 @@ namespace Android.StandIn
             while (true)
             {
                 Action next = null;
-                bool waitingDelayed;
                 lock (_lock)
                 {
-                    var now = DateTime.UtcNow;
-                    for (int i = 0; i < _delayed.Count; i++)
-                        if (_delayed[i].due <= now) { _queue.Enqueue(_delayed[i].action); _delayed.RemoveAt(i--); }
                     if (_queue.Count > 0) next = _queue.Dequeue();
-                    waitingDelayed = _delayed.Count > 0;
                 }
                 if (next != null)
                 {
@@ -87,7 +74,7 @@ namespace Android.StandIn
                     catch (Exception e) { Errors.Add(e); }
                     continue;
                 }
-                if (Volatile.Read(ref _operations) <= 0 && !waitingDelayed) return true;
+                if (Volatile.Read(ref _operations) <= 0) return true;
                 var left = end - DateTime.UtcNow;
                 if (left <= TimeSpan.Zero) return false;
                 _signal.WaitOne(left < TimeSpan.FromMilliseconds(50) ? left : TimeSpan.FromMilliseconds(50));

@@ -24,73 +24,50 @@ namespace Android.Support.V4.App
         internal int ContainerId;
         internal bool Added, Detached;
         internal int BackStackNesting;
-        FragmentManager _child;
         bool _hasMenu;
 
         public Fragment() { }
-        public Fragment(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) { }
 
         public FragmentActivity Activity { get; internal set; }
-        public Context Context => Activity;
         public View View { get; internal set; }
         public Bundle Arguments { get; set; }
         public string Tag { get; internal set; }
-        public int Id => ContainerId;
         public Fragment TargetFragment { get; private set; }
         public int TargetRequestCode { get; private set; }
-        public FragmentManager FragmentManager => Manager;
-        public FragmentManager ChildFragmentManager => _child ??= new FragmentManager(Activity, this);
-        public Fragment ParentFragment => Manager?.Host;
         public bool IsAdded => Added && Activity != null;
-        public bool IsHidden { get; internal set; }
         public bool IsRemoving { get; internal set; }
-        public bool IsVisible => IsAdded && !IsHidden && View != null && View.IsShown;
         public bool UserVisibleHint { get; set; } = true;
         public bool MenuVisibility { get; private set; } = true;
         public bool HasOptionsMenu
         {
             get => _hasMenu;
-            set { if (_hasMenu == value) return; _hasMenu = value; if (IsAdded && !IsHidden) Activity.InvalidateOptionsMenu(); }
+            set { if (_hasMenu == value) return; _hasMenu = value; if (IsAdded) Activity.InvalidateOptionsMenu(); }
         }
         public Android.Content.Res.Resources Resources => Android.Content.Res.Resources.Instance;
-        public LayoutInflater LayoutInflater => new LayoutInflater(Activity);
 
         public string GetString(int resId) => Resources.GetString(resId);
-        public string GetString(int resId, params object[] formatArgs) => Resources.GetString(resId, formatArgs);
-        public string GetText(int resId) => Resources.GetText(resId);
         public void SetTargetFragment(Fragment fragment, int requestCode) { TargetFragment = fragment; TargetRequestCode = requestCode; }
         public virtual void SetMenuVisibility(bool visible) { MenuVisibility = visible; }
         public void StartActivity(Intent intent) => Activity.StartActivity(intent);
         public void StartActivityForResult(Intent intent, int requestCode) => Activities.Start(Activity, intent, requestCode, this);
 
-        public virtual void OnAttach(Android.App.Activity activity) { }
-        public virtual void OnAttach(Context context) { if (context is Android.App.Activity a) OnAttach(a); }
         public virtual void OnCreate(Bundle savedInstanceState) { }
         public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
-        public virtual void OnViewCreated(View view, Bundle savedInstanceState) { }
-        public virtual void OnActivityCreated(Bundle savedInstanceState) { }
         public virtual void OnStart() { }
         public virtual void OnResume() { }
-        public virtual void OnPause() { }
         public virtual void OnStop() { }
         public virtual void OnDestroyView() { }
         public virtual void OnDestroy() { }
-        public virtual void OnDetach() { }
         public virtual void OnSaveInstanceState(Bundle outState) { }
-        public virtual void OnHiddenChanged(bool hidden) { }
-        public virtual void OnConfigurationChanged(Android.Content.Res.Configuration newConfig) { }
         public virtual void OnActivityResult(int requestCode, int resultCode, Intent data) { }
         public virtual void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater) { }
         public virtual void OnPrepareOptionsMenu(IMenu menu) { }
-        public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
 
         internal virtual void CreateViewStep(LayoutInflater inflater, ViewGroup container)
         {
             View = OnCreateView(inflater, container, null);
             if (View == null) return;
             if (container != null) container.AddView(View);
-            if (IsHidden) View.Visibility = ViewStates.Gone;
-            OnViewCreated(View, null);
         }
 
         internal virtual void DestroyViewStep()
@@ -99,8 +76,6 @@ namespace Android.Support.V4.App
             if (View?.Parent is ViewGroup g) g.RemoveView(View);
             View = null;
         }
-
-        internal FragmentManager ChildManagerIfAny => _child;
     }
 
     public class DialogFragment : Fragment, IDialogInterfaceOnCancelListener, IDialogInterfaceOnDismissListener
@@ -128,8 +103,6 @@ namespace Android.Support.V4.App
             transaction.Add(this, tag);
             return transaction.Commit();
         }
-
-        public virtual void Dismiss() => DismissInternal();
 
         void DismissInternal()
         {
@@ -168,7 +141,7 @@ namespace Android.Support.V4.App
 
     public class FragmentTransaction : Java.Lang.Object
     {
-        internal enum Cmd { Add, Replace, Remove, Show, Hide, Attach, Detach }
+        internal enum Cmd { Add, Replace, Remove, Attach, Detach }
         internal sealed class Op
         {
             public Cmd Cmd; public Fragment Fragment; public int Container; public string Tag;
@@ -190,20 +163,13 @@ namespace Android.Support.V4.App
             return this;
         }
 
-        public FragmentTransaction Add(int containerViewId, Fragment fragment) => With(Cmd.Add, fragment, containerViewId);
         public FragmentTransaction Add(int containerViewId, Fragment fragment, string tag) => With(Cmd.Add, fragment, containerViewId, tag);
         public FragmentTransaction Add(Fragment fragment, string tag) => With(Cmd.Add, fragment, 0, tag);
-        public FragmentTransaction Replace(int containerViewId, Fragment fragment) => With(Cmd.Replace, fragment, containerViewId);
         public FragmentTransaction Replace(int containerViewId, Fragment fragment, string tag) => With(Cmd.Replace, fragment, containerViewId, tag);
         public FragmentTransaction Remove(Fragment fragment) => With(Cmd.Remove, fragment);
-        public FragmentTransaction Show(Fragment fragment) => With(Cmd.Show, fragment);
-        public FragmentTransaction Hide(Fragment fragment) => With(Cmd.Hide, fragment);
         public FragmentTransaction Attach(Fragment fragment) => With(Cmd.Attach, fragment);
         public FragmentTransaction Detach(Fragment fragment) => With(Cmd.Detach, fragment);
         public FragmentTransaction AddToBackStack(string name) { AddToStack = true; Name = name; return this; }
-        public FragmentTransaction SetCustomAnimations(int enter, int exit) => this;
-        public FragmentTransaction SetCustomAnimations(int enter, int exit, int popEnter, int popExit) => this;
-        public bool IsEmpty => Ops.Count == 0;
 
         public int Commit()
         {
@@ -211,15 +177,13 @@ namespace Android.Support.V4.App
             _committed = true;
             return _manager.Enqueue(this);
         }
-        public int CommitAllowingStateLoss() => Commit();
-        public void CommitNow() { Commit(); _manager.ExecutePendingTransactions(); }
     }
 
-    /// <summary>Fragments of an activity (or of a fragment, as its child manager) and their named back stack.</summary>
+    /// <summary>Fragments of an activity and their named back stack.</summary>
     public class FragmentManager : Java.Lang.Object
     {
         public interface IOnBackStackChangedListener : Java.Lang.IJavaObject { void OnBackStackChanged(); }
-        public interface IBackStackEntry : Java.Lang.IJavaObject { string Name { get; } int Id { get; } }
+        public interface IBackStackEntry : Java.Lang.IJavaObject { string Name { get; } }
         public const int PopBackStackInclusive = 1;
 
         sealed class Entry : Java.Lang.Object, IBackStackEntry
@@ -227,11 +191,9 @@ namespace Android.Support.V4.App
             public Entry(FragmentTransaction t) { T = t; }
             public FragmentTransaction T { get; }
             public string Name => T.Name;
-            public int Id => T.Index;
         }
 
         readonly FragmentActivity _activity;
-        internal readonly Fragment Host;
         internal int Level;
         readonly List<Fragment> _added = new List<Fragment>();
         readonly List<Fragment> _active = new List<Fragment>();
@@ -241,12 +203,10 @@ namespace Android.Support.V4.App
         bool _executing, _scheduled, _popping;
         int _nextIndex;
 
-        internal FragmentManager(FragmentActivity activity, Fragment host) { _activity = activity; Host = host; }
+        internal FragmentManager(FragmentActivity activity) { _activity = activity; }
 
         public int BackStackEntryCount => _stack.Count;
         public IBackStackEntry GetBackStackEntryAt(int index) => _stack[index];
-        public IList<Fragment> Fragments => _added.ToList();
-        public bool IsDestroyed => Level < 0;
         internal IEnumerable<Fragment> Added => _added;
 
         public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
@@ -293,7 +253,6 @@ namespace Android.Support.V4.App
 
         public void PopBackStack() => Schedule(() => PopState(null, 0));
         public void PopBackStack(string name, int flags) => Schedule(() => PopState(name, flags));
-        public void PopBackStack(int id, int flags) => Schedule(() => PopState(id, flags));
         public bool PopBackStackImmediate() => PopImmediate(() => PopState(null, 0));
         public bool PopBackStackImmediate(string name, int flags) => PopImmediate(() => PopState(name, flags));
 
@@ -309,12 +268,6 @@ namespace Android.Support.V4.App
         }
 
         void ReportBackStackChanged() { foreach (var l in _listeners.ToList()) l.OnBackStackChanged(); }
-
-        bool PopState(int id, int flags)
-        {
-            var i = _stack.FindLastIndex(e => e.Id == id);
-            return i >= 0 && PopTo((flags & PopBackStackInclusive) != 0 ? i : i + 1);
-        }
 
         bool PopState(string name, int flags)
         {
@@ -373,8 +326,6 @@ namespace Android.Support.V4.App
                         RemoveFragment(f);
                         if (t.AddToStack) f.BackStackNesting--;
                         break;
-                    case FragmentTransaction.Cmd.Show: SetHidden(f, false); break;
-                    case FragmentTransaction.Cmd.Hide: SetHidden(f, true); break;
                     case FragmentTransaction.Cmd.Attach: AttachFragment(f); break;
                     case FragmentTransaction.Cmd.Detach: DetachFragment(f); break;
                 }
@@ -400,8 +351,6 @@ namespace Android.Support.V4.App
                         foreach (var old in op.Removed) if (!old.Added) AddFragment(old);
                         break;
                     case FragmentTransaction.Cmd.Remove: AddFragment(f); break;
-                    case FragmentTransaction.Cmd.Show: SetHidden(f, true); break;
-                    case FragmentTransaction.Cmd.Hide: SetHidden(f, false); break;
                     case FragmentTransaction.Cmd.Attach: DetachFragment(f); break;
                     case FragmentTransaction.Cmd.Detach: AttachFragment(f); break;
                 }
@@ -446,15 +395,7 @@ namespace Android.Support.V4.App
             MoveFragment(f, Level);
         }
 
-        void SetHidden(Fragment f, bool hidden)
-        {
-            if (f.IsHidden == hidden) return;
-            f.IsHidden = hidden;
-            if (f.View != null) f.View.Visibility = hidden ? ViewStates.Gone : ViewStates.Visible;
-            f.OnHiddenChanged(hidden);
-        }
-
-        /// <summary>Moves every added fragment (and children) to the host's state.</summary>
+        /// <summary>Moves every added fragment to the host's state.</summary>
         internal void MoveTo(int level)
         {
             if (level >= 3) ExecutePendingTransactions();
@@ -466,7 +407,7 @@ namespace Android.Support.V4.App
         ViewGroup FindContainer(int id)
         {
             if (id == 0) return null;
-            return (Host?.View?.FindViewById(id) ?? _activity?.FindViewById(id)) as ViewGroup;
+            return _activity?.FindViewById(id) as ViewGroup;
         }
 
         void MoveFragment(Fragment f, int level)
@@ -477,31 +418,24 @@ namespace Android.Support.V4.App
                 {
                     case 0:
                         f.Activity = _activity;
-                        f.OnAttach((Context)_activity);
-                        _activity?.OnAttachFragment(f);
                         f.OnCreate(null);
                         break;
                     case 1:
                         f.CreateViewStep(new LayoutInflater(_activity), FindContainer(f.ContainerId));
-                        f.OnActivityCreated(null);
                         break;
                     case 2: f.OnStart(); break;
                     case 3: f.OnResume(); break;
                 }
                 f.Level++;
-                f.ChildManagerIfAny?.MoveTo(f.Level);
             }
             while (f.Level > level)
             {
-                f.ChildManagerIfAny?.MoveTo(f.Level - 1);
                 switch (f.Level)
                 {
-                    case 4: f.OnPause(); break;
                     case 3: f.OnStop(); break;
                     case 2: f.DestroyViewStep(); break;
                     case 1:
                         f.OnDestroy();
-                        f.OnDetach();
                         f.Activity = null;
                         break;
                 }
@@ -511,38 +445,25 @@ namespace Android.Support.V4.App
 
         internal void DispatchCreateOptionsMenu(IMenu menu, MenuInflater inflater)
         {
-            foreach (var f in _added.Where(f => !f.IsHidden && f.Level >= 2).ToList())
+            foreach (var f in _added.Where(f => f.Level >= 2).ToList())
             {
                 if (f.HasOptionsMenu && f.MenuVisibility) f.OnCreateOptionsMenu(menu, inflater);
-                f.ChildManagerIfAny?.DispatchCreateOptionsMenu(menu, inflater);
             }
         }
 
         internal void DispatchPrepareOptionsMenu(IMenu menu)
         {
-            foreach (var f in _added.Where(f => !f.IsHidden && f.Level >= 2).ToList())
+            foreach (var f in _added.Where(f => f.Level >= 2).ToList())
             {
                 if (f.HasOptionsMenu && f.MenuVisibility) f.OnPrepareOptionsMenu(menu);
-                f.ChildManagerIfAny?.DispatchPrepareOptionsMenu(menu);
             }
-        }
-
-        internal bool DispatchOptionsItemSelected(IMenuItem item)
-        {
-            foreach (var f in _added.Where(f => !f.IsHidden && f.Level >= 2).ToList())
-            {
-                if (f.HasOptionsMenu && f.MenuVisibility && f.OnOptionsItemSelected(item)) return true;
-                if (f.ChildManagerIfAny?.DispatchOptionsItemSelected(item) == true) return true;
-            }
-            return false;
         }
     }
 
     public class FragmentActivity : Android.App.Activity
     {
-        public FragmentActivity() { SupportFragmentManager = new FragmentManager(this, null); }
+        public FragmentActivity() { SupportFragmentManager = new FragmentManager(this); }
         public FragmentManager SupportFragmentManager { get; }
-        public virtual void OnAttachFragment(Fragment fragment) { }
         public void SupportInvalidateOptionsMenu() => InvalidateOptionsMenu();
         public override void OnBackPressed() { if (!SupportFragmentManager.PopBackStackImmediate()) Finish(); }
 
@@ -554,7 +475,6 @@ namespace Android.Support.V4.App
             OnPrepareOptionsMenu(menu);
             SupportFragmentManager.DispatchPrepareOptionsMenu(menu);
         }
-        internal override bool DispatchItemSelected(IMenuItem item) => OnOptionsItemSelected(item) || SupportFragmentManager.DispatchOptionsItemSelected(item);
     }
 
     public abstract class FragmentPagerAdapter : Android.Support.V4.View.PagerAdapter
@@ -566,12 +486,11 @@ namespace Android.Support.V4.App
         protected FragmentPagerAdapter(FragmentManager fm) { _manager = fm; }
 
         public abstract Fragment GetItem(int position);
-        public virtual long GetItemId(int position) => position;
 
         public override Java.Lang.Object InstantiateItem(ViewGroup container, int position)
         {
             _cur ??= _manager.BeginTransaction();
-            var name = "android:switcher:" + container.Id + ":" + GetItemId(position);
+            var name = "android:switcher:" + container.Id + ":" + position;
             var f = _manager.FindFragmentByTag(name);
             if (f != null) _cur.Attach(f);
             else _cur.Add(container.Id, f = GetItem(position), name);

@@ -15,8 +15,6 @@ namespace Android.Support.V4.View
 
     public abstract class PagerAdapter : Java.Lang.Object
     {
-        public const int PositionUnchanged = -1, PositionNone = -2;
-        internal event Action Changed;
         public abstract int Count { get; }
         public abstract bool IsViewFromObject(View view, Java.Lang.Object obj);
         public virtual Java.Lang.Object InstantiateItem(ViewGroup container, int position) => throw new NotSupportedException();
@@ -26,7 +24,6 @@ namespace Android.Support.V4.View
         public virtual void SetPrimaryItem(ViewGroup container, int position, Java.Lang.Object obj) { }
         public virtual Java.Lang.ICharSequence GetPageTitleFormatted(int position) => null;
         public string GetPageTitle(int position) => GetPageTitleFormatted(position)?.ToString();
-        public virtual void NotifyDataSetChanged() => Changed?.Invoke();
     }
 
     public class ViewPager : ViewGroup
@@ -39,16 +36,12 @@ namespace Android.Support.V4.View
 
         public interface IOnPageChangeListener : Java.Lang.IJavaObject
         {
-            void OnPageScrolled(int position, float positionOffset, int positionOffsetPixels);
             void OnPageSelected(int position);
-            void OnPageScrollStateChanged(int state);
         }
 
         public class SimpleOnPageChangeListener : Java.Lang.Object, IOnPageChangeListener
         {
-            public virtual void OnPageScrolled(int position, float positionOffset, int positionOffsetPixels) { }
             public virtual void OnPageSelected(int position) { }
-            public virtual void OnPageScrollStateChanged(int state) { }
         }
 
         PagerAdapter _adapter;
@@ -57,7 +50,6 @@ namespace Android.Support.V4.View
         readonly List<IOnPageChangeListener> _listeners = new List<IOnPageChangeListener>();
         IOnPageChangeListener _listener;
 
-        public ViewPager(Context context) : base(context) { }
         public ViewPager(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
         public event EventHandler<PageSelectedEventArgs> PageSelected;
@@ -70,7 +62,6 @@ namespace Android.Support.V4.View
             {
                 if (_adapter != null)
                 {
-                    _adapter.Changed -= Populate;
                     _adapter.StartUpdate(this);
                     foreach (var kv in _items) _adapter.DestroyItem(this, kv.Key, kv.Value);
                     _adapter.FinishUpdate(this);
@@ -78,7 +69,7 @@ namespace Android.Support.V4.View
                 }
                 _adapter = value;
                 _current = 0;
-                if (_adapter != null) { _adapter.Changed += Populate; Populate(); }
+                if (_adapter != null) Populate();
             }
         }
 
@@ -133,8 +124,6 @@ namespace Android.Support.V4.View
         }
         public static IMenuItem SetActionView(IMenuItem item, View view) => item.SetActionView(view);
         public static bool CollapseActionView(IMenuItem item) => item.CollapseActionView();
-        public static bool ExpandActionView(IMenuItem item) => item.ExpandActionView();
-        public static void SetShowAsAction(IMenuItem item, int actionEnum) { }
     }
 }
 
@@ -148,48 +137,32 @@ namespace Android.Support.V4.Widget
         {
             void OnDrawerClosed(View drawerView);
             void OnDrawerOpened(View drawerView);
-            void OnDrawerSlide(View drawerView, float slideOffset);
-            void OnDrawerStateChanged(int newState);
         }
-
-        public class DrawerOpenedEventArgs : EventArgs { public DrawerOpenedEventArgs(View v) { DrawerView = v; } public View DrawerView { get; } }
-        public class DrawerClosedEventArgs : EventArgs { public DrawerClosedEventArgs(View v) { DrawerView = v; } public View DrawerView { get; } }
 
         readonly HashSet<View> _open = new HashSet<View>();
         readonly List<IDrawerListener> _listeners = new List<IDrawerListener>();
 
-        public DrawerLayout(Context context) : base(context) { }
         public DrawerLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
-
-        public event EventHandler<DrawerOpenedEventArgs> DrawerOpened;
-        public event EventHandler<DrawerClosedEventArgs> DrawerClosed;
 
         /// <summary>Children with a layout_gravity are drawers; the first other child is the content.</summary>
         internal IEnumerable<View> Drawers => base.Children.Where(c => c.LayoutGravity != null);
         internal bool IsOpen(View drawer) => _open.Contains(drawer);
         View DrawerFor(View v) => Drawers.FirstOrDefault(d => d == v || d.FindViewById(v.Id) == v) ?? v;
-        View DrawerFor(int gravity) => Drawers.FirstOrDefault();
 
         public void SetDrawerListener(IDrawerListener listener) { _listeners.Clear(); if (listener != null) _listeners.Add(listener); }
         public bool IsDrawerOpen(View drawer) => _open.Contains(DrawerFor(drawer));
-        public bool IsDrawerOpen(int gravity) => _open.Count > 0;
-        public void OpenDrawer(View drawer) => Open(DrawerFor(drawer));
-        public void OpenDrawer(int gravity) => Open(DrawerFor(gravity));
         public void CloseDrawer(View drawer) => Close(DrawerFor(drawer));
-        public void CloseDrawer(int gravity) => Close(DrawerFor(gravity));
 
         void Open(View d)
         {
             if (d == null || !_open.Add(d)) return;
             foreach (var l in _listeners.ToList()) l.OnDrawerOpened(d);
-            DrawerOpened?.Invoke(this, new DrawerOpenedEventArgs(d));
         }
 
         void Close(View d)
         {
             if (d == null || !_open.Remove(d)) return;
             foreach (var l in _listeners.ToList()) l.OnDrawerClosed(d);
-            DrawerClosed?.Invoke(this, new DrawerClosedEventArgs(d));
         }
 
         internal void Toggle() { var d = Drawers.FirstOrDefault(); if (d == null) return; if (_open.Contains(d)) Close(d); else Open(d); }
@@ -217,8 +190,6 @@ namespace Android.Support.V4.App
         }
         public virtual void OnDrawerOpened(View drawerView) { }
         public virtual void OnDrawerClosed(View drawerView) { }
-        public virtual void OnDrawerSlide(View drawerView, float slideOffset) { }
-        public virtual void OnDrawerStateChanged(int newState) { }
     }
 }
 
@@ -230,7 +201,6 @@ namespace Android.Support.V7.App
     {
         public interface ITabListener : Java.Lang.IJavaObject
         {
-            void OnTabReselected(Tab tab, Android.Support.V4.App.FragmentTransaction ft);
             void OnTabSelected(Tab tab, Android.Support.V4.App.FragmentTransaction ft);
             void OnTabUnselected(Tab tab, Android.Support.V4.App.FragmentTransaction ft);
         }
@@ -251,19 +221,11 @@ namespace Android.Support.V7.App
         public abstract int TabCount { get; }
         public abstract int SelectedNavigationIndex { get; }
         public abstract void SetCustomView(int resId);
-        public abstract void SetCustomView(View view);
         public abstract void SetDisplayShowCustomEnabled(bool enabled);
         public abstract void SetDisplayShowTitleEnabled(bool enabled);
         public abstract void SetDisplayHomeAsUpEnabled(bool enabled);
         public abstract void SetDisplayShowHomeEnabled(bool enabled);
         public abstract void SetDisplayUseLogoEnabled(bool enabled);
-        public abstract void SetHomeButtonEnabled(bool enabled);
-        public abstract void SetIcon(int resId);
-        public abstract void SetLogo(int resId);
-        public abstract void SetTitle(int resId);
-        public abstract void SetBackgroundDrawable(Android.Graphics.Drawables.Drawable d);
-        public abstract void Show();
-        public abstract void Hide();
         public abstract Tab NewTab();
         public abstract void AddTab(Tab tab);
         public abstract void RemoveAllTabs();
@@ -290,19 +252,11 @@ namespace Android.Support.V7.App
         public override int TabCount => _tabs.Count;
         public override int SelectedNavigationIndex => _selected;
         public override void SetCustomView(int resId) => _custom = LayoutInflater.From(_activity).Inflate(resId, null);
-        public override void SetCustomView(View view) => _custom = view;
         public override void SetDisplayShowCustomEnabled(bool enabled) => ShowCustom = enabled;
         public override void SetDisplayShowTitleEnabled(bool enabled) => ShowTitle = enabled;
         public override void SetDisplayHomeAsUpEnabled(bool enabled) => HomeAsUp = enabled;
         public override void SetDisplayShowHomeEnabled(bool enabled) { }
         public override void SetDisplayUseLogoEnabled(bool enabled) { }
-        public override void SetHomeButtonEnabled(bool enabled) { }
-        public override void SetIcon(int resId) { }
-        public override void SetLogo(int resId) { }
-        public override void SetTitle(int resId) => Title = AppResources.GetString(resId);
-        public override void SetBackgroundDrawable(Android.Graphics.Drawables.Drawable d) { }
-        public override void Show() => Visible = true;
-        public override void Hide() => Visible = false;
         public override Tab NewTab() => new TabImpl();
         public override void AddTab(Tab tab)
         {
@@ -347,12 +301,6 @@ namespace Android.Support.V7.App
     public class AlertDialog : Android.App.AlertDialog
     {
         protected internal AlertDialog(Context context) : base(context) { }
-
-        public new class Builder : AlertBuilder<Builder, AlertDialog>
-        {
-            public Builder(Context context) : base(context, new AlertDialog(context)) { }
-            public Builder(Context context, int theme) : this(context) { }
-        }
     }
 }
 
@@ -363,8 +311,6 @@ namespace Android.Support.V7.Widget
     public class Toolbar : ViewGroup
     {
         public Toolbar(Context context) : base(context) { }
-        public Toolbar(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public string Title { get; set; }
     }
 
     /// <summary>The action bar's search field: a query text view (id search_src_text) whose changes go to the listener.</summary>
@@ -376,11 +322,10 @@ namespace Android.Support.V7.Widget
             bool OnQueryTextSubmit(string query);
         }
 
-        public interface IOnCloseListener : Java.Lang.IJavaObject { bool OnClose(); }
+        public interface IOnCloseListener : Java.Lang.IJavaObject { }
 
         readonly EditText _query;
         IOnQueryTextListener _listener;
-        IOnCloseListener _close;
 
         public SearchView(Context context) : base(context)
         {
@@ -389,19 +334,17 @@ namespace Android.Support.V7.Widget
             _query.EditorAction += (s, e) => { if (_listener?.OnQueryTextSubmit(_query.Text) != true) e.Handled = false; };
             AddView(_query);
         }
-        public SearchView(Context context, IAttributeSet attrs) : this(context) { }
 
         public string QueryHint { get => _query.Hint; set => _query.Hint = value; }
         public string Query => _query.Text;
         public int InputType { get => (int)_query.InputType; set => _query.InputType = (Android.Text.InputTypes)value; }
         public void SetOnQueryTextListener(IOnQueryTextListener listener) => _listener = listener;
-        public void SetOnCloseListener(IOnCloseListener listener) => _close = listener;
+        public void SetOnCloseListener(IOnCloseListener listener) { }
         public void SetQuery(string query, bool submit)
         {
             _query.Text = query ?? "";
             if (submit) _listener?.OnQueryTextSubmit(_query.Text);
         }
-        internal bool Close() => _close?.OnClose() ?? false;
     }
 }
 

@@ -11,24 +11,17 @@ namespace Android.Text
     [Flags]
     public enum InputTypes
     {
-        Null = 0, ClassText = 1, ClassNumber = 2, ClassPhone = 3, ClassDatetime = 4,
-        TextVariationEmailAddress = 0x20, TextVariationPassword = 0x80, TextVariationPersonName = 0x60,
-        TextFlagCapCharacters = 0x1000, TextFlagCapWords = 0x2000, TextFlagCapSentences = 0x4000, TextFlagMultiLine = 0x20000,
-        NumberFlagDecimal = 0x2000, NumberFlagSigned = 0x1000, NumberVariationPassword = 0x10,
+        ClassNumber = 2,
     }
 
-    public enum SpanTypes { InclusiveInclusive = 18, InclusiveExclusive = 17, ExclusiveExclusive = 33, ExclusiveInclusive = 34 }
+    public enum SpanTypes { InclusiveInclusive = 18 }
 
     public interface ISpanned : ICharSequence { }
-    public interface ISpannable : ISpanned { void SetSpan(Java.Lang.Object what, int start, int end, SpanTypes flags); }
 
     public interface IEditable : ICharSequence
     {
         IEditable Replace(int st, int en, ICharSequence text);
-        IEditable Replace(int st, int en, string text);
         IEditable Append(string text);
-        IEditable Insert(int where, string text);
-        IEditable Delete(int st, int en);
         void Clear();
     }
 
@@ -48,27 +41,19 @@ namespace Android.Text
 
     public class TextChangedEventArgs : EventArgs
     {
-        public TextChangedEventArgs(IEnumerable<char> text, int start, int beforeCount, int afterCount)
-        { Text = text; Start = start; BeforeCount = beforeCount; AfterCount = afterCount; }
-        public IEnumerable<char> Text { get; }
-        public int Start { get; }
-        public int BeforeCount { get; }
-        public int AfterCount { get; }
+        public TextChangedEventArgs(IEnumerable<char> text, int start, int beforeCount, int afterCount) { }
     }
 
     public class AfterTextChangedEventArgs : EventArgs
     {
-        public AfterTextChangedEventArgs(IEditable editable) { Editable = editable; }
-        public IEditable Editable { get; }
+        public AfterTextChangedEventArgs(IEditable editable) { }
     }
 
-    public class SpannableString : Java.Lang.Object, ISpannable
+    public class SpannableString : Java.Lang.Object, ISpanned
     {
         readonly string _text;
         public SpannableString(string text) { _text = text ?? ""; }
-        public SpannableString(ICharSequence text) : this(text?.ToString()) { }
         public int Length() => _text.Length;
-        public char CharAt(int i) => _text[i];
         public override string ToString() => _text;
         public void SetSpan(Java.Lang.Object what, int start, int end, SpanTypes flags) { }
         public IEnumerator<char> GetEnumerator() => _text.GetEnumerator();
@@ -78,7 +63,6 @@ namespace Android.Text
     public class SpannableStringBuilder : SpannableString
     {
         public SpannableStringBuilder(string text) : base(text) { }
-        public SpannableStringBuilder(ICharSequence text) : base(text) { }
     }
 
     public static class Html
@@ -90,7 +74,6 @@ namespace Android.Text
             s = Regex.Replace(s, "<[^>]*>", "");
             return new SpannableString(WebUtility.HtmlDecode(s).Trim());
         }
-        public static ISpanned FromHtml(string source, int flags) => FromHtml(source);
     }
 
     /// <summary>The old clipboard (Android.Text.ClipboardManager): the text is recorded for the host.</summary>
@@ -105,15 +88,10 @@ namespace Android.Text.Style
     public class ImageSpan : Java.Lang.Object
     {
         public ImageSpan(Context context, int resourceId) { }
-        public ImageSpan(Android.Graphics.Drawables.Drawable d) { }
     }
 }
 
 namespace Android.Text.Method
 {
     public interface IMovementMethod : IJavaObject { }
-    public class DigitsKeyListener : Java.Lang.Object, IKeyListener
-    {
-        public static DigitsKeyListener GetInstance(string accepted) => new DigitsKeyListener();
-    }
 }

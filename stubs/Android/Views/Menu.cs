@@ -9,39 +9,18 @@ using Android.StandIn;
 
 namespace Android.Views
 {
-    [Flags] public enum ShowAsAction { Never = 0, IfRoom = 1, Always = 2, WithText = 4, CollapseActionView = 8 }
-
     public interface IMenu : Java.Lang.IJavaObject
     {
         IMenuItem Add(int groupId, int itemId, int order, string title);
-        IMenuItem Add(string title);
         IMenuItem FindItem(int id);
-        IMenuItem GetItem(int index);
-        int Size();
-        void Clear();
-        void RemoveItem(int id);
     }
 
     public interface IMenuItem : Java.Lang.IJavaObject
     {
         int ItemId { get; }
-        int GroupId { get; }
-        string TitleFormatted { get; }
-        bool IsEnabled { get; }
-        bool IsVisible { get; }
-        bool IsChecked { get; }
-        View ActionView { get; }
-        bool IsActionViewExpanded { get; }
         IMenuItem SetEnabled(bool enabled);
         IMenuItem SetVisible(bool visible);
-        IMenuItem SetChecked(bool isChecked);
-        IMenuItem SetTitle(string title);
-        IMenuItem SetTitle(int resId);
-        IMenuItem SetIcon(int resId);
-        IMenuItem SetIcon(Drawable icon);
         IMenuItem SetActionView(View view);
-        void SetShowAsAction(ShowAsAction action);
-        bool ExpandActionView();
         bool CollapseActionView();
     }
 
@@ -50,12 +29,7 @@ namespace Android.Views
     {
         internal readonly List<MenuItem> Items = new List<MenuItem>();
         public IMenuItem Add(int groupId, int itemId, int order, string title) { var i = new MenuItem(itemId, title) { GroupId = groupId }; Items.Add(i); return i; }
-        public IMenuItem Add(string title) => Add(0, 0, 0, title);
         public IMenuItem FindItem(int id) => Items.FirstOrDefault(i => i.ItemId == id);
-        public IMenuItem GetItem(int index) => Items[index];
-        public int Size() => Items.Count;
-        public void Clear() => Items.Clear();
-        public void RemoveItem(int id) => Items.RemoveAll(i => i.ItemId == id);
     }
 
     public class MenuItem : Java.Lang.Object, IMenuItem
@@ -69,18 +43,11 @@ namespace Android.Views
         public string TitleFormatted { get; private set; }
         public bool IsEnabled { get; private set; } = true;
         public bool IsVisible { get; private set; } = true;
-        public bool IsChecked { get; private set; }
         public View ActionView { get; private set; }
         public bool IsActionViewExpanded { get; private set; }
         public IMenuItem SetEnabled(bool enabled) { IsEnabled = enabled; return this; }
         public IMenuItem SetVisible(bool visible) { IsVisible = visible; return this; }
-        public IMenuItem SetChecked(bool isChecked) { IsChecked = isChecked; return this; }
-        public IMenuItem SetTitle(string title) { TitleFormatted = title; return this; }
-        public IMenuItem SetTitle(int resId) { TitleFormatted = AppResources.GetString(resId); return this; }
-        public IMenuItem SetIcon(int resId) { IconName = AppResources.Name(resId).name; return this; }
-        public IMenuItem SetIcon(Drawable icon) { IconName = icon?.Name; return this; }
         public IMenuItem SetActionView(View view) { ActionView = view; return this; }
-        public void SetShowAsAction(ShowAsAction action) { }
         public bool ExpandActionView()
         {
             if (ActionView == null || IsActionViewExpanded) return false;

@@ -11,10 +11,8 @@ using Android.Util;
 namespace Android.Views
 {
     public enum ViewStates { Visible = 0, Invisible = 4, Gone = 8 }
-    [Flags] public enum SoftInput { StateUnspecified = 0, StateUnchanged = 1, StateHidden = 2, StateAlwaysHidden = 3, StateVisible = 4, StateAlwaysVisible = 5, AdjustResize = 0x10, AdjustPan = 0x20 }
-    public enum WindowFeatures { NoTitle = 1, ActionBar = 8 }
-    [Flags] public enum WindowManagerFlags { Fullscreen = 0x400, KeepScreenOn = 0x80 }
-    [Flags] public enum GravityFlags { NoGravity = 0, Left = 3, Top = 48, Right = 5, Bottom = 80, Center = 17, CenterVertical = 16, CenterHorizontal = 1 }
+    [Flags] public enum SoftInput { StateHidden = 2, AdjustResize = 0x10, AdjustPan = 0x20 }
+    public enum WindowFeatures { NoTitle = 1 }
 
     public interface IViewParent { }
 
@@ -26,15 +24,10 @@ namespace Android.Views
             public bool HasFocus { get; }
         }
 
-        public interface IOnClickListener : Java.Lang.IJavaObject { void OnClick(View v); }
-
-        IOnClickListener _clickListener;
         ViewStates _visibility;
 
         public View(Context context) { Context = context; }
         public View(Context context, IAttributeSet attrs) : this(context) { }
-        public View(Context context, IAttributeSet attrs, int defStyle) : this(context) { }
-        public View(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) { }
 
         public Context Context { get; }
         public virtual int Id { get; set; } = -1;
@@ -42,22 +35,15 @@ namespace Android.Views
         public virtual bool Enabled { get; set; } = true;
         public bool Focusable { get; set; }
         public bool Clickable { get; set; }
-        public Java.Lang.Object Tag { get; set; }
         /// <summary>android:layout_gravity from the layout XML (DrawerLayout reads it to tell drawers).</summary>
         internal string LayoutGravity;
         public IViewParent Parent { get; internal set; }
-        public ViewGroup.LayoutParams LayoutParameters { get; set; }
-        public Drawable Background { get; set; }
         public int PaddingLeft { get; private set; }
         public int PaddingTop { get; private set; }
         public int PaddingRight { get; private set; }
         public int PaddingBottom { get; private set; }
-        public int Width => 0;
-        public int Height => 0;
         public Java.Lang.Object WindowToken => Owner;
-        public bool IsShown => Visibility == ViewStates.Visible && (Parent is not View p || p.IsShown);
         public bool IsFocused => OwnerActivity?.Focused == this;
-        public bool HasFocus => IsFocused;
 
         public event EventHandler Click;
         public event EventHandler<FocusChangeEventArgs> FocusChange;
@@ -65,14 +51,12 @@ namespace Android.Views
         internal Android.App.Activity OwnerActivity => Activities.Of(Context);
         Java.Lang.Object Owner => OwnerActivity;
 
-        public void SetOnClickListener(IOnClickListener l) { _clickListener = l; Clickable = true; }
-        internal bool HasClickHandler => Click != null || _clickListener != null;
+        internal bool HasClickHandler => Click != null;
 
         public virtual bool PerformClick()
         {
-            if (Click == null && _clickListener == null) return false;
+            if (Click == null) return false;
             Click?.Invoke(this, EventArgs.Empty);
-            _clickListener?.OnClick(this);
             return true;
         }
 
@@ -106,40 +90,26 @@ namespace Android.Views
         internal virtual View Find(int id) => Id == id && id != -1 ? this : null;
         /// <summary>Views below this one that the tree holds (children, list headers and rows) for searches and the screen text.</summary>
         internal virtual IEnumerable<View> Children => Enumerable.Empty<View>();
-        public View FindViewWithTag(Java.Lang.Object tag) => Equals(Tag, tag) ? this : Children.Select(c => c.FindViewWithTag(tag)).FirstOrDefault(v => v != null);
 
         public static View Inflate(Context context, int resource, ViewGroup root) => new LayoutInflater(context).Inflate(resource, root);
 
         public void SetPadding(int left, int top, int right, int bottom) { PaddingLeft = left; PaddingTop = top; PaddingRight = right; PaddingBottom = bottom; }
-        public void SetBackgroundDrawable(Drawable d) => Background = d;
-        public bool Post(Action action) { UiThread.Current.Enqueue(action); return true; }
-        public bool PostDelayed(Action action, long delay) { UiThread.Current.EnqueueDelayed(action, delay); return true; }
     }
 
     public class ViewGroup : View, IViewParent
     {
         public class LayoutParams : Java.Lang.Object
         {
-            public const int MatchParent = -1, FillParent = -1, WrapContent = -2;
+            public const int MatchParent = -1;
             public LayoutParams(int width, int height) { Width = width; Height = height; }
             public int Width { get; set; }
             public int Height { get; set; }
-        }
-
-        public class MarginLayoutParams : LayoutParams
-        {
-            public MarginLayoutParams(int width, int height) : base(width, height) { }
-            public int LeftMargin { get; set; }
-            public int TopMargin { get; set; }
-            public int RightMargin { get; set; }
-            public int BottomMargin { get; set; }
         }
 
         readonly List<View> _children = new List<View>();
 
         public ViewGroup(Context context) : base(context) { }
         public ViewGroup(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public ViewGroup(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs) { }
 
         public int ChildCount => _children.Count;
         public View GetChildAt(int index) => index >= 0 && index < _children.Count ? _children[index] : null;
@@ -152,9 +122,6 @@ namespace Android.Views
             child.Parent = this;
             if (index < 0 || index > _children.Count) _children.Add(child); else _children.Insert(index, child);
         }
-        public virtual void AddView(View child, LayoutParams lp) { child.LayoutParameters = lp; AddView(child); }
-        public virtual void AddView(View child, int index, LayoutParams lp) { child.LayoutParameters = lp; AddView(child, index); }
-        public virtual void AddView(View child, int width, int height) => AddView(child, new LayoutParams(width, height));
         public virtual void RemoveView(View child) { if (_children.Remove(child)) child.Parent = null; }
         public virtual void RemoveAllViews() { foreach (var c in _children) c.Parent = null; _children.Clear(); }
 
@@ -165,27 +132,18 @@ namespace Android.Views
     {
         public WindowManagerLayoutParams() : base(-1, -1) { }
         public float DimAmount { get; set; }
-        public WindowManagerFlags Flags { get; set; }
         public SoftInput SoftInputMode { get; set; }
-        public GravityFlags Gravity { get; set; }
     }
 
     public class Window : Java.Lang.Object
     {
-        readonly Java.Lang.Object _owner;
-        internal Window(Java.Lang.Object owner) { _owner = owner; }
+        internal Window() { }
         public WindowManagerLayoutParams Attributes { get; set; } = new WindowManagerLayoutParams();
-        public View CurrentFocus => (_owner as Android.App.Activity)?.CurrentFocus;
         public void SetSoftInputMode(SoftInput mode) => Attributes.SoftInputMode = mode;
         public bool RequestFeature(WindowFeatures feature) => true;
         public void SetLayout(int width, int height) { Attributes.Width = width; Attributes.Height = height; }
         public void SetBackgroundDrawable(Drawable d) { }
-        public void AddFlags(WindowManagerFlags flags) => Attributes.Flags |= flags;
-        public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) => Attributes.Flags = (Attributes.Flags & ~mask) | (flags & mask);
-        public void SetGravity(GravityFlags gravity) => Attributes.Gravity = gravity;
     }
-
-    public class KeyEvent : Java.Lang.Object { }
 
     /// <summary>Builds views from the app's layout XML.</summary>
     public class LayoutInflater : Java.Lang.Object

@@ -17,13 +17,10 @@ namespace Android.Database
 
     public interface ICursor : IJavaObject
     {
-        int Count { get; }
         bool MoveToFirst();
-        bool MoveToNext();
         int GetColumnIndex(string columnName);
         string GetString(int columnIndex);
         int GetInt(int columnIndex);
-        long GetLong(int columnIndex);
         void Close();
     }
 }
@@ -44,7 +41,6 @@ namespace Android.Widget
 
     public interface IListAdapter : IAdapter
     {
-        bool AreAllItemsEnabled();
         bool IsEnabled(int position);
     }
 
@@ -62,18 +58,13 @@ namespace Android.Widget
     {
         readonly List<DataSetObserver> _observers = new List<DataSetObserver>();
         protected BaseAdapter() { }
-        protected BaseAdapter(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) { }
 
         public abstract int Count { get; }
         public abstract Java.Lang.Object GetItem(int position);
         public abstract long GetItemId(int position);
         public abstract View GetView(int position, View convertView, ViewGroup parent);
         public virtual View GetDropDownView(int position, View convertView, ViewGroup parent) => GetView(position, convertView, parent);
-        public virtual bool AreAllItemsEnabled() => true;
         public virtual bool IsEnabled(int position) => true;
-        public virtual bool HasStableIds => false;
-        public virtual bool IsEmpty => Count == 0;
-        public virtual int ViewTypeCount => 1;
         public void RegisterDataSetObserver(DataSetObserver observer) => _observers.Add(observer);
         public void UnregisterDataSetObserver(DataSetObserver observer) => _observers.Remove(observer);
         public virtual void NotifyDataSetChanged() { foreach (var o in _observers.ToList()) o.OnChanged(); }
@@ -102,15 +93,12 @@ namespace Android.Widget
         internal readonly List<object> Items;
         readonly int _resource;
         int _dropDownResource;
-        readonly int _fieldId;
 
-        public ArrayAdapter(Context context, int resource) : this(context, resource, 0, new List<object>()) { }
-        public ArrayAdapter(Context context, int resource, object[] objects) : this(context, resource, 0, objects.ToList()) { }
-        public ArrayAdapter(Context context, int resource, System.Collections.IList objects) : this(context, resource, 0, objects.Cast<object>().ToList()) { }
-        public ArrayAdapter(Context context, int resource, int textViewResourceId, System.Collections.IList objects) : this(context, resource, textViewResourceId, objects.Cast<object>().ToList()) { }
-        ArrayAdapter(Context context, int resource, int fieldId, List<object> items)
+        public ArrayAdapter(Context context, int resource, object[] objects) : this(context, resource, objects.ToList()) { }
+        public ArrayAdapter(Context context, int resource, System.Collections.IList objects) : this(context, resource, objects.Cast<object>().ToList()) { }
+        ArrayAdapter(Context context, int resource, List<object> items)
         {
-            Context = context; _resource = resource; _dropDownResource = resource; _fieldId = fieldId; Items = items;
+            Context = context; _resource = resource; _dropDownResource = resource; Items = items;
         }
 
         public Context Context { get; }
@@ -118,7 +106,6 @@ namespace Android.Widget
         public override Java.Lang.Object GetItem(int position) => JavaBox.Wrap(Items[position]);
         public override long GetItemId(int position) => position;
         public void SetDropDownViewResource(int resource) => _dropDownResource = resource;
-        public void Clear() { Items.Clear(); NotifyDataSetChanged(); }
         public Filter Filter => _filter ??= new ArrayFilter(this);
         Filter _filter;
 
@@ -131,7 +118,7 @@ namespace Android.Widget
         View Row(int position, View convertView, int resource)
         {
             var view = convertView ?? LayoutInflater.From(Context).Inflate(resource, null);
-            var text = _fieldId == 0 ? view as TextView : view.FindViewById<TextView>(_fieldId);
+            var text = view as TextView;
             if (text != null) text.Text = Items[position]?.ToString();
             return view;
         }
@@ -159,12 +146,7 @@ namespace Android.Widget
 
     public class ArrayAdapter<T> : ArrayAdapter
     {
-        public ArrayAdapter(Context context, int resource) : base(context, resource) { }
-        public ArrayAdapter(Context context, int resource, T[] objects) : base(context, resource, (System.Collections.IList)objects.ToList()) { }
         public ArrayAdapter(Context context, int resource, IList<T> objects) : base(context, resource, (System.Collections.IList)objects.ToList()) { }
-        public ArrayAdapter(Context context, int resource, int textViewResourceId, IList<T> objects) : base(context, resource, textViewResourceId, (System.Collections.IList)objects.ToList()) { }
-        public new T GetItem(int position) => (T)Items[position];
-        public void Add(T item) { Items.Add(item); NotifyDataSetChanged(); }
     }
 
     public abstract class Filter : Java.Lang.Object
@@ -181,9 +163,6 @@ namespace Android.Widget
         protected abstract void PublishResults(ICharSequence constraint, FilterResults results);
         public virtual ICharSequence ConvertResultToStringFormatted(Java.Lang.Object resultValue) => resultValue == null ? new Java.Lang.String("") : new Java.Lang.String(resultValue.ToString());
         public string ConvertResultToString(Java.Lang.Object resultValue) => ConvertResultToStringFormatted(resultValue)?.ToString();
-
-        public void InvokeFilter(string constraint) => InvokeFilter(constraint == null ? null : new Java.Lang.String(constraint), null);
-        public void InvokeFilter(ICharSequence constraint) => InvokeFilter(constraint, null);
 
         /// <summary>Filters on the UI queue: PerformFiltering, then PublishResults, then the listener.</summary>
         public void InvokeFilter(ICharSequence constraint, IFilterListener listener)
@@ -224,7 +203,6 @@ namespace Android.Widget
             if (_list.Headers.Concat(_list.Footers).Any(f => f.View == convertView)) convertView = null;
             return kind == 1 ? WrappedAdapter.GetView(i, convertView, parent) : (kind == 0 ? _list.Headers[i] : _list.Footers[i]).View;
         }
-        public bool AreAllItemsEnabled() => false;
         public bool IsEnabled(int position)
         {
             var (kind, i) = Locate(position);
@@ -238,21 +216,13 @@ namespace Android.Widget
     {
         int GroupCount { get; }
         int GetChildrenCount(int groupPosition);
-        Java.Lang.Object GetGroup(int groupPosition);
-        Java.Lang.Object GetChild(int groupPosition, int childPosition);
         long GetGroupId(int groupPosition);
-        long GetChildId(int groupPosition, int childPosition);
-        bool HasStableIds { get; }
         View GetGroupView(int groupPosition, bool isExpanded, View convertView, ViewGroup parent);
         View GetChildView(int groupPosition, int childPosition, bool isLastChild, View convertView, ViewGroup parent);
-        bool IsChildSelectable(int groupPosition, int childPosition);
-        void RegisterDataSetObserver(DataSetObserver observer);
-        void UnregisterDataSetObserver(DataSetObserver observer);
     }
 
     public abstract class BaseExpandableListAdapter : Java.Lang.Object, IExpandableListAdapter
     {
-        readonly List<DataSetObserver> _observers = new List<DataSetObserver>();
         public abstract int GroupCount { get; }
         public abstract int GetChildrenCount(int groupPosition);
         public abstract Java.Lang.Object GetGroup(int groupPosition);
@@ -263,8 +233,5 @@ namespace Android.Widget
         public abstract View GetGroupView(int groupPosition, bool isExpanded, View convertView, ViewGroup parent);
         public abstract View GetChildView(int groupPosition, int childPosition, bool isLastChild, View convertView, ViewGroup parent);
         public abstract bool IsChildSelectable(int groupPosition, int childPosition);
-        public void RegisterDataSetObserver(DataSetObserver observer) => _observers.Add(observer);
-        public void UnregisterDataSetObserver(DataSetObserver observer) => _observers.Remove(observer);
-        public virtual void NotifyDataSetChanged() { foreach (var o in _observers.ToList()) o.OnChanged(); }
     }
 }

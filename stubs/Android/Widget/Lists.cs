@@ -14,22 +14,8 @@ namespace Android.Widget
     {
         public class ItemClickEventArgs : EventArgs
         {
-            public ItemClickEventArgs(AdapterView parent, View view, int position, long id) { Parent = parent; View = view; Position = position; Id = id; }
-            public AdapterView Parent { get; }
-            public View View { get; }
+            public ItemClickEventArgs(AdapterView parent, View view, int position, long id) { Position = position; }
             public int Position { get; }
-            public long Id { get; }
-        }
-
-        public class ItemSelectedEventArgs : ItemClickEventArgs
-        {
-            public ItemSelectedEventArgs(AdapterView parent, View view, int position, long id) : base(parent, view, position, id) { }
-        }
-
-        public class NothingSelectedEventArgs : EventArgs
-        {
-            public NothingSelectedEventArgs(AdapterView parent) { Parent = parent; }
-            public AdapterView Parent { get; }
         }
 
         public interface IOnItemClickListener : Java.Lang.IJavaObject { void OnItemClick(AdapterView parent, View view, int position, long id); }
@@ -44,11 +30,8 @@ namespace Android.Widget
         readonly Observer _observer;
 
         protected AdapterView(Context context) : base(context) { _observer = new Observer(this); }
-        protected AdapterView(Context context, IAttributeSet attrs) : this(context) { }
 
         public event EventHandler<ItemClickEventArgs> ItemClick;
-        public event EventHandler<ItemSelectedEventArgs> ItemSelected;
-        public event EventHandler<NothingSelectedEventArgs> NothingSelected;
         public IOnItemClickListener OnItemClickListener { get; set; }
         public IOnItemSelectedListener OnItemSelectedListener { get; set; }
 
@@ -71,12 +54,10 @@ namespace Android.Widget
             if (_selected >= 0 && _selected < Count)
             {
                 var id = RawAdapter.GetItemId(_selected);
-                ItemSelected?.Invoke(this, new ItemSelectedEventArgs(this, SelectedView, _selected, id));
                 OnItemSelectedListener?.OnItemSelected(this, SelectedView, _selected, id);
             }
             else
             {
-                NothingSelected?.Invoke(this, new NothingSelectedEventArgs(this));
                 OnItemSelectedListener?.OnNothingSelected(this);
             }
         }
@@ -142,12 +123,11 @@ namespace Android.Widget
     public abstract class AdapterView<T> : AdapterView where T : class, IAdapter
     {
         protected AdapterView(Context context) : base(context) { }
-        protected AdapterView(Context context, IAttributeSet attrs) : base(context) { }
         public abstract T Adapter { get; set; }
         internal override IAdapter RawAdapter => Adapter;
     }
 
-    public enum ChoiceMode { None = 0, Single = 1, Multiple = 2 }
+    public enum ChoiceMode { None = 0, Single = 1 }
 
     public abstract class AbsListView : AdapterView<IListAdapter>
     {
@@ -155,7 +135,6 @@ namespace Android.Widget
         readonly HashSet<int> _checked = new HashSet<int>();
 
         protected AbsListView(Context context) : base(context) { }
-        protected AbsListView(Context context, IAttributeSet attrs) : base(context) { }
 
         public override IListAdapter Adapter
         {
@@ -187,7 +166,6 @@ namespace Android.Widget
         public ListView(Context context, IAttributeSet attrs) : base(context) { }
 
         public int HeaderViewsCount => Headers.Count;
-        public Android.Graphics.Drawables.Drawable Divider { get; set; }
 
         internal override IListAdapter Wrap(IListAdapter adapter) =>
             adapter != null && (Headers.Count > 0 || Footers.Count > 0) && !(adapter is HeaderViewListAdapter) ? new HeaderViewListAdapter(this, adapter) : adapter;
@@ -207,34 +185,11 @@ namespace Android.Widget
 
     public class GridView : AbsListView
     {
-        public GridView(Context context) : base(context) { }
         public GridView(Context context, IAttributeSet attrs) : base(context) { }
-        public int NumColumns { get; set; } = 1;
     }
 
     public class ExpandableListView : ListView
     {
-        public class GroupClickEventArgs : EventArgs
-        {
-            public GroupClickEventArgs(ExpandableListView parent, View clickedView, int groupPosition, long id) { Parent = parent; ClickedView = clickedView; GroupPosition = groupPosition; Id = id; }
-            public ExpandableListView Parent { get; }
-            public View ClickedView { get; }
-            public int GroupPosition { get; }
-            public long Id { get; }
-            public bool Handled { get; set; } = true;
-        }
-
-        public class ChildClickEventArgs : EventArgs
-        {
-            public ChildClickEventArgs(ExpandableListView parent, View clickedView, int groupPosition, int childPosition, long id) { Parent = parent; ClickedView = clickedView; GroupPosition = groupPosition; ChildPosition = childPosition; Id = id; }
-            public ExpandableListView Parent { get; }
-            public View ClickedView { get; }
-            public int GroupPosition { get; }
-            public int ChildPosition { get; }
-            public long Id { get; }
-            public bool Handled { get; set; } = true;
-        }
-
         public interface IOnGroupClickListener : Java.Lang.IJavaObject { bool OnGroupClick(ExpandableListView parent, View clickedView, int groupPosition, long id); }
 
         readonly HashSet<int> _expanded = new HashSet<int>();
@@ -242,11 +197,8 @@ namespace Android.Widget
         IExpandableListAdapter _adapter;
         readonly List<(int group, int child)> _flat = new List<(int, int)>();
 
-        public ExpandableListView(Context context) : base(context) { }
         public ExpandableListView(Context context, IAttributeSet attrs) : base(context) { }
 
-        public event EventHandler<GroupClickEventArgs> GroupClick;
-        public event EventHandler<ChildClickEventArgs> ChildClick;
         public IExpandableListAdapter ExpandableListAdapter => _adapter;
         public void SetAdapter(IExpandableListAdapter adapter) { _adapter = adapter; Rows = new List<View>(); }
         public void SetOnGroupClickListener(IOnGroupClickListener l) => _groupListener = l;
@@ -280,15 +232,9 @@ namespace Android.Widget
             var view = Rows[position];
             if (c < 0)
             {
-                var e = new GroupClickEventArgs(this, view, g, _adapter.GetGroupId(g));
-                bool handled = _groupListener != null && _groupListener.OnGroupClick(this, view, g, e.Id);
-                if (!handled && GroupClick != null) { GroupClick(this, e); handled = e.Handled; }
+                var id = _adapter.GetGroupId(g);
+                bool handled = _groupListener != null && _groupListener.OnGroupClick(this, view, g, id);
                 if (!handled) { if (IsGroupExpanded(g)) CollapseGroup(g); else ExpandGroup(g); }
-            }
-            else if (_adapter.IsChildSelectable(g, c))
-            {
-                var e = new ChildClickEventArgs(this, view, g, c, _adapter.GetChildId(g, c));
-                ChildClick?.Invoke(this, e);
             }
         }
     }
@@ -299,12 +245,10 @@ namespace Android.Widget
         protected AbsSpinner(Context context) : base(context) { }
         public override ISpinnerAdapter Adapter { get => _adapter; set { var old = _adapter; _adapter = value; AdapterChanged(old, value); } }
         internal override bool SelectsFirst => true;
-        public void SetSelection(int position, bool animate) => SetSelection(position);
     }
 
     public class Spinner : AbsSpinner
     {
-        public Spinner(Context context) : base(context) { }
         public Spinner(Context context, IAttributeSet attrs) : base(context) { }
 
         /// <summary>The spinner shows its selected row; the drop-down rows are listed on the screen as options.</summary>
@@ -329,7 +273,6 @@ namespace Android.Widget
         IListAdapter _adapter;
         internal List<View> DropDown = new List<View>();
 
-        public AutoCompleteTextView(Context context) : base(context) { }
         public AutoCompleteTextView(Context context, IAttributeSet attrs) : base(context) { }
 
         public event EventHandler<AdapterView.ItemClickEventArgs> ItemClick;
@@ -337,7 +280,6 @@ namespace Android.Widget
         public int Threshold { get; set; } = 2;
         public bool IsPopupShowing { get; private set; }
         public IListAdapter Adapter { get => _adapter; set { _adapter = value; IsPopupShowing = false; } }
-        public void SetAdapter<T>(T adapter) where T : IListAdapter, IFilterable => Adapter = adapter;
         public void DismissDropDown() => IsPopupShowing = false;
         public bool EnoughToFilter() => Text.Length >= Threshold;
         bool _replacing;

@@ -7,7 +7,6 @@ using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.StandIn;
 using Android.Text;
-using Android.Text.Method;
 using Android.Util;
 using Android.Views;
 using Android.Views.InputMethods;
@@ -16,13 +15,12 @@ namespace Android.Widget
 {
     public class TextView : View
     {
-        public enum BufferType { Normal = 0, Spannable = 1, Editable = 2 }
+        public enum BufferType { Normal = 0, Spannable = 1 }
 
         public class EditorActionEventArgs : EventArgs
         {
-            public EditorActionEventArgs(ImeAction actionId, KeyEvent e) { ActionId = actionId; Event = e; }
+            public EditorActionEventArgs(ImeAction actionId) { ActionId = actionId; }
             public ImeAction ActionId { get; }
-            public KeyEvent Event { get; }
             public bool Handled { get; set; } = true;
         }
 
@@ -33,45 +31,33 @@ namespace Android.Widget
 
         public TextView(Context context) : base(context) { }
         public TextView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public TextView(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs) { }
 
         public string Text { get => _text; set => SetTextInternal(value ?? ""); }
-        public Java.Lang.ICharSequence TextFormatted { get => new Java.Lang.String(_text); set => Text = value?.ToString(); }
         public string Hint { get; set; }
         public string Error { get; set; }
         public InputTypes InputType { get; set; }
         public IKeyListener KeyListener { get; set; } = new KeyListenerImpl();
         public IInputFilter[] Filters { get; set; } = new IInputFilter[0];
         public Color CurrentTextColor { get; private set; }
-        public float TextSize { get; set; }
-        public GravityFlags Gravity { get; set; }
-        public int Length() => _text.Length;
         public IEditable EditableText => _editable ??= new Editable(this);
         internal Drawable[] CompoundDrawables = new Drawable[4];
 
-        public event EventHandler<TextChangedEventArgs> BeforeTextChanged;
         public event EventHandler<TextChangedEventArgs> TextChanged;
         public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
         public event EventHandler<EditorActionEventArgs> EditorAction;
 
-        public void SetText(string text) => Text = text;
         public void SetText(int resId) => Text = AppResources.GetString(resId);
         public void SetText(Java.Lang.ICharSequence text, BufferType type) => Text = text?.ToString();
-        public void SetText(string text, BufferType type) => Text = text;
-        public void Append(string text) => Text = _text + text;
         public void SetTextColor(Color color) => CurrentTextColor = color;
-        public void SetTextColor(int color) => CurrentTextColor = new Color(color);
         public void SetHintTextColor(Color color) { }
         public void SetCompoundDrawablesWithIntrinsicBounds(Drawable left, Drawable top, Drawable right, Drawable bottom) => CompoundDrawables = new[] { left, top, right, bottom };
-        public void SetCompoundDrawablesWithIntrinsicBounds(int left, int top, int right, int bottom) =>
-            CompoundDrawables = new[] { left, top, right, bottom }.Select(id => id == 0 ? null : new Drawable(AppResources.Name(id).name)).ToArray();
         public void AddTextChangedListener(ITextWatcher watcher) => _watchers.Add(watcher);
 
         /// <summary>The keyboard's action key (Done, Next …) pressed in this field.</summary>
         public bool OnEditorAction(ImeAction action)
         {
             if (EditorAction == null) return false;
-            var e = new EditorActionEventArgs(action, null);
+            var e = new EditorActionEventArgs(action);
             EditorAction(this, e);
             return e.Handled;
         }
@@ -86,9 +72,7 @@ namespace Android.Widget
                 var r = f.FilterFormatted(new Java.Lang.String(with), 0, with.Length, null, start, end);
                 if (r != null) { with = r.ToString(); newText = _text.Substring(0, start) + with + _text.Substring(end); }
             }
-            var before = new TextChangedEventArgs(new Java.Lang.String(_text), start, end - start, with.Length);
             foreach (var w in _watchers.ToList()) w.BeforeTextChanged(new Java.Lang.String(_text), start, end - start, with.Length);
-            BeforeTextChanged?.Invoke(this, before);
             _text = newText;
             foreach (var w in _watchers.ToList()) w.OnTextChanged(new Java.Lang.String(_text), start, end - start, with.Length);
             TextChanged?.Invoke(this, new TextChangedEventArgs(new Java.Lang.String(_text), start, end - start, with.Length));
@@ -109,13 +93,9 @@ namespace Android.Widget
             readonly TextView _view;
             public Editable(TextView view) { _view = view; }
             public int Length() => _view._text.Length;
-            public char CharAt(int index) => _view._text[index];
             public override string ToString() => _view._text;
             public IEditable Replace(int st, int en, Java.Lang.ICharSequence text) { _view.Replace(st, en, text?.ToString() ?? ""); return this; }
-            public IEditable Replace(int st, int en, string text) { _view.Replace(st, en, text ?? ""); return this; }
             public IEditable Append(string text) { _view.Replace(_view._text.Length, _view._text.Length, text); return this; }
-            public IEditable Insert(int where, string text) { _view.Replace(where, where, text); return this; }
-            public IEditable Delete(int st, int en) { _view.Replace(st, en, ""); return this; }
             public void Clear() => _view.Replace(0, _view._text.Length, "");
             public IEnumerator<char> GetEnumerator() => _view._text.GetEnumerator();
             System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
@@ -126,7 +106,6 @@ namespace Android.Widget
     {
         public EditText(Context context) : base(context) { Focusable = true; Clickable = true; }
         public EditText(Context context, IAttributeSet attrs) : this(context) { }
-        public EditText(Context context, IAttributeSet attrs, int defStyle) : this(context) { }
         public int SelectionStart { get; private set; }
         public void SetSelection(int index) => SelectionStart = index;
     }
@@ -139,19 +118,9 @@ namespace Android.Widget
 
     public class CompoundButton : Button
     {
-        public class CheckedChangeEventArgs : EventArgs
-        {
-            public CheckedChangeEventArgs(bool isChecked) { IsChecked = isChecked; }
-            public bool IsChecked { get; }
-        }
-
-
         bool _checked;
 
         public CompoundButton(Context context) : base(context) { }
-        public CompoundButton(Context context, IAttributeSet attrs) : base(context) { }
-
-        public event EventHandler<CheckedChangeEventArgs> CheckedChange;
 
         public bool Checked
         {
@@ -160,7 +129,6 @@ namespace Android.Widget
             {
                 if (_checked == value) return;
                 _checked = value;
-                CheckedChange?.Invoke(this, new CheckedChangeEventArgs(value));
                 (Parent as RadioGroup)?.ChildChecked(this as RadioButton);
             }
         }
@@ -176,25 +144,11 @@ namespace Android.Widget
 
     public class CheckBox : CompoundButton
     {
-        public CheckBox(Context context) : base(context) { }
         public CheckBox(Context context, IAttributeSet attrs) : base(context) { }
-    }
-
-    public class Switch : CompoundButton
-    {
-        public Switch(Context context) : base(context) { }
-        public Switch(Context context, IAttributeSet attrs) : base(context) { }
-    }
-
-    public class ToggleButton : CompoundButton
-    {
-        public ToggleButton(Context context) : base(context) { }
-        public ToggleButton(Context context, IAttributeSet attrs) : base(context) { }
     }
 
     public class RadioButton : CompoundButton
     {
-        public RadioButton(Context context) : base(context) { }
         public RadioButton(Context context, IAttributeSet attrs) : base(context) { }
         /// <summary>A radio button only checks itself; the group unchecks the others.</summary>
         public override void Toggle() { if (!Checked) Checked = true; }
@@ -203,8 +157,6 @@ namespace Android.Widget
     public class CheckedTextView : TextView
     {
         public CheckedTextView(Context context) : base(context) { }
-        public CheckedTextView(Context context, IAttributeSet attrs) : base(context) { }
-        public bool Checked { get; set; }
     }
 
     public class ImageView : View
@@ -225,11 +177,6 @@ namespace Android.Widget
     public class ProgressBar : View
     {
         public ProgressBar(Context context) : base(context) { }
-        public ProgressBar(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public ProgressBar(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs) { }
-        public int Progress { get; set; }
-        public int Max { get; set; } = 100;
-        public bool Indeterminate { get; set; }
     }
 
     public enum ToastLength { Short = 0, Long = 1 }
@@ -240,14 +187,7 @@ namespace Android.Widget
         public string Text { get; private set; }
         public static Toast MakeText(Context context, string text, ToastLength duration) => new Toast(text);
         public static Toast MakeText(Context context, int resId, ToastLength duration) => new Toast(AppResources.GetString(resId));
-        public static Toast MakeText(Context context, Java.Lang.ICharSequence text, ToastLength duration) => new Toast(text?.ToString());
         public void Show() => Phone.Record.Toast(Text);
         public void Cancel() { }
-        public void SetText(string text) => Text = text;
-        public void SetGravity(GravityFlags gravity, int x, int y) { }
     }
-}
-
-namespace Android.Util
-{
 }
