@@ -22,14 +22,6 @@ namespace Syteto.PocketAgency.Tests.App
             server.Store.Reset();
         }
 
-        private Syteto.PocketAgency.Server.Record LastRecord(string type)
-        {
-            var record = _server.Store.Data.History.Last();
-            Assert.Equal(type, record.Type);
-            Assert.Equal(record.Protocol, Text("protocol_text"));
-            return record;
-        }
-
         [Fact]
         public void Bill_by_email_is_confirmed_with_the_code_sent()
         {
@@ -44,7 +36,7 @@ namespace Syteto.PocketAgency.Tests.App
             Phone.Type("Fragment_BillByEmailCodeConfirmation_CodeEditText", _server.Store.Codes["7000000101/3000000101"]);
             Phone.Tap("Fragment_BillByEmailCodeConfirmation_SubmitButton");
 
-            LastRecord("Fatura por e-mail");
+            LastRecord(_server, "Fatura por e-mail");
             Assert.True(_server.Store.Find("3000000101").Item2.BillByEmailStatus);
             Assert.Empty(Phone.Crashes);
         }
@@ -57,7 +49,7 @@ namespace Syteto.PocketAgency.Tests.App
             Assert.Equal("Vencimento atual: dia 10. Novo vencimento: dia 20.", Text("dayNotice"));
             Phone.Check("acceptCheckBox");
             Phone.Tap("changeButton");
-            LastRecord("Alteração de vencimento");
+            LastRecord(_server, "Alteração de vencimento");
             Assert.Equal(20, _server.Store.Data.Installs["3000000101"].DueDay);
             // A change eleven months ago is still within the 12 months.
             _server.Store.Data.Installs["3000000101"].DueDayChanged = System.DateTime.Now.AddMonths(-11);
@@ -90,7 +82,7 @@ namespace Syteto.PocketAgency.Tests.App
             Assert.Equal("Campo obrigatório.", Text("AddressNumberMessage"));
             Phone.Type("AddressNumber", "87");
             Phone.Tap("AddressButton");
-            LastRecord("Alteração de endereço de entrega");
+            LastRecord(_server, "Alteração de endereço de entrega");
 
             Phone.Back();
             Phone.Item("AttendanceListView", 12);
@@ -109,7 +101,7 @@ namespace Syteto.PocketAgency.Tests.App
             Phone.Type("IdCardExpediter", "SSP-SP");
             Phone.Tap("changeButton");
 
-            LastRecord("Mudança de local");
+            LastRecord(_server, "Mudança de local");
             Assert.Equal("Prazo de atendimento: até 30 dias úteis.", Text("extra_information_text"));
             Assert.Empty(Phone.Crashes);
         }
@@ -131,7 +123,7 @@ namespace Syteto.PocketAgency.Tests.App
             Assert.Equal("R$ 151,30", Text("BillValue"));
 
             Phone.Tap("ContinueButton");
-            LastRecord("Cancelamento de contrato");
+            LastRecord(_server, "Cancelamento de contrato");
             Assert.Contains("Download/Bill/", Phone.Downloads.Last().Url);
             Assert.Equal("CONTRATO ENCERRADO", Text("message_text_field"));
             Assert.Empty(Phone.Crashes);
@@ -143,7 +135,7 @@ namespace Syteto.PocketAgency.Tests.App
             AppSession.StartRegistered("47251963000121", "7000000202");
             Phone.Item("AttendanceListView", 14);
 
-            Assert.Equal("7000000202", LastRecord("Cancelamento de contrato").CustomerId);
+            Assert.Equal("7000000202", LastRecord(_server, "Cancelamento de contrato").CustomerId);
             Assert.Empty(Phone.Crashes);
         }
     }

@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using System.Linq;
 using Android.StandIn;
 using Android.Widget;
 using Syteto.PocketAgency.Tests.Support;
@@ -30,10 +29,7 @@ namespace Syteto.PocketAgency.Tests.App
         /// <summary>The request the server registered last is of this type, for the install, with the protocol shown.</summary>
         private void AssertRegistered(string type)
         {
-            var record = _server.Store.Data.History.Last();
-            Assert.Equal(type, record.Type);
-            Assert.Equal("3000000101", record.InstallNumber);
-            Assert.Equal(record.Protocol, Text("protocol_text"));
+            Assert.Equal("3000000101", LastRecord(_server, type).InstallNumber);
             Assert.Empty(Phone.Crashes);
         }
 

@@ -1,8 +1,10 @@
 using System;
 using System.IO;
+using System.Linq;
 using Android.StandIn;
 using Android.Widget;
 using Syteto.PocketAgency.Android;
+using Xunit;
 
 namespace Syteto.PocketAgency.Tests.Support
 {
@@ -40,6 +42,15 @@ namespace Syteto.PocketAgency.Tests.Support
         }
 
         public static string Text(string id) => Phone.Find<TextView>(id).Text;
+
+        /// <summary>The request the server registered last: of this type, with its protocol shown on the screen.</summary>
+        public static Syteto.PocketAgency.Server.Record LastRecord(ServerFixture server, string type)
+        {
+            var record = server.Store.Data.History.Last();
+            Assert.Equal(type, record.Type);
+            Assert.Equal(record.Protocol, Text("protocol_text"));
+            return record;
+        }
 
         public static string Register(string cpfCnpj, string customerNumber)
         {
