@@ -37,22 +37,24 @@ namespace Syteto.PocketAgency.Android.UI.Adapters
         }
 
         /// <summary>
-        /// Matching is posted to the UI thread, so the value returned is usually still null; the
-        /// adapter is refreshed from inside the posted action instead.
+        /// Matching is posted to the UI thread, where the adapter's matches may change; this waits
+        /// for it and returns its results, which PublishResults then shows.
         /// </summary>
         protected override Filter.FilterResults PerformFiltering(Java.Lang.ICharSequence constraint)
         {
-            FilterResults filterResults = null;
+            FilterResults filterResults = new FilterResults();
 
             if (constraint != null)
             {
                 try
                 {
-                    _activity.RunOnUiThread(async () =>
+                    var matched = new System.Threading.ManualResetEventSlim();
+                    _activity.RunOnUiThread(() =>
                     {
                         filterResults = GetFilterResults(constraint);
-                        Adapter.NotifyDataSetChanged();
+                        matched.Set();
                     });
+                    matched.Wait();
                 }
                 catch (Exception)
                 {
