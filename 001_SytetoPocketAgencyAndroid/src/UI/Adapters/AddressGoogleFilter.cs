@@ -11,6 +11,7 @@ namespace Syteto.PocketAgency.Android.UI.Adapters
     {
         private Activity _activity;
         private AddressGoogleAutoCompleteAdapter _adapter;
+        private int _lookups;
 
         public AddressGoogleFilter(Activity activity, AddressGoogleAutoCompleteAdapter adapter)
         {
@@ -31,14 +32,18 @@ namespace Syteto.PocketAgency.Android.UI.Adapters
                     // lookup finishes.
                     _activity.RunOnUiThread(async () =>
                     {
+                        // Only the latest lookup sets the suggestions; a reply for older text is dropped.
+                        var lookup = ++_lookups;
                         try
                         {
                             var items = await ManagerFactory.AddressManager.GetAutoComplete(constraint.ToString());
+                            if (lookup != _lookups) return;
 
                             _adapter.MatchItems = items.Data.Take(5).ToList();
                         }
                         catch (Exception ex)
                         {
+                            if (lookup != _lookups) return;
                             // A failed lookup clears the suggestions, so results from an earlier
                             // query are not kept.
                             _adapter.MatchItems = new System.Collections.Generic.List<Contract.Models.GoogleAddress>();
