@@ -397,8 +397,9 @@ namespace Syteto.PocketAgency.Android.UI.Fragments
                         _districtAdapter = new AddressSytetoAutoCompleteDistrictAdapter(Activity, _addresses);
 
                         _district.Adapter = _districtAdapter;
-                        // The handler is added on every lookup with several results, so
-                        // DistrictClick can run more than once per click.
+                        // Removed first so a later lookup with several results leaves one
+                        // handler, and DistrictClick runs once per click.
+                        _district.ItemClick -= DistrictClick;
                         _district.ItemClick += DistrictClick;
                     }
                 }
@@ -444,7 +445,8 @@ namespace Syteto.PocketAgency.Android.UI.Fragments
             _streetAdapter = new AddressSytetoAutoCompleteStreetAdapter(Activity, selectedAddresses);
 
             _street.Adapter = _streetAdapter;
-            // Added on each district pick, so StreetClick can be attached more than once.
+            // Removed first so each district pick leaves one handler.
+            _street.ItemClick -= StreetClick;
             _street.ItemClick += StreetClick;
         }
 
