@@ -35,7 +35,8 @@ namespace Syteto.PocketAgency.Android.Application.Utils
 
                     URL url = new URL(sb.ToString());
                     conn = (HttpURLConnection)url.OpenConnection();
-                    InputStreamReader tlv = new InputStreamReader(conn.InputStream);
+                    using var stream = conn.InputStream;
+                    InputStreamReader tlv = new InputStreamReader(stream);
                     
                     char[] buff = new char[1024];
                     int read;
