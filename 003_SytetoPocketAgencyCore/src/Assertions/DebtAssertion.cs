@@ -13,8 +13,9 @@ namespace Syteto.PocketAgency.Core.Assertions
         {
             base.Assert(entity);
 
-            // A clean response with no debts is still treated as an error for this flow.
-            if (!entity.Debts.Any()) {
+            // A clean response with no debts, or a passed-through code that carries no debt list,
+            // is still treated as an error for this flow.
+            if (entity.Debts == null || !entity.Debts.Any()) {
                 throw new NoPendingDebtsException(entity.Protocol);
             }
         }

@@ -90,6 +90,7 @@ namespace Syteto.PocketAgency.Tests.Lower
             assertion.Assert(new DebtAttendance { Code = 0, Debts = new[] { new Debt { BillId = "1" } } });
             Assert.Equal("2024000123", Assert.Throws<NoPendingDebtsException>(() => assertion.Assert(new DebtAttendance { Protocol = "2024000123", Debts = new Debt[0] })).Protocol);
             Assert.Throws<AttendanceInProgressException>(() => assertion.Assert(new DebtAttendance(new C2M2Exception(C2M2ExceptionCode.SERVICE_IN_PROGRESS)) { Debts = new Debt[0] }));
+            Assert.Throws<NoPendingDebtsException>(() => assertion.Assert(new DebtAttendance(new C2M2Exception { Code = 10 })));
         }
     }
 }
