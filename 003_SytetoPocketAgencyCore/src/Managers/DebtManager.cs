@@ -20,8 +20,7 @@ namespace Syteto.PocketAgency.Core.Managers
         private readonly IDebtProvider _debtProvider;
         private readonly IEnumerable<IAssertion<DebtAttendance>> _debtAssertion;
         /// <summary>
-        /// This is built in the constructor but is only used by a private overload that nothing
-        /// here calls.
+        /// Checked over every duplicate bill before it is returned.
         /// </summary>
         private readonly IEnumerable<IAssertion<Attendance>> _duplicateBillAssertion;
         private readonly IPaymentInformationDatabase _paymentInformationDatabase;
@@ -79,9 +78,8 @@ namespace Syteto.PocketAgency.Core.Managers
         
         public async Task<DuplicateBill> GetDuplicateAsync(Account account, Install facility, Debt debt)
         {
-            // The duplicate bill is returned without any assertion.
             var duplicateBill = await _debtProvider.GetDuplicate(debt, account, facility);
-            
+            Assert(duplicateBill);
 
             return duplicateBill;
         }
