@@ -84,7 +84,7 @@ namespace Syteto.PocketAgency.Android.AnalyticsAdapter
         public static void TrackEvent(this global::Android.Support.V4.App.Fragment @this, string category, string eventName, string label = "")
         {
             tracker = EasyTracker.GetInstance(@this.Activity);
-            var evt = MapBuilder.CreateEvent(category,eventName,"",null).Build();
+            var evt = MapBuilder.CreateEvent(category,eventName,label,null).Build();
             tracker.Send(evt);
         }
 
