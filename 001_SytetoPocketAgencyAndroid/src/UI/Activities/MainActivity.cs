@@ -39,7 +39,8 @@ namespace Syteto.PocketAgency.Android.UI.Activities
 		{
 			if (Intent.Data != null && Intent.Data.ToString().Contains("pocketagency"))
 			{
-				taskProcessUri = Task.Run(() =>
+				// Queued on the UI thread, so the link is handled once the screen is set up.
+				taskProcessUri = new TaskFactory(TaskScheduler.FromCurrentSynchronizationContext()).StartNew(() =>
 				{
 					ProcessUri(Intent);
 				});
@@ -97,6 +98,10 @@ namespace Syteto.PocketAgency.Android.UI.Activities
 				catch (Exception)
 				{
 					NotifyErrorPaymentHandle();
+				}
+				finally
+				{
+					taskProcessUri = null;
 				}
 			}
 		}
