@@ -30,7 +30,13 @@ namespace Android.Support.V4.App
 
         public FragmentActivity Activity { get; internal set; }
         public View View { get; internal set; }
-        public Bundle Arguments { get; set; }
+        Bundle _arguments;
+        /// <summary>As the support library does, an active fragment (added or kept by the back stack) takes no new arguments.</summary>
+        public Bundle Arguments
+        {
+            get => _arguments;
+            set { if (Manager != null && Manager.IsActive(this)) throw new Java.Lang.IllegalStateException("Fragment already active"); _arguments = value; }
+        }
         public string Tag { get; internal set; }
         public Fragment TargetFragment { get; private set; }
         public int TargetRequestCode { get; private set; }
@@ -206,6 +212,7 @@ namespace Android.Support.V4.App
         internal FragmentManager(FragmentActivity activity) { _activity = activity; }
 
         public int BackStackEntryCount => _stack.Count;
+        internal bool IsActive(Fragment f) => _active.Contains(f);
         public IBackStackEntry GetBackStackEntryAt(int index) => _stack[index];
         internal IEnumerable<Fragment> Added => _added;
 

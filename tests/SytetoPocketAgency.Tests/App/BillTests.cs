@@ -156,6 +156,7 @@ namespace Syteto.PocketAgency.Tests.App
             Assert.EndsWith("Protocolo: " + _server.Store.Data.History.Last().Protocol, Text("extra_information_text"));
 
             Phone.Open("pocketagency://pagamento/Erro");
+            Phone.Open("pocketagency://pagamento/Erro");
             Assert.Equal(Str(Resource.String.OpsMessage), Text("AttendanceResultEditText"));
             Assert.Empty(Phone.Crashes);
         }

@@ -52,9 +52,11 @@ namespace Syteto.PocketAgency.Android.UI.Fragments
 			var type = Type.GetType(intent.Component.ClassName, throwOnError: true, ignoreCase: true);
 
 			var newFragment = (_manager.FindFragmentByTag(type.FullName)) as BaseFragment;
-			// A fragment already under that tag is reused and given the new intent's extras.
+			// A fragment already under that tag is reused and given the new intent's extras; being
+			// active it cannot take new arguments, so the extras go into the bundle it holds.
 			newFragment = newFragment ?? Activator.CreateInstance(type) as BaseFragment;
-			newFragment.Arguments = intent.Extras;
+			if (newFragment.Arguments == null) newFragment.Arguments = new Bundle();
+			if (intent.Extras != null) newFragment.Arguments.PutAll(intent.Extras);
 
 
 			var transaction = _manager.BeginTransaction();
