@@ -43,10 +43,17 @@ namespace Syteto.PocketAgency.Android.UI.Screens
 
         private void StartGooglePlay(object sender, EventArgs e)
         {
-            // The market scheme is handled by a store app; if none is installed, StartActivity has
-            // nothing to resolve the intent.
+            // The market scheme is handled by a store app; if none is installed, the web store
+            // address opens instead.
             global::Android.Net.Uri uri = global::Android.Net.Uri.Parse(string.Format("market://details?id={0}", appInvestor));
-            StartActivity(new Intent(Intent.ActionView, uri));
+            try
+            {
+                StartActivity(new Intent(Intent.ActionView, uri));
+            }
+            catch (ActivityNotFoundException)
+            {
+                StartActivity(new Intent(Intent.ActionView, global::Android.Net.Uri.Parse("http://play.google.com/store/apps/details?id=" + appInvestor)));
+            }
 
         }
 

@@ -84,8 +84,8 @@ namespace Syteto.PocketAgency.Android.UI.Screens.Alerts
         void YesClicked(object sender, EventArgs e)
         {
             Dialog.Dismiss();
-            // Opens the store listing through a market URI; this needs an app on the device that
-            // handles market links.
+            // Opens the store listing through a market URI, or the web store address when no app
+            // on the device handles market links.
             StartGooglePlay();
             // Every path reports result code 0 to the target, so the target cannot tell whether
             // the user chose to update.
@@ -96,7 +96,14 @@ namespace Syteto.PocketAgency.Android.UI.Screens.Alerts
         {
             var uri = global::Android.Net.Uri.Parse("market://details?id=" + _appPackageName);
             var goToMarket = new Intent(Intent.ActionView, uri);
-            StartActivity(goToMarket);
+            try
+            {
+                StartActivity(goToMarket);
+            }
+            catch (ActivityNotFoundException)
+            {
+                StartActivity(new Intent(Intent.ActionView, global::Android.Net.Uri.Parse("http://play.google.com/store/apps/details?id=" + _appPackageName)));
+            }
         }
 
         void CancelClicked(object sender, EventArgs e)
