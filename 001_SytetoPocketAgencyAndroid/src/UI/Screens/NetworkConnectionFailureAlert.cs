@@ -33,9 +33,15 @@ namespace Syteto.PocketAgency.Android.UI.Screens
         {
             base.OnCreate(savedInstanceState);
 
-            // The monitor starts when the dialog is created.
+            // The monitor starts when the dialog is created and stops when it is destroyed.
             _monitor = new NetworkMonitor(Activity);
             _monitor.Start();
+        }
+
+        public override void OnDestroy()
+        {
+            _monitor.Abort();
+            base.OnDestroy();
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
