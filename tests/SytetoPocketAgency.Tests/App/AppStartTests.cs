@@ -31,6 +31,13 @@ namespace Syteto.PocketAgency.Tests.App
             Assert.Equal("ProfileActivity", Phone.Current.GetType().Name);
             Phone.Back();
             Assert.Equal("MainActivity", Phone.Current.GetType().Name);
+
+            // A link that brings the main screen back closes the profile, which then opens again.
+            Phone.Menu("UserButton");
+            Phone.Open("pocketagency://pagamento/OK");
+            Phone.Menu("UserButton");
+            Assert.Equal("ProfileActivity", Phone.Current.GetType().Name);
+            Phone.Back();
             Assert.Empty(Phone.Crashes);
         }
 

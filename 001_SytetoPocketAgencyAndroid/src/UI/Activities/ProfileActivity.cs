@@ -24,10 +24,10 @@ namespace Syteto.PocketAgency.Android.UI.Activities
         private AccountScreen _screen;
         
         /// <summary>
-        /// Static, so it is shared by all instances; it is cleared only in Finish, so a destroy
-        /// without Finish leaves it set and the next open closes at once.
+        /// Static, so it is shared by all instances: the instance that runs, cleared by that
+        /// instance alone in Finish or, when it is destroyed without Finish, in OnDestroy.
         /// </summary>
-        private static bool active = false;
+        private static ProfileActivity active;
 
         protected override void OnCreate(Bundle savedInstanceState)
         {           
@@ -35,13 +35,13 @@ namespace Syteto.PocketAgency.Android.UI.Activities
             
             // A second instance finishes before the layout is set or the handler is subscribed, so
             // OnDestroy removes a handler that was never added, which is harmless.
-            if (active)
+            if (active != null)
             {
                 Finish();
                 return;
             }
 
-            active = true;
+            active = this;
             SetContentView(Resource.Layout.HolderView);
 
             // Subscribed to a static event, so it must be removed in OnDestroy or the handler
@@ -67,13 +67,14 @@ namespace Syteto.PocketAgency.Android.UI.Activities
         {
             base.Finish();
             // Cleared after base.Finish so a new profile can open once this one is closing.
-            active = false;
+            if (active == this) active = null;
             this.OverridePendingTransition(Resource.Animation.slide_in_back, Resource.Animation.slide_out_back);
         }
 
         protected override void OnDestroy()
         {
             base.OnDestroy();
+            if (active == this) active = null;
             AccountManager.OnAccountUpdated -= UpdateAccountProfile;
         }
 
