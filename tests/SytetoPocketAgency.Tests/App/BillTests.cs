@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -51,12 +52,13 @@ namespace Syteto.PocketAgency.Tests.App
         public void Debts_show_the_total_and_the_bills_to_pay()
         {
             AppSession.StartRegistered();
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
             Open(1, "3000000101");
             Assert.Equal("R$ 572,28", Text("total_debts"));
             Assert.Equal(_server.Store.Data.History.Last().Protocol, Text("protocol"));
 
             Phone.Tap("total_debts_button");
-            Assert.Contains("#1: " + Bill("3000000101", "100103").Period.ToString("MMMM yyyy", new System.Globalization.CultureInfo("pt-BR")) + " | R$ 176,88", Phone.Show());
+            Assert.Contains("#1: " + Bill("3000000101", "100103").Period.ToString("MMMM yyyy", new System.Globalization.CultureInfo("pt-BR")) + " | R$ 176,88 - " + Bill("3000000101", "100103").Validity.ToString("dd'/'MM'/'yyyy"), Phone.Show());
             Assert.Equal(3, Phone.Find<ListView>("debtListView").Count);
 
             Phone.Item("debtListView", 1);
@@ -97,12 +99,19 @@ namespace Syteto.PocketAgency.Tests.App
             Assert.Null(Phone.Find("Fragment_BillHistoryDetail_PayButton"));
             Phone.Back();
 
+            // A phone in another language still shows the bill's date and value as in Brazil.
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
             Phone.Item("BillHistoryListView", 1);
             Assert.EndsWith(" - vencida", Text("Fragment_BillHistoryDetail_MonthText"));
             Assert.Equal("R$ 192,30", Text("Fragment_BillHistoryDetail_ValueText"));
+            Assert.Equal(Bill("3000000101", "100104").Validity.ToString("dd'/'MM'/'yyyy"), Text("Fragment_BillHistoryDetail_ValidityText"));
+            // Coming back from another screen leaves one payment dialog for a tap.
+            Phone.Menu("HelpButton");
+            Phone.Back();
             Phone.Tap("Fragment_BillHistoryDetail_PayButton");
             Phone.Item("BlankPaymentDialog_OptionsList", 2);
             Assert.NotNull(Phone.Find("account_gridview"));
+            Assert.Null(Phone.Find("BlankPaymentDialog_OptionsList"));
             Phone.Back();
             Phone.Tap("Fragment_BillHistoryDetail_PayButton");
             Phone.Item("BlankPaymentDialog_OptionsList", 1);
@@ -124,8 +133,10 @@ namespace Syteto.PocketAgency.Tests.App
         {
             AppSession.StartRegistered();
             Open(7, "3000000101");
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
             Phone.Item("BillHistoryListView", 2);
             Assert.Equal("R$ 176,88", Text("billValueTextView"));
+            Assert.Equal(Bill("3000000101", "100103").Validity.ToString("dd'/'MM'/'yyyy"), Text("dueDateTextView"));
 
             Phone.Item("gridview", 1);
             Assert.Equal(Store.BarCode(Bill("3000000101", "100103"))[1], Phone.Clipboard);

@@ -175,7 +175,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             _titleTextView.Text = _bill.Period.ToString("MMMM yyyy", new CultureInfo("pt-BR")).ToUpper();
             // Value as pt-BR currency with two decimals, e.g. 1234.5 gives R$ 1.234,50.
             _billValueTextView.Text = _bill.Value.ToString("C2", new CultureInfo("pt-BR"));
-            _dueDateTextView.Text = _bill.Validity.ToString("dd/MM/yyyy");
+            _dueDateTextView.Text = _bill.Validity.ToString("dd/MM/yyyy", new CultureInfo("pt-BR"));
         }
     }
 }

@@ -244,25 +244,26 @@ namespace Syteto.PocketAgency.Android.UI.Screens
 
                 _paymentDateContainer.Visibility = ViewStates.Gone;
                 _dueDateDivider.Visibility = ViewStates.Gone;
-                // SetScreen runs on every OnResume, so each resume adds one more Click handler to
-                // the same button.
+                // SetScreen runs on every OnResume, so the handler is taken off before it is added
+                // and the button keeps one.
+                _payButton.Click -= new EventHandler(PayButtonClick);
                 _payButton.Click += new EventHandler(PayButtonClick);
             }
             else
             {
                 _titleTextView.Text = month + this.Resources.GetString(Resource.String.billHistoryDetailsMessage_ClosedBill);
                 _paymentDateTextView.Text = _bill.PaymentDate.HasValue
-                    ? _bill.PaymentDate.Value.ToString("dd/MM/yyyy")
+                    ? _bill.PaymentDate.Value.ToString("dd/MM/yyyy", new System.Globalization.CultureInfo("pt-BR"))
                     : "";
 
                 _payButton.Visibility = ViewStates.Gone;
             }
 
             _consumptionTextView.Text = _bill.Consumption.ToString();
-            // "C2" formats the value as currency using the thread's current culture, unlike the
-            // month name, which is always pt-BR.
-            _billValueTextView.Text = _bill.Value.ToString("C2");
-            _dueDateTextView.Text = _bill.Validity.ToString("dd/MM/yyyy");
+            // The value, the dates and the month name are all formatted as pt-BR, whatever the
+            // phone's language.
+            _billValueTextView.Text = _bill.Value.ToString("C2", new System.Globalization.CultureInfo("pt-BR"));
+            _dueDateTextView.Text = _bill.Validity.ToString("dd/MM/yyyy", new System.Globalization.CultureInfo("pt-BR"));
         }
 
         private void PayButtonClick(object sender, EventArgs e)

@@ -15,10 +15,13 @@ namespace Syteto.PocketAgency.Android.UI.Screens
 
     using Java.Interop;
 
+    using Newtonsoft.Json;
+
     using Torbevan.C2M2.Data.Model;
 
     /// <summary>
-    /// Bill row with display strings precomputed; only those three strings go into a parcel.
+    /// Bill row with display strings precomputed; the bill, installation and account go into a
+    /// parcel as JSON after those three strings.
     /// </summary>
     public class DebtDetailsListItem : Java.Lang.Object, IParcelable
     {
@@ -46,21 +49,21 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             Title = bill.Period.ToString("MMMM yyyy", new CultureInfo("pt-BR"));
             // Currency with two decimals, formatted through an extension taking the context.
             Value = bill.Value.ToString("C2", context);
-            DueDate = bill.Validity.ToString("dd/MM/yyyy");
+            DueDate = bill.Validity.ToString("dd/MM/yyyy", context);
         }
 
         #endregion
 
         #region Creator
 
-        /// <summary>
-        /// Bill, Facility and Account are not parcelled and come back null.
-        /// </summary>
         private DebtDetailsListItem(Parcel parcel)
         {
             Title = parcel.ReadString();
             Value = parcel.ReadString();
             DueDate = parcel.ReadString();
+            Bill = JsonConvert.DeserializeObject<Debt>(parcel.ReadString());
+            Facility = JsonConvert.DeserializeObject<Install>(parcel.ReadString());
+            Account = JsonConvert.DeserializeObject<Account>(parcel.ReadString());
         }
         private static readonly ParcelableCreator<DebtDetailsListItem> _creator = new ParcelableCreator<DebtDetailsListItem>(parcel =>
         {
@@ -89,6 +92,9 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             dest.WriteString(Title);
             dest.WriteString(Value);
             dest.WriteString(DueDate);
+            dest.WriteString(JsonConvert.SerializeObject(Bill));
+            dest.WriteString(JsonConvert.SerializeObject(Facility));
+            dest.WriteString(JsonConvert.SerializeObject(Account));
         }
 
         #endregion
