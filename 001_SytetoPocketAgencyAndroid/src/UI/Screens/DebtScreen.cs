@@ -104,10 +104,9 @@ namespace Syteto.PocketAgency.Android.UI.Screens
                             (_debt.Debts == null || _debt.Debts.Count() == 0))
                         {
                             (Activity as BaseActivity).StartFinishedAttendanceScreen(_debt.Protocol != null ? _debt.Protocol : string.Empty, Label, Icon, okMessage: Resource.String.DebtNotFound);
+                            return;
                         }
 
-                        // These lines still run after that branch, so a null Debts list would fail
-                        // in the Select call below.
                         _protocol = _debt.Protocol;
                         _debtDetails = _debt.Debts.Select(x => new DebtDetailsListItem(Activity, x, _facility, account)).ToList();
                     }
