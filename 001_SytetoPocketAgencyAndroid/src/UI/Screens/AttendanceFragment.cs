@@ -39,11 +39,14 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             if (savedInstanceState == null)
                 return;
 
+            // A field saved as null has no key, and its missing string leaves the field null.
             var attendanceJSON = savedInstanceState.GetString("AttendanceJSON");
-            Attendance = JsonConvert.DeserializeObject<Attendance>(attendanceJSON);
+            if (attendanceJSON != null)
+                Attendance = JsonConvert.DeserializeObject<Attendance>(attendanceJSON);
 
             var facilityJSON = savedInstanceState.GetString( "FacilityJSON" );
-            Facility = JsonConvert.DeserializeObject<Install>( facilityJSON );
+            if (facilityJSON != null)
+                Facility = JsonConvert.DeserializeObject<Install>( facilityJSON );
         }
 
         public override void OnSaveInstanceState(Bundle outState)
