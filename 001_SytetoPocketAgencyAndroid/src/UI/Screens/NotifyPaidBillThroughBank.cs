@@ -24,6 +24,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
         private string _debtJson;
         private string _facilityJson;
         private Debt _debt;
+        private Bundle _notifiedArguments;
 
         public override void OnCreate(Bundle savedInstanceState)
         {
@@ -44,8 +45,13 @@ namespace Syteto.PocketAgency.Android.UI.Screens
         public override void OnStart()
         {
             base.OnStart();
-            // Runs on every OnStart, so returning to this screen sends the notification again.
-            NotifyPayment();
+            // Sent once for each return link's arguments, so returning to this screen does not
+            // send it again.
+            if (_notifiedArguments != Arguments)
+            {
+                _notifiedArguments = Arguments;
+                NotifyPayment();
+            }
         }
 
         private async void NotifyPayment()
