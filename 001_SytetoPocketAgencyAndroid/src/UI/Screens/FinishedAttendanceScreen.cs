@@ -90,15 +90,16 @@ namespace Syteto.PocketAgency.Android.UI.Screens
         {
             _genericButton = view.FindViewById<Button>(Resource.Id.button_back);
 
-            // Without configured settings the button is hidden. With settings, the action is read
-            // when the button is tapped, not when it is bound.
+            // Without configured settings the button is hidden. With settings, the action is taken
+            // when the button is bound, so clearing the settings later does not lose it.
             if(_genericButtonProperts != null)
             {
                 _genericButton.Visibility = ViewStates.Visible;
                 _genericButton.Text = _genericButtonProperts.buttonText;
+                var buttonAction = _genericButtonProperts.buttonAction;
                 _genericButton.Click += (sender, e) =>
                 {
-                    _genericButtonProperts.buttonAction.Invoke();
+                    buttonAction.Invoke();
                 };
             }
             else
