@@ -81,7 +81,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
 
         /// <summary>
         /// Runs as async void, so inflation does not wait for it. Until the list arrives,
-        /// equipmentList is null and the field offers no suggestions.
+        /// equipmentList is null, the field offers no suggestions and continue does nothing.
         /// </summary>
         async void InitAdapter()
         {
@@ -107,7 +107,9 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             intent.PutExtra("FacilityJSON", facilityJson);
 
             // Exact, case-sensitive match of the typed text against each equipment Type. Free text
-            // that is not in the list yields null.
+            // that is not in the list yields null. Until the list has arrived the tap does nothing.
+            if (equipmentList == null)
+              return;
             selectedEquipment = equipmentList.FirstOrDefault(u => u.Type == _equipmentAutoCompleteTextView.Text);
 
             var text = _equipmentModelEditText.Text;
