@@ -19,7 +19,7 @@ namespace Syteto.PocketAgency.Http.Providers
         /// </summary>
         public Task<DuplicateBill> GetDuplicate(Debt debt, Account account, Install facility)
         {
-            var pathHeader = "duplicate/{0}?clientNumber={1}";
+            var pathHeader = "duplicate/{0}?clientNumber={2}";
 
             // The array order must match the placeholder indexes in pathHeader, since
             // string.Format places arguments by position.

@@ -152,7 +152,10 @@ namespace Syteto.PocketAgency.Server
             });
             api.MapGet("duplicate/{billId}", (string billId, string clientNumber) =>
             {
-                var (account, install) = store.Find(clientNumber);
+                // clientNumber is the customer number, as in debt/ddadebt.
+                var account = store.Customer(clientNumber);
+                var install = account.Installs.FirstOrDefault(i => i.Debts.Any(d => d.BillId == billId))
+                    ?? throw new C2M2Exception(C2M2ExceptionCode.BILL_NOT_FOUND);
                 var bill = store.Bill(install, billId);
                 return Json(Fill(new DuplicateBill { BarCode = Store.BarCode(bill), DownloadUrl = "Download/Bill/" + bill.BillId },
                     store.Register(account, install, "Segunda via de fatura")));
