@@ -142,6 +142,8 @@ namespace Syteto.PocketAgency.Http.Providers
                 var responseMessage = await _client.PostAsync(CreateUri(uri, stringContent), httpContent);
 
                 await ReadResponseIfSucess(responseMessage);
+                // With no result to read, a 500 that ReadResponseIfSucess lets through fails here.
+                responseMessage.EnsureSuccessStatusCode();
             }
             catch (System.Net.WebException ex)
             {
@@ -171,6 +173,8 @@ namespace Syteto.PocketAgency.Http.Providers
                 var responseMessage = await _client.PutAsync(CreateUri(uri, stringContent), httpContent);
 
                 await ReadResponseIfSucess(responseMessage);
+                // With no result to read, a 500 that ReadResponseIfSucess lets through fails here.
+                responseMessage.EnsureSuccessStatusCode();
             }
             catch (System.Net.WebException ex)
             {

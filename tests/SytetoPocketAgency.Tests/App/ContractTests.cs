@@ -42,6 +42,17 @@ namespace Syteto.PocketAgency.Tests.App
         }
 
         [Fact]
+        public void Bill_by_email_shows_no_code_screen_when_the_server_fails_to_send_the_code()
+        {
+            Open(10);
+            // A record the server cannot read makes its lookups fail with a 500.
+            _server.Store.Data.Accounts.Insert(0, new Torbevan.C2M2.Data.Model.Account());
+            Assert.Contains("temporariamente fora do ar", Phone.Tap("SubmitButton"));
+            Assert.Null(Phone.Find("Fragment_BillByEmailCodeConfirmation_CodeEditText"));
+            Assert.Empty(Phone.Crashes);
+        }
+
+        [Fact]
         public void Due_date_changes_once_and_a_second_change_is_refused()
         {
             Open(11);
