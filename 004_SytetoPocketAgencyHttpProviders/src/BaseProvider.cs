@@ -336,6 +336,10 @@ namespace Syteto.PocketAgency.Http.Providers
                 {
                     throw JsonConvert.DeserializeObject<C2M2Exception>(responseContent);
                 }
+                catch (C2M2Exception)
+                {
+                    throw;
+                }
                 catch (Exception ex)
                 {
                     throw new NoConnectivityException(ex);
