@@ -157,14 +157,14 @@ namespace Syteto.PocketAgency.Http.Providers
         public async Task<bool> VerifyIdCard(string customerId, string installNumber, string number, string expediter)
         {
             // All four values go into the path through string.Format in this order; the template's
-            // placeholders must match it.
+            // placeholders must match it. The typed document and issuer are escaped as path segments.
             var path = CreateUri(
                 string.Format(
                     Env.Service.Contract.VerifyIDCard,
                     customerId,
                     installNumber,
-                    number,
-                    expediter));
+                    Uri.EscapeDataString(number),
+                    Uri.EscapeDataString(expediter)));
 
             // Unlike the other calls, this one has no catch, so a C2M2Exception reaches the caller
             // instead of becoming an attendance.

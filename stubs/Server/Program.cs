@@ -269,8 +269,9 @@ namespace Syteto.PocketAgency.Server
             api.MapGet("Contract/IdCard/{customerId}/{installNumber}/{number}/{**issuer}", (string customerId, string installNumber, string number, string issuer) =>
             {
                 store.Find(installNumber, customerId);
+                // A "/" typed in a field comes escaped, as %2F, which the route leaves as it is.
                 return Json(store.Data.IdCards.TryGetValue(customerId, out var card)
-                    && Store.Plain(card.Number) == Store.Plain(number) && Store.Plain(card.Issuer) == Store.Plain(issuer));
+                    && Store.Plain(card.Number) == Store.Plain(Uri.UnescapeDataString(number)) && Store.Plain(card.Issuer) == Store.Plain(Uri.UnescapeDataString(issuer)));
             });
             api.MapPost("Contract/Cancellation", async (HttpRequest request) =>
             {

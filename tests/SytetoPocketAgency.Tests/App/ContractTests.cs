@@ -122,7 +122,7 @@ namespace Syteto.PocketAgency.Tests.App
         {
             Open(14);
             Phone.Type("IdCardNumberEditText", "11.111.111-1");
-            Phone.Type("IdCardExpediterEditText", "SSP-SP");
+            Phone.Type("IdCardExpediterEditText", "SSP/SP");
             Phone.Tap("ContinueButton");
             Assert.Equal("RG ou órgão expedidor não confere com o cadastro.", Text("IdCardNumberMessageTextView"));
             Phone.Type("IdCardNumberEditText", "23.456.789-1");
