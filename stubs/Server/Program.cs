@@ -152,7 +152,10 @@ namespace Syteto.PocketAgency.Server
             });
             api.MapGet("duplicate/{billId}", (string billId, string clientNumber) =>
             {
-                var (account, install) = store.Find(clientNumber);
+                // clientNumber is the customer number, as in debt/ddadebt.
+                var account = store.Customer(clientNumber);
+                var install = account.Installs.FirstOrDefault(i => i.Debts.Any(d => d.BillId == billId))
+                    ?? throw new C2M2Exception(C2M2ExceptionCode.BILL_NOT_FOUND);
                 var bill = store.Bill(install, billId);
                 return Json(Fill(new DuplicateBill { BarCode = Store.BarCode(bill), DownloadUrl = "Download/Bill/" + bill.BillId },
                     store.Register(account, install, "Segunda via de fatura")));
@@ -266,8 +269,9 @@ namespace Syteto.PocketAgency.Server
             api.MapGet("Contract/IdCard/{customerId}/{installNumber}/{number}/{**issuer}", (string customerId, string installNumber, string number, string issuer) =>
             {
                 store.Find(installNumber, customerId);
+                // A "/" typed in a field comes escaped, as %2F, which the route leaves as it is.
                 return Json(store.Data.IdCards.TryGetValue(customerId, out var card)
-                    && Store.Plain(card.Number) == Store.Plain(number) && Store.Plain(card.Issuer) == Store.Plain(issuer));
+                    && Store.Plain(card.Number) == Store.Plain(Uri.UnescapeDataString(number)) && Store.Plain(card.Issuer) == Store.Plain(Uri.UnescapeDataString(issuer)));
             });
             api.MapPost("Contract/Cancellation", async (HttpRequest request) =>
             {
