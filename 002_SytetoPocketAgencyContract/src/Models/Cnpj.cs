@@ -29,7 +29,7 @@ namespace Syteto.PocketAgency.Contract.Models
             if (String.IsNullOrWhiteSpace(value))
                 return false;
 
-            if (!IsValid(value))
+            if (!IsValid(Mask.Clear(value)))
                 return false;
 
             cnpj = new Cnpj(value);

@@ -98,15 +98,14 @@ namespace Syteto.PocketAgency.Contract.Models
         }
 
         /// <summary>
-        /// Null or empty input leaves _field unset, and the method then returns false rather than
-        /// true.
+        /// Null or empty input leaves _field unset, and counts as null.
         /// </summary>
         public static bool IsNullOrInvalid (string cpfCnpjStr)
         {
 			var cpfCnpj = new CpfCnpj (cpfCnpjStr);
             
             if (cpfCnpj == null || cpfCnpj._field == null)
-                return false;
+                return true;
 			
             var cpf = cpfCnpj._field as Cpf;
             

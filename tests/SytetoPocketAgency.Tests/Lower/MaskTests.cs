@@ -33,10 +33,19 @@ namespace Syteto.PocketAgency.Tests.Lower
         [InlineData("11.222.333/0001-81", false)]
         [InlineData("529.982.247-26", true)]
         [InlineData("abc", true)]
-        [InlineData(null, false)]  // absence is the caller's "empty" check, not "invalid"
+        [InlineData(null, true)]
+        [InlineData("", true)]
         public void CpfCnpj_accepts_masked_cpf_or_cnpj(string value, bool invalid)
         {
             Assert.Equal(invalid, CpfCnpj.IsNullOrInvalid(value));
+        }
+
+        [Fact]
+        public void Cpf_and_cnpj_parse_with_their_punctuation()
+        {
+            Assert.True(Cpf.TryParse("529.982.247-25", out var cpf) && cpf.Value == "52998224725");
+            Assert.True(Cnpj.TryParse("11.222.333/0001-81", out var cnpj) && cnpj.Value == "11222333000181");
+            Assert.False(Cpf.TryParse("529.982.247-26", out cpf));
         }
 
         [Fact]
