@@ -10,7 +10,7 @@ namespace Syteto.PocketAgency.Core.Validators
     {
         /// <summary>
         /// Either CpfCnpj or CustomerId may identify the account; each is checked only when the
-        /// other is null.
+        /// other is null or empty.
         /// </summary>
         public void Validate(Account account, Install facility)
         {
@@ -19,9 +19,7 @@ namespace Syteto.PocketAgency.Core.Validators
 
             IList<Exception> exceptions = new List<Exception>();
 
-            // An empty-string CpfCnpj is not null, so it does not trigger the customer number
-            // check.
-            if (account.CpfCnpj == null)
+            if (string.IsNullOrEmpty(account.CpfCnpj))
             {
                 if (string.IsNullOrEmpty(account.CustomerId))
                 {
@@ -33,7 +31,7 @@ namespace Syteto.PocketAgency.Core.Validators
                 }
             }
 
-            if (account.CustomerId == null)
+            if (string.IsNullOrEmpty(account.CustomerId))
             {
                 if (string.IsNullOrEmpty(account.CpfCnpj))
                 {

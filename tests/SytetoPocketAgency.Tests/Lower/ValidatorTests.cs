@@ -51,6 +51,8 @@ namespace Syteto.PocketAgency.Tests.Lower
                 Errors(() => validator.Validate(new Account { CpfCnpj = "529.982.247-26" }, new Install { Id = "301234567" })));
             Assert.Equal(new[] { "CustomerNumber" },
                 Errors(() => validator.Validate(new Account { CustomerId = "70000000" }, new Install { Id = "3012345678" })));
+            Assert.Equal(new[] { "CustomerNumber" },
+                Errors(() => validator.Validate(new Account { CustomerId = "70000000", CpfCnpj = "" }, new Install { Id = "3012345678" })));
             Assert.Equal(new[] { "InstallationNumberEmpty", "CpfCnpjEmpty", "CustomerNumberEmpty" },
                 Errors(() => validator.Validate(new Account(), new Install())));
         }
