@@ -52,7 +52,7 @@ namespace Syteto.PocketAgency.Core.Managers
                         token.ThrowIfCancellationRequested();
                         // Blocks this worker thread on the provider task. A cancel that arrives
                         // after this point does not stop the request.
-                        return Task.Run(() => _provider.GetAutoComplete(input, "pt-BR", "BR"), token).Result;
+                        return Task.Run(() => _provider.GetAutoComplete(input, "pt-BR", "BR"), token).GetAwaiter().GetResult();
                     }
                     catch (OperationCanceledException)
                     {
