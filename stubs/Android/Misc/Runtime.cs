@@ -64,6 +64,7 @@ namespace Android.OS
         T Get<T>(string key, T def) => Map.TryGetValue(key, out var v) && v is T t ? t : def;
         public object Get(string key) => Map.TryGetValue(key, out var v) ? v : null;
         public void PutAll(Bundle other) { foreach (var kv in other.Map) Map[kv.Key] = kv.Value; }
+        public void Clear() => Map.Clear();
 
         public void PutString(string key, string value) => Map[key] = value;
         public string GetString(string key) => Get<string>(key, null);

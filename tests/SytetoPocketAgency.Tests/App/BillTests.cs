@@ -165,6 +165,9 @@ namespace Syteto.PocketAgency.Tests.App
             Phone.Open("pocketagency://pagamento/OK");
             Assert.NotNull(Bill("3000000101", "100102").PaymentDate);
             Assert.EndsWith("Protocolo: " + _server.Store.Data.History.Last().Protocol, Text("extra_information_text"));
+            // A second return link on the reused screen is sent again, and refused.
+            Assert.Contains("message: " + new BillAlreadyNotifiedException(null).Message + "\n", Phone.Open("pocketagency://pagamento/OK"));
+            Phone.Dialog("positive");
 
             Phone.Open("pocketagency://pagamento/Erro");
             Phone.Open("pocketagency://pagamento/Erro");

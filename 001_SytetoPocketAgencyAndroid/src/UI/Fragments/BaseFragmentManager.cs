@@ -53,9 +53,10 @@ namespace Syteto.PocketAgency.Android.UI.Fragments
 
 			var newFragment = (_manager.FindFragmentByTag(type.FullName)) as BaseFragment;
 			// A fragment already under that tag is reused and given the new intent's extras; being
-			// active it cannot take new arguments, so the extras go into the bundle it holds.
+			// active it cannot take new arguments, so the extras replace what the bundle it holds has.
 			newFragment = newFragment ?? Activator.CreateInstance(type) as BaseFragment;
 			if (newFragment.Arguments == null) newFragment.Arguments = new Bundle();
+			newFragment.Arguments.Clear();
 			if (intent.Extras != null) newFragment.Arguments.PutAll(intent.Extras);
 
 

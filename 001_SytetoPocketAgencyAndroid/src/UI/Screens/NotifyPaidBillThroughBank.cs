@@ -24,7 +24,6 @@ namespace Syteto.PocketAgency.Android.UI.Screens
         private string _debtJson;
         private string _facilityJson;
         private Debt _debt;
-        private Bundle _notifiedArguments;
 
         public override void OnCreate(Bundle savedInstanceState)
         {
@@ -45,11 +44,11 @@ namespace Syteto.PocketAgency.Android.UI.Screens
         public override void OnStart()
         {
             base.OnStart();
-            // Sent once for each return link's arguments, so returning to this screen does not
-            // send it again.
-            if (_notifiedArguments != Arguments)
+            // Sent once for each return link: the mark is kept in the arguments, which a new
+            // link's extras replace, so returning to this screen does not send it again.
+            if (!Arguments.GetBoolean("PaymentNotified"))
             {
-                _notifiedArguments = Arguments;
+                Arguments.PutBoolean("PaymentNotified", true);
                 NotifyPayment();
             }
         }
