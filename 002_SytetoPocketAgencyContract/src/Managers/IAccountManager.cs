@@ -8,11 +8,7 @@ namespace Syteto.PocketAgency.Contract.Managers
         Task SaveAccountAsync(Account account);
         Task UpdateAccountAsync(Account account);
         Task<Account> GetAccountAsync();
-        /// <summary>
-        /// Returns void despite the Async suffix, so callers cannot await the deletion or observe
-        /// its failures.
-        /// </summary>
-        void DeleteAccountAsync();
+        Task DeleteAccountAsync();
         string GetAppEnviromentUrl();
     }
 }

@@ -118,10 +118,7 @@ namespace Syteto.PocketAgency.Core.Managers
 			return account;
 		}
 		
-		/// <summary>
-		/// async void: callers cannot await it or catch its exceptions.
-		/// </summary>
-		public async void DeleteAccountAsync()
+		public async Task DeleteAccountAsync()
 		{
 			await Task.Factory.StartNew(() => _accountRepository.Delete(ACCOUNT_KEY));
 		}

@@ -110,7 +110,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             this._billValueTextView.Text = _contractCancellationAttendance.Value.ToString("C2", new System.Globalization.CultureInfo("pt-BR"));
             // Fixed day/month/year format, e.g. 5 March gives "05/03/…", independent of the device
             // locale.
-            this._dueDateTextView.Text = _contractCancellationAttendance.DueDate.ToString("dd/MM/yyyy");
+            this._dueDateTextView.Text = _contractCancellationAttendance.DueDate.ToString("dd/MM/yyyy", new System.Globalization.CultureInfo("pt-BR"));
         }
 	}
 

@@ -59,7 +59,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             referenceTextView.Text = _debt.Period.ToString("MMMM yyyy", new CultureInfo("pt-BR")).ToUpper();
             // Currency in pt-BR form with two decimals, e.g. 1234.5 becomes "R$ 1.234,50".
             valueTextView.Text = _debt.Value.ToString("C2", new CultureInfo("pt-BR"));
-            dueDateTextView.Text = _debt.Validity.ToString("dd/MM/yyyy");
+            dueDateTextView.Text = _debt.Validity.ToString("dd/MM/yyyy", new CultureInfo("pt-BR"));
 
             notifyPaidBillButton.Click += RequestButton_Click;
 

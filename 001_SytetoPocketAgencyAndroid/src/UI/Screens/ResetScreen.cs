@@ -34,11 +34,10 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             return view;
         }
 
-        protected void RequestAsync()
+        protected async void RequestAsync()
         {
-            // The returned task is not awaited, so the toast may appear before deletion ends and a
-            // failure would not reach this method.
-            _accountManager.DeleteAccountAsync();
+            // Awaited, so the toast shows once the deletion has ended and a failure skips it.
+            await _accountManager.DeleteAccountAsync();
             // The message is a fixed Portuguese string rather than a string resource.
             Toast.MakeText(Activity, "Dados excluídos", ToastLength.Short).Show();
         }

@@ -31,7 +31,7 @@ namespace Syteto.PocketAgency.Android.UI.Views
             _protocolTextView.Text = attendance.Protocol.ToString();
             // Date is fixed to day/month/year, e.g. 5 March gives 05/03 with the year after,
             // whatever the device culture.
-            _createdAtTextView.Text = attendance.Date.ToString("dd/MM/yyyy");
+            _createdAtTextView.Text = attendance.Date.ToString("dd/MM/yyyy", new System.Globalization.CultureInfo("pt-BR"));
         }
     }
 }
