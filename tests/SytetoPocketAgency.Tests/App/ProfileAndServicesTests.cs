@@ -163,6 +163,23 @@ namespace Syteto.PocketAgency.Tests.App
                 Task.Run(_server.StartAsync).Wait();
             }
             Assert.Contains("#1: 3000000101", Phone.Tap("RetryButton"));
+
+            // Finding another address with the server down offers the retry as well.
+            Phone.Item("facility_list", 3);
+            Phone.Type("customerNumberEditText", "31846207517");
+            Phone.Type("installationNumberEditText", "3000000101");
+            Task.Run(_server.StopAsync).Wait();
+            try
+            {
+                Phone.Tap("facilityRequestButton");
+                Assert.NotNull(Phone.Find("RetryButton"));
+            }
+            finally
+            {
+                Task.Run(_server.StartAsync).Wait();
+            }
+            Phone.Tap("RetryButton");
+            Assert.Contains("facility_list [ListView] 3 rows", Phone.Tap("facilityRequestButton"));
             Assert.Empty(Phone.Crashes);
         }
     }

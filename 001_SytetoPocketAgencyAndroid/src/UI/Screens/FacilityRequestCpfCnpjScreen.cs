@@ -89,7 +89,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
 
         /// <summary>
         /// OnAfterRequest in finally pairs with OnBeforeRequest even when validation throws.
-        /// Exceptions other than AggregateException go past this handler.
+        /// A service failure (no connection, server error) gets the base request alert.
         /// </summary>
         private async void RequestFacilityClick(object sender, EventArgs e)
         {
@@ -109,6 +109,10 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             catch (AggregateException ex)
             {
                 HandleError(ex);
+            }
+            catch (ServiceException ex)
+            {
+                HandleException(ex);
             }
             finally
             {

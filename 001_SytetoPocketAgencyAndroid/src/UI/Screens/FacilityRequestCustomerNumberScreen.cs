@@ -15,6 +15,7 @@ using Syteto.PocketAgency.Android.UI.Activities;
 using Syteto.PocketAgency.Android.Extensions;
 using Syteto.PocketAgency.Android.UI.TextWatchers;
 using Syteto.PocketAgency.Contract.Models;
+using Syteto.PocketAgency.Contract.Exceptions;
 using Torbevan.C2M2.Data.Model;
 
 namespace Syteto.PocketAgency.Android.UI.Screens
@@ -131,8 +132,9 @@ namespace Syteto.PocketAgency.Android.UI.Screens
         }
 
         /// <summary>
-        /// async void because it is an event handler; only AggregateException is caught here, so
-        /// any other exception type thrown by the request escapes the handler.
+        /// async void because it is an event handler; validation errors come as an
+        /// AggregateException, and a service failure (no connection, server error) gets the base
+        /// request alert.
         /// </summary>
         async void RequestFacilityClick(object sender, EventArgs e)
         {
@@ -151,6 +153,10 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             catch (AggregateException ex)
             {
                 HandleError(ex);
+            }
+            catch (ServiceException ex)
+            {
+                HandleException(ex);
             }
             finally
             {
