@@ -17,6 +17,7 @@ using Syteto.PocketAgency.Android.UI.TextWatchers;
 
 using Syteto.PocketAgency.Contract.Managers;
 using Syteto.PocketAgency.Contract.Models;
+using Syteto.PocketAgency.Contract.Exceptions;
 
 using Torbevan.C2M2.Data.Model;
 
@@ -76,11 +77,14 @@ namespace Syteto.PocketAgency.Android.UI.Screens
         }
 
         /// <summary>
-        /// Override for exceptions that reach the base class request handling; it always flags
-        /// meter one as required, whatever the exception was.
+        /// Override for exceptions that reach the base class request handling: a service failure
+        /// (no connection, server error) gets the base alert; anything else flags meter one as
+        /// required.
         /// </summary>
         protected override void HandleException(Exception ex)
         {
+            if (ex is ServiceException) { base.HandleException(ex); return; }
+
             var drawable = Resources.GetDrawable(Resource.Drawable.WarningIcon);
 
             ShowErrorMessage(_readingNumberMeterOneEditText, _readingNumberMeterOneMessageTextView, Resource.String.InstallationNumberIsRequired, drawable);
