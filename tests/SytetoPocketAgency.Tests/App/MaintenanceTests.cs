@@ -133,6 +133,9 @@ namespace Syteto.PocketAgency.Tests.App
             Phone.Item("installdata_installClass", 2);
             Phone.Tap("common_backBtn");
 
+            Phone.Type("TechnicalInformation_DisconnectorCapacity", "99999999999");
+            Phone.Tap("TechnicalInformation_ContinueButton");
+            Assert.Equal("Capacidade do disjuntor inválida.", Text("DisconnectorCapacityMessage"));
             Phone.Type("TechnicalInformation_DisconnectorCapacity", "40");
             Phone.Tap("TechnicalInformation_ContinueButton");
 

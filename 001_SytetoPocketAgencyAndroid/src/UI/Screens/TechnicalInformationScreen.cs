@@ -113,15 +113,16 @@ namespace Syteto.PocketAgency.Android.UI.Screens
 		}
 
         /// <summary>
-        /// Empty capacity and zero capacity are separate messages; the else keeps Parse from
-        /// running on an empty field.
+        /// Empty capacity and zero capacity are separate messages; a number too large for an int
+        /// is invalid as well.
         /// </summary>
         public void Validate()
 		{
 			_exceptions = new List<Exception> ();
+			int capacity;
 			if (_disconnectorCapacity.Text == string.Empty)
 				_exceptions.Add(new ArgumentException("Argument is invalid.", "DisconnectorCapacityEmpty"));
-            else if (Int32.Parse(_disconnectorCapacity.Text) == 0)
+            else if (!Int32.TryParse(_disconnectorCapacity.Text, out capacity) || capacity == 0)
 				_exceptions.Add(new ArgumentException("Argument is invalid.", "DisconnectorCapacityInvalid"));
 
 			if (_exceptions.Count != 0)
