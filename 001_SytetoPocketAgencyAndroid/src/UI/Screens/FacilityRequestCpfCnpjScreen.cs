@@ -31,16 +31,21 @@ namespace Syteto.PocketAgency.Android.UI.Screens
 
         /// <summary>
         /// Holds the activity passed in at construction so the lookup runs there and the activity
-        /// sets the result.
+        /// sets the result; a fragment that the system rebuilds takes the activity it is in.
         /// </summary>
         public FacilityRequestCpfCnpjScreen(FacilityRequestScreen screen)
         {
             _screen = screen;
         }
 
+        public FacilityRequestCpfCnpjScreen()
+        {
+        }
+
         public override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);        
+            _screen = _screen ?? (FacilityRequestScreen)Activity;
         }
 
         public override void OnStart()

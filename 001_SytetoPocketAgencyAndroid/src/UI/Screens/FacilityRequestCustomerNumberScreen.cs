@@ -46,12 +46,16 @@ namespace Syteto.PocketAgency.Android.UI.Screens
 
         #region Constructors
         /// <summary>
-        /// The owning screen is taken through the constructor, so this fragment only works when
-        /// built in code with a non-null screen.
+        /// The owning screen is taken through the constructor; a fragment that the system rebuilds
+        /// takes the activity it is in.
         /// </summary>
         public FacilityRequestCustomerNumberScreen(FacilityRequestScreen screen)
         {
             _screen = screen;
+        }
+
+        public FacilityRequestCustomerNumberScreen()
+        {
         }
         #endregion
 
@@ -59,6 +63,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
         public override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
+            _screen = _screen ?? (FacilityRequestScreen)Activity;
         }
 
         public override void OnStart()
