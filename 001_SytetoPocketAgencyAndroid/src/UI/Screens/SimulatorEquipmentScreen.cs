@@ -40,11 +40,20 @@ namespace Syteto.PocketAgency.Android.UI.Screens
         {
             this._screen = screen;
         }
+
+        /// <summary>
+        /// For the system, which rebuilds a page with no arguments; OnCreate then finds the
+        /// simulator screen under its tag.
+        /// </summary>
+        public SimulatorEquipmentScreen()
+        {
+        }
         public override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
 
             _simulatorManager = ManagerFactory.SimulatorManager;
+            _screen = _screen ?? (SimulatorScreen)Activity.SupportFragmentManager.FindFragmentByTag(typeof(SimulatorScreen).FullName);
         }
 
         public override View OnInflateLayout(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
