@@ -66,24 +66,21 @@ namespace Syteto.PocketAgency.Tests.App
             Assert.Equal(_server.Store.Data.History.Last().Protocol, Text("protocolTextView"));
             Assert.Equal(15300, _server.Store.Data.Installs["3000000101"].LastReading);
 
-            // With the server down the installation's data are not loaded: the retry loads them.
+            // With the server down the installation's data are not loaded: the retry loads them,
+            // night irrigation and its second meter included.
             Phone.Back();
             Phone.Item("AttendanceListView", 4);
             System.Threading.Tasks.Task.Run(_server.StopAsync).Wait();
             try
             {
-                Phone.Item("facility_list", 1);
+                Phone.Item("facility_list", 2);
                 Assert.NotNull(Phone.Find("RetryButton"));
             }
             finally
             {
                 System.Threading.Tasks.Task.Run(_server.StartAsync).Wait();
             }
-            Assert.Contains("readingNumberMeterOneEditText", Phone.Tap("RetryButton"));
-
-            Phone.Back();
-            Phone.Item("AttendanceListView", 4);
-            Phone.Item("facility_list", 2);
+            Phone.Tap("RetryButton");
             Assert.Contains("PowerMeasurementCoachMarkActivity", Phone.Tap("meterTwoLayout"));
             Phone.Back();
             Phone.Type("readingNumberMeterOneEditText", "48500");
