@@ -31,16 +31,21 @@ namespace Syteto.PocketAgency.Android.UI.Screens
 
         /// <summary>
         /// Holds the activity passed in at construction so the lookup runs there and the activity
-        /// sets the result.
+        /// sets the result; a fragment that the system rebuilds takes the activity it is in.
         /// </summary>
         public FacilityRequestCpfCnpjScreen(FacilityRequestScreen screen)
         {
             _screen = screen;
         }
 
+        public FacilityRequestCpfCnpjScreen()
+        {
+        }
+
         public override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);        
+            _screen = _screen ?? (FacilityRequestScreen)Activity;
         }
 
         public override void OnStart()
@@ -89,7 +94,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
 
         /// <summary>
         /// OnAfterRequest in finally pairs with OnBeforeRequest even when validation throws.
-        /// Exceptions other than AggregateException go past this handler.
+        /// A service failure (no connection, server error) gets the base request alert.
         /// </summary>
         private async void RequestFacilityClick(object sender, EventArgs e)
         {
@@ -109,6 +114,10 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             catch (AggregateException ex)
             {
                 HandleError(ex);
+            }
+            catch (ServiceException ex)
+            {
+                HandleException(ex);
             }
             finally
             {

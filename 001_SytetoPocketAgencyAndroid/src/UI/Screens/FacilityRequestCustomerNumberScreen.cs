@@ -15,6 +15,7 @@ using Syteto.PocketAgency.Android.UI.Activities;
 using Syteto.PocketAgency.Android.Extensions;
 using Syteto.PocketAgency.Android.UI.TextWatchers;
 using Syteto.PocketAgency.Contract.Models;
+using Syteto.PocketAgency.Contract.Exceptions;
 using Torbevan.C2M2.Data.Model;
 
 namespace Syteto.PocketAgency.Android.UI.Screens
@@ -45,12 +46,16 @@ namespace Syteto.PocketAgency.Android.UI.Screens
 
         #region Constructors
         /// <summary>
-        /// The owning screen is taken through the constructor, so this fragment only works when
-        /// built in code with a non-null screen.
+        /// The owning screen is taken through the constructor; a fragment that the system rebuilds
+        /// takes the activity it is in.
         /// </summary>
         public FacilityRequestCustomerNumberScreen(FacilityRequestScreen screen)
         {
             _screen = screen;
+        }
+
+        public FacilityRequestCustomerNumberScreen()
+        {
         }
         #endregion
 
@@ -58,6 +63,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
         public override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
+            _screen = _screen ?? (FacilityRequestScreen)Activity;
         }
 
         public override void OnStart()
@@ -131,8 +137,9 @@ namespace Syteto.PocketAgency.Android.UI.Screens
         }
 
         /// <summary>
-        /// async void because it is an event handler; only AggregateException is caught here, so
-        /// any other exception type thrown by the request escapes the handler.
+        /// async void because it is an event handler; validation errors come as an
+        /// AggregateException, and a service failure (no connection, server error) gets the base
+        /// request alert.
         /// </summary>
         async void RequestFacilityClick(object sender, EventArgs e)
         {
@@ -151,6 +158,10 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             catch (AggregateException ex)
             {
                 HandleError(ex);
+            }
+            catch (ServiceException ex)
+            {
+                HandleException(ex);
             }
             finally
             {
