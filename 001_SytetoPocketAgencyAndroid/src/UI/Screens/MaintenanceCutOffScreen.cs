@@ -55,8 +55,8 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             EndDate = view.FindViewById<Syteto.PocketAgency.Android.UI.Views.DatePickerLayoutView>(Resource.Id.maintenancecutoff_endDate);
             StartDate.SetValidationAction(ValidateDates);
             // Before noon the earliest start is tomorrow at midnight; from noon on it is two days
-            // ahead and keeps the current time, since .Date is not applied.
-            StartDate.SetInitialDate(DateTime.Now.Hour < 12 ? DateTime.Now.Date.AddDays(1) : DateTime.Now.AddDays(2));
+            // ahead at midnight, so the afternoon's 13 hours stay on the chosen day.
+            StartDate.SetInitialDate(DateTime.Now.Hour < 12 ? DateTime.Now.Date.AddDays(1) : DateTime.Now.Date.AddDays(2));
             // Changing the start date resets the end date's initial date.
             StartDate.OnValueChanged += SetEndDateInitialDate;
             EndDate.SetValidationAction(ValidateDatesEnd);
