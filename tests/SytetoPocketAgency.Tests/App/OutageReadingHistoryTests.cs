@@ -70,16 +70,11 @@ namespace Syteto.PocketAgency.Tests.App
             // night irrigation and its second meter included.
             Phone.Back();
             Phone.Item("AttendanceListView", 4);
-            System.Threading.Tasks.Task.Run(_server.StopAsync).Wait();
-            try
+            _server.WhileDown(() =>
             {
                 Phone.Item("facility_list", 2);
                 Assert.NotNull(Phone.Find("RetryButton"));
-            }
-            finally
-            {
-                System.Threading.Tasks.Task.Run(_server.StartAsync).Wait();
-            }
+            });
             Phone.Tap("RetryButton");
             Assert.Contains("PowerMeasurementCoachMarkActivity", Phone.Tap("meterTwoLayout"));
             Phone.Back();

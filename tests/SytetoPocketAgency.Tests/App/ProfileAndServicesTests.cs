@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Threading.Tasks;
 using Android.StandIn;
 using Android.Widget;
 using Syteto.PocketAgency.Android;
@@ -152,32 +151,22 @@ namespace Syteto.PocketAgency.Tests.App
         public void A_request_with_the_server_down_offers_a_retry_that_loads_the_screen()
         {
             AppSession.StartRegistered();
-            Task.Run(_server.StopAsync).Wait();
-            try
+            _server.WhileDown(() =>
             {
                 Phone.Item("AttendanceListView", 1);
                 Assert.NotNull(Phone.Find("RetryButton"));
-            }
-            finally
-            {
-                Task.Run(_server.StartAsync).Wait();
-            }
+            });
             Assert.Contains("#1: 3000000101", Phone.Tap("RetryButton"));
 
             // Finding another address with the server down offers the retry as well.
             Phone.Item("facility_list", 3);
             Phone.Type("customerNumberEditText", "31846207517");
             Phone.Type("installationNumberEditText", "3000000101");
-            Task.Run(_server.StopAsync).Wait();
-            try
+            _server.WhileDown(() =>
             {
                 Phone.Tap("facilityRequestButton");
                 Assert.NotNull(Phone.Find("RetryButton"));
-            }
-            finally
-            {
-                Task.Run(_server.StartAsync).Wait();
-            }
+            });
             Phone.Tap("RetryButton");
             Assert.Contains("facility_list [ListView] 3 rows", Phone.Tap("facilityRequestButton"));
             Assert.Empty(Phone.Crashes);

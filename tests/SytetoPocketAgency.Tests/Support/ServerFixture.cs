@@ -39,6 +39,20 @@ namespace Syteto.PocketAgency.Tests.Support
             await _host.DisposeAsync();
         }
 
+        /// <summary>Takes this step with the server stopped, and starts it again after.</summary>
+        public void WhileDown(Action step)
+        {
+            Task.Run(StopAsync).Wait();
+            try
+            {
+                step();
+            }
+            finally
+            {
+                Task.Run(StartAsync).Wait();
+            }
+        }
+
         Task IAsyncLifetime.InitializeAsync() => StartAsync();
 
         Task IAsyncLifetime.DisposeAsync() => StopAsync();
