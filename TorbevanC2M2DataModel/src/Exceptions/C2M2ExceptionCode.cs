@@ -13,7 +13,7 @@ namespace Torbevan.C2M2.Data.Model.Exceptions
         /// The descriptions are the text clients receive. Changing one changes every response that
         /// uses that code.
         /// </summary>
-        static readonly Dictionary<int, string> _validationCode = new Dictionary<int, string>
+        static readonly Dictionary<int, string> _codeDescriptions = new Dictionary<int, string>
         {
             {1, "Pendent install" },
             {2, "Invalid Install Number" },
@@ -53,12 +53,12 @@ namespace Torbevan.C2M2.Data.Model.Exceptions
         /// </summary>
         private static C2M2ExceptionCode Create(int code)
         {
-            if (_validationCode.ContainsKey(code))
+            if (_codeDescriptions.ContainsKey(code))
             {
                 return new C2M2ExceptionCode
                 {
                     Code = code,
-                    CodeDescription = _validationCode[code]
+                    CodeDescription = _codeDescriptions[code]
                 };
             }
             throw new ArgumentException("Código não existente");
