@@ -48,11 +48,11 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             _account = GetAccountFromArgument();
             _facilityJson = Arguments.GetString("FacilityJSON");
             _facility = JsonConvert.DeserializeObject<Torbevan.C2M2.Data.Model.Install>(_facilityJson);
-            _buttton = view.FindViewById<Button>(2131296455);
+            _buttton = view.FindViewById<Button>(Resource.Id.ChangeAddressButton);
             _content = view.FindViewById<LinearLayout>(Resource.Id.contentChangeAddress);
             _requestAddressContent = view.FindViewById<LinearLayout>(Resource.Id.requestAddress_layout);
             _currentAddressContent = view.FindViewById<LinearLayout>(Resource.Id.currentAddress_layout);
-            _requestAddressContent.FindViewById<TextView>(2131296366).Text = _facility.Address.ToString();
+            _requestAddressContent.FindViewById<TextView>(Resource.Id.Address).Text = _facility.Address.ToString();
             _requestAddressContent.FindViewById<TextView>(Resource.Id.postalCode_textView).Text = _facility.Address.Zipcode;
             _currentAddressTextView = _currentAddressContent.FindViewById<TextView>(Resource.Id.currentAddress_textView);
             _buttton.Click += ChangeButtonClick;
