@@ -70,7 +70,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
                     // The document type is always sent as "RG".
                     var response = await ManagerFactory.MaintenanceManager.ChangeLocation(account, facility, _idCardNumber.Text, _idCardExpediter.Text, "RG");
 
-                    (Activity as BaseActivity).StartFinishedAttendanceScreen(response.Protocol, Label, Icon, 2131362058, Resource.String.attendenceNumberFinishedMessageTitleFragment, null, 2131362199,
+                    (Activity as BaseActivity).StartFinishedAttendanceScreen(response.Protocol, Label, Icon, Resource.String.ChangeLocationProtocol, Resource.String.attendenceNumberFinishedMessageTitleFragment, null, Resource.String.FacilitiesAddressNotice,
                                                                              facilityJson: facilityJson,
                                                                              deadline: true,
                                                                              deadlineString: string.Format(GetString(Resource.String.deadlineAttendance), response.DeadlineHours.Value / 24),
