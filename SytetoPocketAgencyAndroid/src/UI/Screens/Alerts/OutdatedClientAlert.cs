@@ -11,6 +11,7 @@ using System;
 using Syteto.PocketAgency.Android.UI.Extensions;
 using Torbevan.C2M2.Data.Model;
 using Newtonsoft.Json;
+using Result = Android.App.Result;
 
 namespace Syteto.PocketAgency.Android.UI.Screens.Alerts
 {
@@ -89,7 +90,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens.Alerts
             StartGooglePlay();
             // Every path reports result code 0 to the target, so the target cannot tell whether
             // the user chose to update.
-            TargetFragment.OnActivityResult(TargetRequestCode, 0, null);
+            TargetFragment.OnActivityResult(TargetRequestCode, (int)Result.Canceled, null);
         }
 
         private void StartGooglePlay()
@@ -109,7 +110,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens.Alerts
         void CancelClicked(object sender, EventArgs e)
         {
             Dialog.Dismiss();
-            TargetFragment.OnActivityResult(TargetRequestCode, 0, null);
+            TargetFragment.OnActivityResult(TargetRequestCode, (int)Result.Canceled, null);
         }
 
         /// <summary>
