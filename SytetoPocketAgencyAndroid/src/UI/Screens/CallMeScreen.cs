@@ -92,11 +92,11 @@ namespace Syteto.PocketAgency.Android.UI.Screens
 
             foreach (var innerEx in ex.InnerExceptions)
             {
-                var ex2 = innerEx as ArgumentException;
+                var argumentException = innerEx as ArgumentException;
 
-                if (ex2 != null)
+                if (argumentException != null)
                 {
-                    switch (ex2.ParamName)
+                    switch (argumentException.ParamName)
                     {
                         case "NameEmpty":
                             ShowErrorMessage(_name, _nameMessage, Resource.String.FormMessageEmptyError, error);

@@ -136,11 +136,11 @@ namespace Syteto.PocketAgency.Android.UI.Screens
 
             foreach (var innerEx in ex.InnerExceptions)
             {
-                var ex2 = innerEx as ArgumentException;
+                var argumentException = innerEx as ArgumentException;
 
-                if (ex2 != null)
+                if (argumentException != null)
                 {
-                    switch (ex2.ParamName)
+                    switch (argumentException.ParamName)
                     {
                         case "CpfCnpj":
                             ShowErrorMessage(_cpfCnpjEditText, _cpfCnpjMessage, Resource.String.cpfCpnjInvalidError, error); break;

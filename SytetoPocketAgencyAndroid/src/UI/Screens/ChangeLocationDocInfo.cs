@@ -93,11 +93,11 @@ namespace Syteto.PocketAgency.Android.UI.Screens
 
             // The foreach casts every inner exception to ArgumentException, so any other exception
             // type throws an InvalidCastException here.
-            foreach (ArgumentException ex1 in ex.InnerExceptions)
+            foreach (ArgumentException argumentException in ex.InnerExceptions)
             {
-                var editText = _rootView.FindViewById<EditText>(Resources.GetIdentifier(ex1.ParamName, "id", Activity.PackageName));
-                var textView = _rootView.FindViewById<TextView>(Resources.GetIdentifier($"{ex1.ParamName}Message", "id", Activity.PackageName));
-                this.ShowError(editText, textView, ex1.Message.Replace($" (Parameter '{ex1.ParamName}')", string.Empty));
+                var editText = _rootView.FindViewById<EditText>(Resources.GetIdentifier(argumentException.ParamName, "id", Activity.PackageName));
+                var textView = _rootView.FindViewById<TextView>(Resources.GetIdentifier($"{argumentException.ParamName}Message", "id", Activity.PackageName));
+                this.ShowError(editText, textView, argumentException.Message.Replace($" (Parameter '{argumentException.ParamName}')", string.Empty));
 
                 // Focus goes only to the first failing field, while errors are still shown on all
                 // of them.
