@@ -57,10 +57,10 @@ namespace Syteto.PocketAgency.Android.UI.Screens
 
             if (listOverdueDebs.Count > 2)
             {
-                var prf = GetString(Resource.String.NotifyPaidBillProtocolLabel);
+                var protocolLabel = GetString(Resource.String.NotifyPaidBillProtocolLabel);
                 var intent = new Intent();
                 // Falls back to the generic protocol label when the specific one is empty.
-                intent.PutExtra("ProtocolLabel", string.IsNullOrEmpty(prf) ? GetString(Resource.String.AttendanceProtocolLabel) : prf);
+                intent.PutExtra("ProtocolLabel", string.IsNullOrEmpty(protocolLabel) ? GetString(Resource.String.AttendanceProtocolLabel) : protocolLabel);
                 // Null protocol becomes an empty string so the notice always receives a value.
                 intent.PutExtra("Protocol", debtAttendance.Protocol ?? string.Empty);
                 intent.PutExtra("ResultMessage", GetString(Resource.String.PaidBill_OverdueDebits));
