@@ -146,13 +146,13 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             // the button.
             _paymentButton.Click += (object sender, EventArgs e) =>
             {
-                var bundle = new Intent();
-                bundle.SetClassName(Activity, typeof(AccountDebitScreen));
-                bundle.PutExtra("FacilityJSON", _facilityJson);
-                bundle.PutExtra("AccountJSON", JsonConvert.SerializeObject(_account));
-                bundle.PutExtra("BillJSON", JsonConvert.SerializeObject(_bill));
+                var intent = new Intent();
+                intent.SetClassName(Activity, typeof(AccountDebitScreen));
+                intent.PutExtra("FacilityJSON", _facilityJson);
+                intent.PutExtra("AccountJSON", JsonConvert.SerializeObject(_account));
+                intent.PutExtra("BillJSON", JsonConvert.SerializeObject(_bill));
 
-                StartFragment(bundle);
+                StartFragment(intent);
             };
 
             _body.Visibility = ViewStates.Visible;
