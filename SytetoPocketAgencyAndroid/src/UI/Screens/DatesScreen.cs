@@ -32,7 +32,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
     public class DatesScreen : PeriodRequestFragment
     {
         private Button _button;
-        private Contract.Models.TemporaryConnection _obj;
+        private Contract.Models.TemporaryConnection _temporaryConnection;
         private IValidationManager _validationManager;
 
         public override void OnCreate(Bundle savedInstanceState)
@@ -41,7 +41,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
 
             // The same object is later filled with StarDate and EndDate and sent as the request,
             // so it must be read here before any view is injected.
-            this._obj = JsonConvert.DeserializeObject<Contract.Models.TemporaryConnection>(this.Arguments.GetString("TemporaryConnection"));
+            this._temporaryConnection = JsonConvert.DeserializeObject<Contract.Models.TemporaryConnection>(this.Arguments.GetString("TemporaryConnection"));
 
             this._validationManager = ManagerFactory.ValidationManager;
         }
@@ -80,7 +80,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             // The earliest start date depends on the install type: "Trifásico" gets five days of
             // lead time, anything else gets two. For example, a three-phase request made on the
             // 10th starts on the 15th. Both pickers start on that date.
-            DateTime dateStart = _obj.InstallType.Equals("Trifásico", StringComparison.OrdinalIgnoreCase) ? DateTime.Now.AddDays(5) : DateTime.Now.AddDays(2);
+            DateTime dateStart = _temporaryConnection.InstallType.Equals("Trifásico", StringComparison.OrdinalIgnoreCase) ? DateTime.Now.AddDays(5) : DateTime.Now.AddDays(2);
             StartDate.SetValidationAction(ValidateDates);
             StartDate.SetInitialDate(dateStart);
             EndDate.SetInitialDate(dateStart);
@@ -108,10 +108,10 @@ namespace Syteto.PocketAgency.Android.UI.Screens
                     // A morning period keeps midnight of the chosen day; an afternoon period adds
                     // 13 hours. For example, an afternoon on the 15th becomes the 15th at 13:00.
                     // The end date follows the same rule.
-                    _obj.StarDate = StartPeriodMorning.Checked ? StartDate.Value.Value.Date : StartDate.Value.Value.Date.AddHours(13);
-                    _obj.EndDate = EndPeriodMorning.Checked ? EndDate.Value.Value.Date : EndDate.Value.Value.Date.AddHours(13);
+                    _temporaryConnection.StarDate = StartPeriodMorning.Checked ? StartDate.Value.Value.Date : StartDate.Value.Value.Date.AddHours(13);
+                    _temporaryConnection.EndDate = EndPeriodMorning.Checked ? EndDate.Value.Value.Date : EndDate.Value.Value.Date.AddHours(13);
                     
-                    var attendance = await ManagerFactory.MaintenanceManager.TemporaryConnection(account, install, this._obj);
+                    var attendance = await ManagerFactory.MaintenanceManager.TemporaryConnection(account, install, this._temporaryConnection);
 
                     (this.Activity as BaseActivity).StartFinishedAttendanceScreen(
                         attendance.Protocol,
@@ -138,7 +138,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             var param = ValidationTypes.TEMPORARY_CONNECTION_DATE_EXEPTION;
             try
             {
-                this._validationManager.ValidateDateTemporaryConnection(selectedDate, this._obj);
+                this._validationManager.ValidateDateTemporaryConnection(selectedDate, this._temporaryConnection);
             }
             catch (ArgumentException ex)
             {
