@@ -115,12 +115,10 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             // Full-screen window over a transparent background, dimmed to 0.91 so the content
             // behind stays only faintly visible.
             Dialog.Window.SetLayout(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
-            var d = new ColorDrawable(Color.Transparent);
-
-            Dialog.Window.SetBackgroundDrawable(d);
-            var params1 = Dialog.Window.Attributes;
-            params1.DimAmount = 0.91F;
-            Dialog.Window.Attributes = params1;
+            Dialog.Window.SetBackgroundDrawable(new ColorDrawable(Color.Transparent));
+            var attributes = Dialog.Window.Attributes;
+            attributes.DimAmount = 0.91F;
+            Dialog.Window.Attributes = attributes;
         }
 
         public override void OnStop()
