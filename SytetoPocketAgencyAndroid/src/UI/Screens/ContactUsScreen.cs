@@ -163,7 +163,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
                 _newAccount.MobileNumber = new MobileNumber(_phone.Text).ToString("D");
                 _newAccount.Email = new Contract.Models.Email(_email.Text).ToString();
 
-                var info = Activity.PackageManager.GetPackageInfo(Activity.PackageName, 0) as PackageInfo;
+                var info = Activity.PackageManager.GetPackageInfo(Activity.PackageName, 0);
 
                 string version = string.Format(GetString(Resource.String.AppVersion), info.VersionName, info.VersionCode);
 
