@@ -22,7 +22,6 @@ using Syteto.PocketAgency.Persistence;
 using Newtonsoft.Json;
 using Torbevan.C2M2.Data.Model;
 
-using Unit = System.Int64;
 using Uri = Android.Net.Uri;
 
 namespace Syteto.PocketAgency.Android.UI.Screens.AccountDebit 
