@@ -67,8 +67,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
 
         public override View OnInflateLayout(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            View view = inflater.Inflate(Resource.Layout.ContactUsScreen, null);
-            return view;
+            return inflater.Inflate(Resource.Layout.ContactUsScreen, null);
         }
 
         public override void OnResume()

@@ -135,7 +135,6 @@ namespace Syteto.PocketAgency.Android.UI.Screens
         /// </summary>
         protected override void BaseValidation(DateTime selectedDate)
         {
-            var param = ValidationTypes.TEMPORARY_CONNECTION_DATE_EXEPTION;
             try
             {
                 this._validationManager.ValidateDateTemporaryConnection(selectedDate, this._temporaryConnection);

@@ -80,7 +80,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
 
                 // The result is not read; only whether the check throws decides if the flow goes
                 // on.
-                var result = await ManagerFactory.ContractManager.VerifyIdCard (account, facility, _idCardNumber.Text, _idCardExpediter.Text);
+                await ManagerFactory.ContractManager.VerifyIdCard (account, facility, _idCardNumber.Text, _idCardExpediter.Text);
 
                 var intent = new Intent();
                 intent.SetClassName(Activity, typeof(PowerMeasurementScreen)); 

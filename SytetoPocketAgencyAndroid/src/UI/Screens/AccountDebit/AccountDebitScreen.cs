@@ -86,7 +86,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens.AccountDebit
 
                 _body.Visibility = ViewStates.Visible;
                 string facilityJson = Arguments.GetString("FacilityJSON");
-                if(facilityJson != null) { Install i =JsonConvert.DeserializeObject<Install>(facilityJson); }
+                if(facilityJson != null) { JsonConvert.DeserializeObject<Install>(facilityJson); }
                 SetLayout();
             }
         }
@@ -163,8 +163,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens.AccountDebit
         {
             try
             {
-                var calc = await this._bradescoCrypt.GetBarcodeEncryptedAsync(barcode);
-                _barcodeEncrypted = calc;
+                _barcodeEncrypted = await this._bradescoCrypt.GetBarcodeEncryptedAsync(barcode);
             }
             catch(Exception ex)
             {
