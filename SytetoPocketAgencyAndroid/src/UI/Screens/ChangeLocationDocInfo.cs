@@ -70,7 +70,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
                     // The document type is always sent as "RG".
                     var response = await ManagerFactory.MaintenanceManager.ChangeLocation(account, facility, _idCardNumber.Text, _idCardExpediter.Text, "RG");
 
-                    (Activity as BaseActivity).StartFinishedAttendanceScreen(response.Protocol, Label, Icon, 2131362058, Resource.String.attendenceNumberFinishedMessageTitleFragment, null, 2131362199,
+                    (Activity as BaseActivity).StartFinishedAttendanceScreen(response.Protocol, Label, Icon, Resource.String.ChangeLocationProtocol, Resource.String.attendenceNumberFinishedMessageTitleFragment, null, Resource.String.FacilitiesAddressNotice,
                                                                              facilityJson: facilityJson,
                                                                              deadline: true,
                                                                              deadlineString: string.Format(GetString(Resource.String.deadlineAttendance), response.DeadlineHours.Value / 24),
@@ -93,11 +93,11 @@ namespace Syteto.PocketAgency.Android.UI.Screens
 
             // The foreach casts every inner exception to ArgumentException, so any other exception
             // type throws an InvalidCastException here.
-            foreach (ArgumentException ex1 in ex.InnerExceptions)
+            foreach (ArgumentException argumentException in ex.InnerExceptions)
             {
-                var editText = _rootView.FindViewById<EditText>(Resources.GetIdentifier(ex1.ParamName, "id", Activity.PackageName));
-                var textView = _rootView.FindViewById<TextView>(Resources.GetIdentifier($"{ex1.ParamName}Message", "id", Activity.PackageName));
-                this.ShowError(editText, textView, ex1.Message.Replace($" (Parameter '{ex1.ParamName}')", string.Empty));
+                var editText = _rootView.FindViewById<EditText>(Resources.GetIdentifier(argumentException.ParamName, "id", Activity.PackageName));
+                var textView = _rootView.FindViewById<TextView>(Resources.GetIdentifier($"{argumentException.ParamName}Message", "id", Activity.PackageName));
+                this.ShowError(editText, textView, argumentException.Message.Replace($" (Parameter '{argumentException.ParamName}')", string.Empty));
 
                 // Focus goes only to the first failing field, while errors are still shown on all
                 // of them.

@@ -22,7 +22,6 @@ using Syteto.PocketAgency.Persistence;
 using Newtonsoft.Json;
 using Torbevan.C2M2.Data.Model;
 
-using Unit = System.Int64;
 using Uri = Android.Net.Uri;
 
 namespace Syteto.PocketAgency.Android.UI.Screens.AccountDebit 
@@ -87,7 +86,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens.AccountDebit
 
                 _body.Visibility = ViewStates.Visible;
                 string facilityJson = Arguments.GetString("FacilityJSON");
-                if(facilityJson != null) { Install i =JsonConvert.DeserializeObject<Install>(facilityJson); }
+                if(facilityJson != null) { JsonConvert.DeserializeObject<Install>(facilityJson); }
                 SetLayout();
             }
         }
@@ -164,8 +163,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens.AccountDebit
         {
             try
             {
-                var calc = await this._bradescoCrypt.GetBarcodeEncryptedAsync(barcode);
-                _barcodeEncrypted = calc;
+                _barcodeEncrypted = await this._bradescoCrypt.GetBarcodeEncryptedAsync(barcode);
             }
             catch(Exception ex)
             {
