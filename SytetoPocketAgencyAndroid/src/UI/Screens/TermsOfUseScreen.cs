@@ -87,7 +87,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             var facility = JsonConvert.DeserializeObject<Install>(_facilityJson);
             _attendance = await _dueDateManager.RegisterDueDateChangeAsync(GetAccountFromArgument(), facility, _daySelected);
 
-            (Activity as BaseActivity).StartFinishedAttendanceScreen(_attendance.Protocol, Label, Icon, 2131362052, Resource.String.attendenceNumberFinishedMessageTitleFragment, null, 2131362049, facilityJson: _facilityJson, deadline: true, customBackTo: Resource.Drawable.actionbarback);
+            (Activity as BaseActivity).StartFinishedAttendanceScreen(_attendance.Protocol, Label, Icon, Resource.String.ChangeDuedateProtocol, Resource.String.attendenceNumberFinishedMessageTitleFragment, null, Resource.String.ChangeDuedateFacilityNotice, facilityJson: _facilityJson, deadline: true, customBackTo: Resource.Drawable.actionbarback);
         }
 
         public override void OnStart()
