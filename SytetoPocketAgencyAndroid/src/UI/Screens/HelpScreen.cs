@@ -242,7 +242,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
         {
             base.OnCreate(savedInstanceState);
 
-            var info = Activity.PackageManager.GetPackageInfo(Activity.PackageName, 0) as global::Android.Content.PM.PackageInfo;
+            var info = Activity.PackageManager.GetPackageInfo(Activity.PackageName, 0);
             
             // AppVersion is a format string taking version name as {0} and version code as {1}.
             string version = string.Format(GetString(Resource.String.AppVersion), info.VersionName, info.VersionCode);
