@@ -104,12 +104,12 @@ namespace Syteto.PocketAgency.Android.UI.Screens
                 // deserialization fails here, outside the AggregateException catch.
                 var installJson = Arguments.GetString("FacilityJSON");
                 var account = GetAccountFromArgument();
-                var installJSON = JsonConvert.DeserializeObject<Install>(installJson);
+                var install = JsonConvert.DeserializeObject<Install>(installJson);
                 var userIdCardNumber = Arguments.GetString("IdCardNumber");
                 var userIdCardExpediter = Arguments.GetString("IdCardExpediter");
                 // The reading is sent as the raw text of the field, with no numeric parsing; only
                 // emptiness is checked beforehand.
-                var response = await ManagerFactory.ContractManager.RegisterContractCancellation(account, installJSON,
+                var response = await ManagerFactory.ContractManager.RegisterContractCancellation(account, install,
                                                                           userIdCardNumber, userIdCardExpediter,
                                                                           _readingNumberEditText.Text, _facilityShutdownYes.Checked);
                 StartResidualDebtDetailsScreen(response);
@@ -189,7 +189,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
 			// The key spelling "ContractCancellingAttdendanceJson" must match the one
 			// FinishCancelingContractScreen reads.
 			intent.PutExtra("ContractCancellingAttdendanceJson", responseJSON);
-			intent.PutExtra("FacilityJSON", (string)Arguments.GetString("FacilityJSON"));
+			intent.PutExtra("FacilityJSON", Arguments.GetString("FacilityJSON"));
 			intent.SetClassName (Activity, typeof(FinishCancelingContractScreen));
 			StartFragment (intent);
 		}
