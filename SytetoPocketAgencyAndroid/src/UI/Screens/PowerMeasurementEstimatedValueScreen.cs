@@ -88,17 +88,11 @@ namespace Syteto.PocketAgency.Android.UI.Screens
                     // irrigation meter was read as well and a different registration call is used.
                     if (_measureTwo == null)
                     {
-                        var powerMeasurement = await _powerMeasurementManager.RegisterPowerMeasurementAsync(account, _facility, measureOne);
-
-                        _powerMeasurement = powerMeasurement;
+                        _powerMeasurement = await _powerMeasurementManager.RegisterPowerMeasurementAsync(account, _facility, measureOne);
                     }
                     else
                     {
-                        // The local variable shadows the field, so the explicit this. on the next
-                        // line is what stores the result.
-                        var _powerMeasurement = await _powerMeasurementManager.RegisterPowerMeasuremenNightyIrrigationtAsync(account, _facility, measureOne, _measureTwo.Value);
-                        
-                        this._powerMeasurement = _powerMeasurement;
+                        _powerMeasurement = await _powerMeasurementManager.RegisterPowerMeasuremenNightyIrrigationtAsync(account, _facility, measureOne, _measureTwo.Value);
                     }
                 }
 
