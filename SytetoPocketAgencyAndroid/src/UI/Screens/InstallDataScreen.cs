@@ -32,7 +32,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
 
         private IList<Exception> _exceptions;
 
-        private TemporaryConnection _obj;
+        private TemporaryConnection _temporaryConnection;
 
         public override View OnInflateLayout(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
@@ -42,7 +42,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
 
             // The whole request travels between steps as JSON. It is read here, filled in
             // ContinueClick, and serialized again for the next screen.
-            _obj = JsonConvert.DeserializeObject<TemporaryConnection>(Arguments.GetString("TemporaryConnection"));
+            _temporaryConnection = JsonConvert.DeserializeObject<TemporaryConnection>(Arguments.GetString("TemporaryConnection"));
 
             return view;
         }
@@ -55,7 +55,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             var AddressTextView = rootView.FindViewById<TextView>(Resource.Id.newfacilityunitcheckaddress_changeAddress_addressTextView);
             
             // The address comes from an earlier step and is only shown here, not edited.
-            AddressTextView.Text = _obj.Address;
+            AddressTextView.Text = _temporaryConnection.Address;
             
             _geographicReferenceEditText = rootView.FindViewById<EditText>(Resource.Id.installdata_geographicRefAddress);
             _installTypeSpinner = rootView.FindViewById<Spinner>(Resource.Id.installdata_installType);
@@ -89,13 +89,13 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             _installClassSpinner.OnItemSelectedListener = this;
 
             // The Next key only hides the keyboard and does not move focus to the spinners.
-            _geographicReferenceEditText.EditorAction += State_EditorAction;
+            _geographicReferenceEditText.EditorAction += GeographicReference_EditorAction;
 
             _continueButton = rootView.FindViewById<Button>(Resource.Id.common_backBtn);
             _continueButton.Click += ContinueClick;
         }
 
-        private void State_EditorAction(object sender, TextView.EditorActionEventArgs e)
+        private void GeographicReference_EditorAction(object sender, TextView.EditorActionEventArgs e)
         {
             if (e.ActionId == ImeAction.Next)
             {
@@ -131,8 +131,8 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             try
             {
                 this.HideKeyboard();
-                // Validate throws before any field is written, so _obj stays unchanged while input
-                // is invalid.
+                // Validate throws before any field is written, so _temporaryConnection stays
+                // unchanged while input is invalid.
                 this.Validate();
 
                 // The facility and account JSON are forwarded to the next step unchanged.
@@ -140,17 +140,17 @@ namespace Syteto.PocketAgency.Android.UI.Screens
                 var accountJSON = Arguments.GetString("AccountJSON");
 
                 // The reference is not validated, so empty text is stored as is.
-                _obj.Reference =  _geographicReferenceEditText.Text;
+                _temporaryConnection.Reference =  _geographicReferenceEditText.Text;
                 // The stored values are the displayed texts of the selected array entries, not
                 // their positions.
-                _obj.InstallType = _installTypeSpinner.SelectedItem.ToString();
-                _obj.InstallClass = _installClassSpinner.SelectedItem.ToString();
+                _temporaryConnection.InstallType = _installTypeSpinner.SelectedItem.ToString();
+                _temporaryConnection.InstallClass = _installClassSpinner.SelectedItem.ToString();
 
                 Intent intent = new Intent();
                 intent.SetClassName(this.Activity, typeof(TechnicalInformationScreen));
                 intent.PutExtra("AccountJSON", accountJSON);
                 intent.PutExtra("FacilityJSON", facilityJSON);
-                intent.PutExtra("TemporaryConnection", JsonConvert.SerializeObject(_obj));
+                intent.PutExtra("TemporaryConnection", JsonConvert.SerializeObject(_temporaryConnection));
 
                 this.HideKeyboard();
                 this.StartFragment(intent);
