@@ -45,10 +45,10 @@ namespace Syteto.PocketAgency.Android.UI.Screens
         private void AfterViews(View view)
         {
             _resetButton = view.FindViewById<Button>(Resource.Id.ResetButton);
-            _resetButton.Click += RegisterButtonClick;
+            _resetButton.Click += ResetButtonClick;
         }
 
-        private void RegisterButtonClick(object sender, EventArgs e)
+        private void ResetButtonClick(object sender, EventArgs e)
         {
             RequestAsync();
         }
