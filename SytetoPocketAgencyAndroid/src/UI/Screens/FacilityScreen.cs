@@ -192,9 +192,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
                 // moves it first.
                 await _facilityManager.SetDefault(facility);
 
-                Intent intent = null;
-
-                intent = new Intent();
+                var intent = new Intent();
                 intent.PutExtra("Facility", facility.Id);
                 intent.PutExtra("PhoneNumber", _account.PhoneNumber);
                 intent.PutExtra("AccountJSON", JsonConvert.SerializeObject(_account));
