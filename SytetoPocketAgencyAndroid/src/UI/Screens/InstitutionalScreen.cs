@@ -14,10 +14,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             base.OnCreateView(inflater, container, savedInstanceState);
-            var view = inflater.Inflate(Resource.Layout.ScreenInstitutional, null);
-
-
-            return view;
+            return inflater.Inflate(Resource.Layout.ScreenInstitutional, null);
         }
 
         public override void OnStart()

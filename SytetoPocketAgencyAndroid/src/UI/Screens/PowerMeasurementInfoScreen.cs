@@ -20,9 +20,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
         {
             base.OnCreateView(inflater, container, savedInstanceState);
 
-            var view = inflater.Inflate(Resource.Layout.ScreenPowerMeasurementInfo, null);
-
-            return view;
+            return inflater.Inflate(Resource.Layout.ScreenPowerMeasurementInfo, null);
         }
 
         public override void OnStart()
