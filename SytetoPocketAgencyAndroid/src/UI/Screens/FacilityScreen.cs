@@ -278,7 +278,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
                     StartFragment(intent);
                     return;
                 }
-                HandleException(exception as AttendanceException);
+                HandleException(exception);
                 return;
             }
 
