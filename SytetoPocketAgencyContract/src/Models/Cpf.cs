@@ -42,7 +42,7 @@ namespace Syteto.PocketAgency.Contract.Models
         /// </summary>
         public static bool IsValid(string value)
         {
-			int[] digits, firstSum = new int[2];
+			int[] digits, sums = new int[2];
 
             digits = value.ToCharArray().Select(c => Convert.ToInt32(c.ToString())).ToArray();
 
@@ -52,23 +52,23 @@ namespace Syteto.PocketAgency.Contract.Models
             if (value.AreAllCharsSame())
                 return false;
 
-            firstSum[0] = 10 * digits[0] + 9 * digits[1] + 8 * digits[2] + 7 * digits[3] + 6 * digits[4] +
+            sums[0] = 10 * digits[0] + 9 * digits[1] + 8 * digits[2] + 7 * digits[3] + 6 * digits[4] +
 				5 * digits[5] + 4 * digits[6] + 3 * digits[7] + 2 * digits[8];
 
             // Check digit: 11 minus the sum mod 11. A result of 10 or 11 becomes 0.
-            firstSum[0] = 11 - firstSum[0] % 11;
-            if (firstSum[0] >= 10)
-                firstSum[0] = 0;
+            sums[0] = 11 - sums[0] % 11;
+            if (sums[0] >= 10)
+                sums[0] = 0;
 
             // The second sum includes the computed first check digit with weight 2.
-            firstSum[1] = 11 * digits[0] + 10 * digits[1] + 9 * digits[2] + 8 * digits[3] +
-				7 * digits[4] + 6 * digits[5] + 5 * digits[6] + 4 * digits[7] + 3 * digits[8] + 2 * firstSum[0];
+            sums[1] = 11 * digits[0] + 10 * digits[1] + 9 * digits[2] + 8 * digits[3] +
+				7 * digits[4] + 6 * digits[5] + 5 * digits[6] + 4 * digits[7] + 3 * digits[8] + 2 * sums[0];
 
-            firstSum[1] = 11 - firstSum[1] % 11;
-            if (firstSum[1] >= 10)
-                firstSum[1] = 0;
+            sums[1] = 11 - sums[1] % 11;
+            if (sums[1] >= 10)
+                sums[1] = 0;
 
-            return (firstSum[0] == digits[9]) && (firstSum[1] == digits[10]);
+            return (sums[0] == digits[9]) && (sums[1] == digits[10]);
         }
 
     }
