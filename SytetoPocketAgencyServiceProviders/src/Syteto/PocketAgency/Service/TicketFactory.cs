@@ -15,7 +15,7 @@ namespace Syteto.PocketAgency.Service
         /// </summary>
         private static Ticket CreateTicket(Account account, Install facility, string code)
         {
-            var ticket = new Ticket()
+            return new Ticket()
             {
                 CustomerId = account.CustomerId,
                 MSISDN = account.MobileNumber,
@@ -25,8 +25,6 @@ namespace Syteto.PocketAgency.Service
                     { "serviceType", code }
                 }
             };
-
-            return ticket;
         }
 
 
