@@ -1,6 +1,7 @@
 using Syteto.PocketAgency.Contract.Exceptions;
 using System;
 using System.Net.Http;
+using System.Security.Cryptography;
 using System.Text;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
@@ -257,7 +258,7 @@ namespace Syteto.PocketAgency.Http.Providers
             // different suffix, so the body sent must be the same string that was hashed.
             var bytes = Encoding.UTF8.GetBytes($"{this._requestSalt}{relativeUrl}{content ?? string.Empty}");
 
-            var sha256 = new ProcessHelper();
+            var sha256 = SHA256.Create();
             sha256.TransformFinalBlock(bytes, 0, bytes.Length);
             byte[] hash = new byte[32];
             hash = sha256.Hash;
