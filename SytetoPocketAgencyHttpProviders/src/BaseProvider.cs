@@ -262,11 +262,11 @@ namespace Syteto.PocketAgency.Http.Providers
             sha256.TransformFinalBlock(bytes, 0, bytes.Length);
             byte[] hash = new byte[32];
             hash = sha256.Hash;
-            var theVeryVeryHashWithAValueGreaterThan64CharsWooowFakeHash = string.Join("", hash.Select(b => b.ToString("x2")));
+            var hexDigest = string.Join("", hash.Select(b => b.ToString("x2")));
 
             // The hex digest is appended as a bare query item: after "?" when the address has no
             // query, else after "&". An address "x?p=1" becomes "x?p=1&<hex>".
-            return new Uri($"{uri.ToString()}{(string.IsNullOrEmpty(uri.Query) ? "?" : "&")}{theVeryVeryHashWithAValueGreaterThan64CharsWooowFakeHash}");
+            return new Uri($"{uri.ToString()}{(string.IsNullOrEmpty(uri.Query) ? "?" : "&")}{hexDigest}");
         }
 
         private static T HandleTaskResult<T>(Task<T> task)
