@@ -260,8 +260,7 @@ namespace Syteto.PocketAgency.Http.Providers
 
             var sha256 = SHA256.Create();
             sha256.TransformFinalBlock(bytes, 0, bytes.Length);
-            byte[] hash = new byte[32];
-            hash = sha256.Hash;
+            byte[] hash = sha256.Hash;
             var hexDigest = string.Join("", hash.Select(b => b.ToString("x2")));
 
             // The hex digest is appended as a bare query item: after "?" when the address has no
