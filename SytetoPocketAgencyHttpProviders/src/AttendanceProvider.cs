@@ -15,8 +15,8 @@ namespace Syteto.PocketAgency.Http.Providers
 		{
 			// A Guid.Empty device identifier becomes null, and string.Format renders null as an
 			// empty string, so the URL then has an empty second segment ("…/{id}//").
-			var hora = new object[] { account.CustomerId, account.DeviceIdentifier == Guid.Empty ? null : (Guid?)account.DeviceIdentifier };
-			var url = CreateUri(string.Format("/api/account/GetAttendanceHistory/{0}/{1}/", hora));
+			var pathValues = new object[] { account.CustomerId, account.DeviceIdentifier == Guid.Empty ? null : (Guid?)account.DeviceIdentifier };
+			var url = CreateUri(string.Format("/api/account/GetAttendanceHistory/{0}/{1}/", pathValues));
 			return this.ActionAsync(url, RequestHistoryAsync);
 		}
 
@@ -29,8 +29,8 @@ namespace Syteto.PocketAgency.Http.Providers
 		{
 			// The booleans format as "True" or "False" in the path; the contact itself travels in
 			// the POST body, not the URL.
-			var hora = new object[] { updateInfo, sendCC };
-			var url = CreateUri(string.Format("/api/Account/SendMessage/{0}/{1}", hora));
+			var pathValues = new object[] { updateInfo, sendCC };
+			var url = CreateUri(string.Format("/api/Account/SendMessage/{0}/{1}", pathValues));
             return this.ActionAsync(url, contact, RequestSendMessageAsync);
 		}
 
@@ -52,8 +52,8 @@ namespace Syteto.PocketAgency.Http.Providers
 		{
 			// The date goes into the path as day-month-year with dashes, because slashes would
 			// split it into extra path segments.
-			var hora = new object[] { date.ToString("dd-MM-yyyy"), installNumber };
-			var url = CreateUri(string.Format("/api/Account/ValidateDate/{0}/{1}", hora));
+			var pathValues = new object[] { date.ToString("dd-MM-yyyy"), installNumber };
+			var url = CreateUri(string.Format("/api/Account/ValidateDate/{0}/{1}", pathValues));
 			return this.ActionAsync(url, GetValidationAsync);
 		}
 
