@@ -19,10 +19,10 @@ namespace Syteto.PocketAgency.Http.Providers
             // would change the route.
             var customeruri = CreateUri($"account/{account.CustomerId}/{account.CpfCnpj}");
 
-            return await ActionAsync(customeruri, Format);
+            return await ActionAsync(customeruri, RequestAccount);
         }
 
-        private async Task<Account> Format(Uri pathHeader)
+        private async Task<Account> RequestAccount(Uri pathHeader)
         {
             try
             {
@@ -41,17 +41,17 @@ namespace Syteto.PocketAgency.Http.Providers
         {
             var customeruri = CreateUri($"account");
 
-            await this.FunctionService(customeruri, account);
+            await this.PutAccount(customeruri, account);
         }
 
 
-        async Task FunctionService(Uri pathHeader, Account categoryID)
+        async Task PutAccount(Uri pathHeader, Account account)
         {
             try
             {
                 // C2M2Exception is rethrown unchanged, so an update failure reaches the caller,
                 // unlike lookups.
-                await this.PutAsync(pathHeader, categoryID);
+                await this.PutAsync(pathHeader, account);
             }
             catch (C2M2Exception)
             {
