@@ -22,14 +22,14 @@ namespace Syteto.PocketAgency.Http.Providers
 
 		    var path = CreateUri(contractPath);
 
-		    return ActionAsync(path, Format);
+		    return ActionAsync(path, RequestDueDates);
 	    }
 
 	    /// <summary>
-	    /// Overload taking only the URI is the read path for due dates; GetDueDates picks it by its
-	    /// signature, so renaming or changing its parameters changes which overload binds.
+	    /// Read path for due dates; GetDueDates hands it to ActionAsync together with the built
+	    /// URI.
 	    /// </summary>
-	    private async Task<DueDateChangeAttendance> Format(Uri pathHeader)
+	    private async Task<DueDateChangeAttendance> RequestDueDates(Uri pathHeader)
 	    {
 		    try
 		    {
@@ -55,21 +55,21 @@ namespace Syteto.PocketAgency.Http.Providers
 				InstallNumber = facility.Id,
 			};
 
-		    var attendance = await ActionAsync(pathHeader, request, Format);
+		    var attendance = await ActionAsync(pathHeader, request, PutDueDateChange);
 
 		    return attendance;
 	    }
 
 		/// <summary>
-		/// Overload chosen by ActionAsync from the request type; a C2M2Exception becomes an
+		/// Sends the due date change; a C2M2Exception becomes an
 		/// attendance carrying the error instead of being thrown, so callers check the result
 		/// rather than catch.
 		/// </summary>
-		private async Task<DueDateChangeAttendance> Format(Uri pathHeader, DueDateChangeRequest categoryID)
+		private async Task<DueDateChangeAttendance> PutDueDateChange(Uri pathHeader, DueDateChangeRequest request)
 		{
 			try
 			{
-				return await PutAsync<DueDateChangeAttendance>(pathHeader, categoryID);
+				return await PutAsync<DueDateChangeAttendance>(pathHeader, request);
 			}
 			catch (C2M2Exception exception)
 			{
@@ -104,7 +104,7 @@ namespace Syteto.PocketAgency.Http.Providers
 	    {
 	        var path = CreateUri(Env.Service.Contract.ChangeBillByEmailInfo);
 
-	        var attendance = await ActionAsync(path, contentObject, Format);
+	        var attendance = await ActionAsync(path, contentObject, PutBillByEmail);
 
 	        return attendance;
 	    }
@@ -113,11 +113,11 @@ namespace Syteto.PocketAgency.Http.Providers
 	    /// Put result for bill-by-email changes; a C2M2Exception is folded into the returned
 	    /// attendance.
 	    /// </summary>
-	    private async Task<BillByEmailAttendance> Format(Uri pathHeader, BillByEmailRequest categoryID)
+	    private async Task<BillByEmailAttendance> PutBillByEmail(Uri pathHeader, BillByEmailRequest request)
 	    {
 	        try
 	        {
-	            return await PutAsync<BillByEmailAttendance>(pathHeader, categoryID);
+	            return await PutAsync<BillByEmailAttendance>(pathHeader, request);
 	        }
 	        catch (C2M2Exception exception)
 	        {
@@ -191,16 +191,16 @@ namespace Syteto.PocketAgency.Http.Providers
                 RequestInstallShutdown = requestInstallShutDown
             };
 
-            var attendance = await ActionAsync(path, request, Format);
+            var attendance = await ActionAsync(path, request, PostContractCancellation);
 
             return attendance;
         }
 
-        private async Task<ContractCancellationAttendance> Format(Uri pathHeader, ContractCancellationRequest categoryID)
+        private async Task<ContractCancellationAttendance> PostContractCancellation(Uri pathHeader, ContractCancellationRequest request)
 		{
 			try
 			{
-				var attendance = await PostAsync<ContractCancellationRequest, ContractCancellationAttendance>(pathHeader, categoryID);
+				var attendance = await PostAsync<ContractCancellationRequest, ContractCancellationAttendance>(pathHeader, request);
 				// The server's bill link is passed through GetDownloadUrl before it reaches the
 				// caller; a response without DuplicateBill throws here, and since only
 				// C2M2Exception is caught that error propagates.
@@ -254,11 +254,11 @@ namespace Syteto.PocketAgency.Http.Providers
 			return attendance;
 		}
 
-		private async Task<Attendance> PutDeliveryAddress(Uri pathHeader, ChangeDeliveryAddressByMailRequest categoryID)
+		private async Task<Attendance> PutDeliveryAddress(Uri pathHeader, ChangeDeliveryAddressByMailRequest request)
 		{
 			try
 			{
-				var attendance = await PutAsync<Attendance>(pathHeader, categoryID);
+				var attendance = await PutAsync<Attendance>(pathHeader, request);
 
 				return attendance;
 			}
