@@ -1,6 +1,7 @@
 using Syteto.PocketAgency.Contract.Exceptions;
 using System;
 using System.Net.Http;
+using System.Security.Cryptography;
 using System.Text;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
@@ -257,15 +258,14 @@ namespace Syteto.PocketAgency.Http.Providers
             // different suffix, so the body sent must be the same string that was hashed.
             var bytes = Encoding.UTF8.GetBytes($"{this._requestSalt}{relativeUrl}{content ?? string.Empty}");
 
-            var sha256 = new ProcessHelper();
+            var sha256 = SHA256.Create();
             sha256.TransformFinalBlock(bytes, 0, bytes.Length);
-            byte[] hash = new byte[32];
-            hash = sha256.Hash;
-            var theVeryVeryHashWithAValueGreaterThan64CharsWooowFakeHash = string.Join("", hash.Select(b => b.ToString("x2")));
+            byte[] hash = sha256.Hash;
+            var hexDigest = string.Join("", hash.Select(b => b.ToString("x2")));
 
             // The hex digest is appended as a bare query item: after "?" when the address has no
             // query, else after "&". An address "x?p=1" becomes "x?p=1&<hex>".
-            return new Uri($"{uri.ToString()}{(string.IsNullOrEmpty(uri.Query) ? "?" : "&")}{theVeryVeryHashWithAValueGreaterThan64CharsWooowFakeHash}");
+            return new Uri($"{uri.ToString()}{(string.IsNullOrEmpty(uri.Query) ? "?" : "&")}{hexDigest}");
         }
 
         private static T HandleTaskResult<T>(Task<T> task)
