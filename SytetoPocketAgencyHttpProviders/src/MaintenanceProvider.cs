@@ -191,21 +191,21 @@ namespace Syteto.PocketAgency.Http.Providers
 
         #region Temporary Connection
         #region Create
-        public async Task<Attendance> TemporaryConnection(Account account, string installNumber, string mobileNumber, TemporaryConnection obj)
+        public async Task<Attendance> TemporaryConnection(Account account, string installNumber, string mobileNumber, TemporaryConnection temporaryConnection)
         {
             return await ActionAsync<Attendance, TemporaryConnectionRequest>(CreateUri($"TemporaryConnection/"), new TemporaryConnectionRequest()
             {
                 AccountData = account,
                 InstallNumber = installNumber,
                 MobileNumber = mobileNumber,
-                Address = obj.Address,
-                Capacity = obj.DisconectorCapacity,
-                Class = obj.InstallClass,
-                EndDate = obj.EndDate,
-                Equipments = obj.Equipments,
-                ReferencePlace = obj.Reference,
-                StarDate = obj.StarDate,
-                Type = obj.InstallType
+                Address = temporaryConnection.Address,
+                Capacity = temporaryConnection.DisconectorCapacity,
+                Class = temporaryConnection.InstallClass,
+                EndDate = temporaryConnection.EndDate,
+                Equipments = temporaryConnection.Equipments,
+                ReferencePlace = temporaryConnection.Reference,
+                StarDate = temporaryConnection.StarDate,
+                Type = temporaryConnection.InstallType
             }, async (serviceUri, request) =>
              {
                  Attendance attendance;

@@ -23,7 +23,7 @@ namespace Syteto.PocketAgency.Service.Providers
         /// </summary>
         Task<Attendance> DamageReimbursement(Account account, string installNumber, Equipment equipment, string equipmentModel, string equipmentBrand, string equipmentUsageTime, DateTime occurranceDateTime, bool wasRepaired, string additionalInformation, string damageCause);
         Task<Attendance> ChangeLocation(string customerId, string installNumber, string mobileNumber, string docNumber, string docExpediter, string docTaype);
-        Task<Attendance> TemporaryConnection(Account account, string installNumber, string mobileNumber, TemporaryConnection obj);
+        Task<Attendance> TemporaryConnection(Account account, string installNumber, string mobileNumber, TemporaryConnection temporaryConnection);
         Task<Attendance> RequestPruneTree(Account account, Install facility, AddressDetailed address, string referencePlace);
         Task<bool> CallMe(CallMeRequest requestData);
         Task<IList<Equipment>> GetEquipments();

@@ -25,7 +25,7 @@ namespace Syteto.PocketAgency.Contract.Managers
         /// that type.
         /// </summary>
         Task<Attendance> ChangeLocation(Account account, Install install, string docNumber, string docExpediter, string docTaype = "RG");
-        Task<Attendance> TemporaryConnection(Account account, Install install, TemporaryConnection obj);
+        Task<Attendance> TemporaryConnection(Account account, Install install, TemporaryConnection temporaryConnection);
         Task<Attendance> RequestPruneTree(Account account, Install facility, AddressDetailed address, string referencePoint);
         /// <summary>
         /// Takes only a name and mobile number, with no account or install.

@@ -9,7 +9,7 @@ namespace Syteto.PocketAgency.Contract.Managers
         /// requiredMessage is the text used when a required document field is missing.
         /// </summary>
         void ValidateDocInfo(string docNumber, string docExpediter, string requiredMessage);
-        void ValidateDateTemporaryConnection(DateTime selectedDate, TemporaryConnection _obj);
+        void ValidateDateTemporaryConnection(DateTime selectedDate, TemporaryConnection temporaryConnection);
         void ValidatePossibleDamageCause(string possibleDamageCause);
         /// <summary>
         /// The date is nullable, so a missing selection gets its own check using requiredMessage.

@@ -122,12 +122,12 @@ namespace Syteto.PocketAgency.Core.Managers
             return result;
         }
 
-        public async Task<Attendance> TemporaryConnection(Account account, Install install, Contract.Models.TemporaryConnection obj)
+        public async Task<Attendance> TemporaryConnection(Account account, Install install, Contract.Models.TemporaryConnection temporaryConnection)
         {
             AttendanceAssertion<Attendance> assertion = new AttendanceAssertion<Attendance>();
             var result = await CallProvider(assertion, () => _provider.TemporaryConnection(account, install.Id,
                 account.MobileNumber,
-                obj));
+                temporaryConnection));
 
             return result;
         }

@@ -28,12 +28,12 @@ namespace Syteto.PocketAgency.Core.Managers
                 throw new AggregateException(exceptions.Reverse());
         }
 
-        public void ValidateDateTemporaryConnection(DateTime selectedDate, Contract.Models.TemporaryConnection obj)
+        public void ValidateDateTemporaryConnection(DateTime selectedDate, Contract.Models.TemporaryConnection temporaryConnection)
         {
             IList<Exception> exceptions = new List<Exception>();
             // Three-phase installs need at least 5 days of lead time and all others need 2. Today
             // plus 4 fails the first check, and today plus 3 passes for a non-three-phase install.
-            if (obj.InstallType.Equals(threePhase, StringComparison.CurrentCultureIgnoreCase))
+            if (temporaryConnection.InstallType.Equals(threePhase, StringComparison.CurrentCultureIgnoreCase))
             {
                 if (selectedDate.Date < DateTime.Now.AddDays(5).Date)
                     throw new ArgumentException("Invalid date", ValidationTypes.THREE_PHASE_DATE_EXEPTION);
