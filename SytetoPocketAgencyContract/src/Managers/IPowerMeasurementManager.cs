@@ -10,6 +10,6 @@ namespace Syteto.PocketAgency.Contract.Managers
         /// <summary>
         /// Takes two readings, measureOne and measureTwo, where the other method takes one.
         /// </summary>
-        Task<PowerMeasurement> RegisterPowerMeasuremenNightyIrrigationtAsync(Account account, Install facility, int measureOne, int measureTwo);
+        Task<PowerMeasurement> RegisterPowerMeasurementNightlyIrrigationAsync(Account account, Install facility, int measureOne, int measureTwo);
     }
 }

@@ -35,7 +35,7 @@ namespace Syteto.PocketAgency.Core.Managers
             return attendance;
         }
 
-        public async Task<PowerMeasurement> RegisterPowerMeasuremenNightyIrrigationtAsync(Account account, Install facility, int measureOne, int measureTwo)
+        public async Task<PowerMeasurement> RegisterPowerMeasurementNightlyIrrigationAsync(Account account, Install facility, int measureOne, int measureTwo)
         {
             var attendance = await _powerMeasurementProvider.RegisterPowerMeasurementNightlyIrrigation(account, facility, measureOne, measureTwo);
 

@@ -92,7 +92,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
                     }
                     else
                     {
-                        _powerMeasurement = await _powerMeasurementManager.RegisterPowerMeasuremenNightyIrrigationtAsync(account, _facility, measureOne, _measureTwo.Value);
+                        _powerMeasurement = await _powerMeasurementManager.RegisterPowerMeasurementNightlyIrrigationAsync(account, _facility, measureOne, _measureTwo.Value);
                     }
                 }
 
