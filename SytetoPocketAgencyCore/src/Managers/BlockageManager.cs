@@ -12,7 +12,7 @@ namespace Syteto.PocketAgency.Core.Managers
         private readonly IBlockageDatabase _blockageRepository;
         private readonly string BLOCKAGE_KEY = "blockage";
 
-        private const int MAX_ERRORS_IN_INTERVAL_SECONDS = 5;
+        private const int MAX_ERRORS_IN_INTERVAL = 5;
         private const int MAX_INTERVAL_FOR_ERRORS_SECONDS = 60;
         private const int TIME_BLOCKED_SECONDS = 60;
 
@@ -29,14 +29,14 @@ namespace Syteto.PocketAgency.Core.Managers
         {
             // Five or more errors keep the user blocked until 60 seconds after the last error. For
             // example, with the fifth error at 10:00:00, the user is blocked until 10:01:00.
-            if (blockage.ErrorCount >= MAX_ERRORS_IN_INTERVAL_SECONDS)
+            if (blockage.ErrorCount >= MAX_ERRORS_IN_INTERVAL)
             {
                 if (blockage.ErrorDate.AddSeconds(TIME_BLOCKED_SECONDS) > DateTime.Now)
                     return true;
             }
             // Once the block has expired, the in-memory count drops to 1, so one more error does
             // not block again at once. This is not saved here.
-            if (blockage.ErrorCount >= MAX_ERRORS_IN_INTERVAL_SECONDS)
+            if (blockage.ErrorCount >= MAX_ERRORS_IN_INTERVAL)
                 blockage.ErrorCount = 1;
 
             return false;
