@@ -166,7 +166,7 @@ namespace Syteto.PocketAgency.Android.UI.Activities
 		{
 			var keyboard = (InputMethodManager)GetSystemService(InputMethodService);
 			if (CurrentFocus != null)
-				keyboard.HideSoftInputFromWindow(CurrentFocus.WindowToken, 0);
+				keyboard.HideSoftInputFromWindow(CurrentFocus.WindowToken, HideSoftInputFlags.None);
 		}
 
 		public void StartContactUsScreen()
