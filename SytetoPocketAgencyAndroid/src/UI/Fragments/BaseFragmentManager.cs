@@ -112,7 +112,7 @@ namespace Syteto.PocketAgency.Android.UI.Fragments
 
 			result.Show(_manager.BeginTransaction(), type.FullName);
 
-			return result as DialogFragment;
+			return result;
 		}
 
         public BaseFragment Peek()
