@@ -119,9 +119,9 @@ namespace Syteto.PocketAgency.Android.UI.Fragments
         {
             // Peek returns null on an empty back stack.
             if (_manager.BackStackEntryCount <= 0) return null;
-            var backFragment = _manager.GetBackStackEntryAt(_manager.BackStackEntryCount - 1);
-            if (backFragment == null) return null;
-            return (BaseFragment)_manager.FindFragmentByTag(backFragment.Name);
+            var backStackEntry = _manager.GetBackStackEntryAt(_manager.BackStackEntryCount - 1);
+            if (backStackEntry == null) return null;
+            return (BaseFragment)_manager.FindFragmentByTag(backStackEntry.Name);
         }
 
 		public void CleanBackStack()
