@@ -13,7 +13,7 @@ namespace Syteto.PocketAgency.Android.UI.Views
         /// Called for each item shown; implementations must overwrite every field because views are
         /// reused across rows.
         /// </summary>
-        public abstract void Bind(T TGenericItem);
+        public abstract void Bind(T item);
 
         public GenericListItemView(Context context) : base(context) { }
     }
