@@ -59,7 +59,7 @@ namespace Syteto.PocketAgency.Android.UI.Adapters
             // Without a recycled view a new ViewType is built through its constructor that takes
             // the activity, so every ViewType needs one.
             var view = (convertView ?? System.Activator.CreateInstance(typeof(ViewType), _context)) as GenericListItemView<ModelType>;
-            view.Bind(_items[position]);
+            view.Bind(item);
             return view;
         }
     }
