@@ -138,13 +138,10 @@ namespace Syteto.PocketAgency.Android.UI.Adapters
                 filteredAttendances = list;
             else
             {
-                var result = list.Take(_maxNumber.Value).ToList();
-                filteredAttendances = result;
+                filteredAttendances = list.Take(_maxNumber.Value).ToList();
             }
 
-            var newList = new List<AttendanceListItem>(filteredAttendances);
-
-            return newList;
+            return new List<AttendanceListItem>(filteredAttendances);
         }
 
         private IList<AttendanceListItem> FilterAttendance(IList<AttendanceListItem> attendances, string searchText)

@@ -69,8 +69,7 @@ namespace Syteto.PocketAgency.Android.UI.Adapters
         /// </summary>
         public bool Filter(string query, Torbevan.C2M2.Data.Model.Filter filter)
         {
-            var attendances = _allAttendances.FilterAttendance(filter, query);
-            _attendances = attendances;
+            _attendances = _allAttendances.FilterAttendance(filter, query);
             NotifyDataSetChanged();
             return true;
         }
