@@ -119,8 +119,8 @@ namespace Syteto.PocketAgency.Android.UI.Adapters
         /// </summary>
         private IList<Install> CreateList(IList<Install> list, bool addRequest = true)
         {
-            IList<Install> l = !_maxNumber.HasValue ? list : list.Take(_maxNumber.Value).ToList();
-            return new List<Install>(l);
+            IList<Install> limited = !_maxNumber.HasValue ? list : list.Take(_maxNumber.Value).ToList();
+            return new List<Install>(limited);
         }
     }
 }
