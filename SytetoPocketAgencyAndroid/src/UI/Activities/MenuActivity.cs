@@ -202,10 +202,7 @@ namespace Syteto.PocketAgency.Android.UI.Activities
 
 		private void Init()
 		{
-			var actionBarDrawerToggle = Resource.Drawable.ABC_ic_drawer_am;
-			var close = Resource.String.drawer_close;
-			var open = Resource.String.drawer_open;
-			_drawerToggle = new MyActionBarDrawerToggle(this, _drawerLayout, actionBarDrawerToggle, open, close);
+			_drawerToggle = new MyActionBarDrawerToggle(this, _drawerLayout, Resource.Drawable.ABC_ic_drawer_am, Resource.String.drawer_open, Resource.String.drawer_close);
 
 			_drawerLayout.SetDrawerListener(_drawerToggle);
 			_drawerToggle.SyncState();
