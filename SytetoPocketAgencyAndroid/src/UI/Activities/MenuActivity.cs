@@ -218,8 +218,8 @@ namespace Syteto.PocketAgency.Android.UI.Activities
 		{
 			MenuActivity _menuActivity;
 
-			public MyActionBarDrawerToggle(MenuActivity menuActivity, DrawerLayout _drawerLayout, int image, int open, int close)
-				: base(menuActivity, _drawerLayout, image, open, close)
+			public MyActionBarDrawerToggle(MenuActivity menuActivity, DrawerLayout drawerLayout, int image, int open, int close)
+				: base(menuActivity, drawerLayout, image, open, close)
 			{
 				_menuActivity = menuActivity;
 			}
@@ -240,8 +240,7 @@ namespace Syteto.PocketAgency.Android.UI.Activities
 
 		private void MenuListItemClick(object sender, AdapterView.ItemClickEventArgs e)
 		{
-			var position = e.Position;
-			StartMenuListItemScreen(position);
+			StartMenuListItemScreen(e.Position);
 		}
 		#endregion
 
