@@ -36,12 +36,12 @@ namespace Syteto.PocketAgency.Android.Application.Utils
                     URL url = new URL(sb.ToString());
                     conn = (HttpURLConnection)url.OpenConnection();
                     using var stream = conn.InputStream;
-                    InputStreamReader tlv = new InputStreamReader(stream);
+                    InputStreamReader reader = new InputStreamReader(stream);
                     
                     char[] buff = new char[1024];
                     int read;
 
-                    while ((read = tlv.Read(buff)) != -1)
+                    while ((read = reader.Read(buff)) != -1)
                     {
                         jsonResults.Append(buff, 0, read);
                     }
