@@ -117,8 +117,7 @@ namespace Syteto.PocketAgency.Android.UI.Fragments
 
             adapter.SetDropDownViewResource(global::Android.Resource.Layout.SimpleSpinnerDropDownItem);
 
-            var newApapter = new AddressSytetoAutoCompleteStreetAdapter(Activity, new List<AddressDetailed>());
-            _street.Adapter = newApapter;
+            _street.Adapter = new AddressSytetoAutoCompleteStreetAdapter(Activity, new List<AddressDetailed>());
 
             _button = rootView.FindViewById<Button>(Resource.Id.AddressButton);
             _button.Click += Button_Click;
