@@ -25,8 +25,7 @@ namespace Syteto.PocketAgency.Android.UI.TextWatchers
             // drawable icon.
             _message.Visibility = global::Android.Views.ViewStates.Gone;
             _field.SetCompoundDrawablesWithIntrinsicBounds(null, null, null, null);
-            var original = s;
-            var newText = Mask(original.ToString());
+            var newText = Mask(s.ToString());
 
             // Replace below fires AfterTextChanged again; this equality check ends that recursion
             // once the text is already masked.
@@ -34,7 +33,7 @@ namespace Syteto.PocketAgency.Android.UI.TextWatchers
 
             // Replaces the whole content in place so the editable keeps its identity while showing
             // the masked text.
-            original.Replace(0, original.Length(), new Java.Lang.String(newText));
+            s.Replace(0, s.Length(), new Java.Lang.String(newText));
         }
 
         public void BeforeTextChanged(ICharSequence s, int start, int count, int after)
