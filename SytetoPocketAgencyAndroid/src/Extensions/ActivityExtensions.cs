@@ -43,8 +43,8 @@ namespace Syteto.PocketAgency.Android.Extensions
 		/// are the result message, resultScreenTitle the message, requestState and
 		/// requestTitleString the notice, facilityJSON and accountJSON the installation,
 		/// extraInfoMsg, disclaimer and deadlineString the extra information, motive the image,
-		/// finishButtonLabel and finishButtonAction the generic button. The other flags only shape
-		/// the original layout and change nothing here.
+		/// finishButtonLabel and finishButtonAction the generic button. The other flags change
+		/// nothing here.
 		/// </summary>
 		public static void StartFinishedAttendanceScreen(this BaseActivity activity, string protocol, string label, int icon = 0, int protocolLabel = 0, int? message = null, string messageValue = null, int? attendanceFacilityNotice = null, int? resultMessage = null, string facilityJson = null, bool imageVisible = true, string extraInfo = null, int attendanceImage = Resource.Drawable.AttendanceImageOverviewSuccess, string genericButtonText = null, Action genericButtonAction = null,
 			int? finishMessage = null, int? okMessage = null, int? messageForClose = null, int? resultScreenTitle = null, int? requestState = null, int? requestTitleString = null, string facilityJSON = null, string accountJSON = null, string extraInfoMsg = null, string disclaimer = null, string deadlineString = null, int? motive = null, string finishButtonLabel = null, Action finishButtonAction = null,
