@@ -202,10 +202,7 @@ namespace Syteto.PocketAgency.Android.UI.Activities
 
 		private void Init()
 		{
-			var actionBarDrawerToggle = Resource.Drawable.ABC_ic_drawer_am;
-			var close = Resource.String.drawer_close;
-			var open = Resource.String.drawer_open;
-			_drawerToggle = new MyActionBarDrawerToggle(this, _drawerLayout, actionBarDrawerToggle, open, close);
+			_drawerToggle = new MyActionBarDrawerToggle(this, _drawerLayout, Resource.Drawable.ABC_ic_drawer_am, Resource.String.drawer_open, Resource.String.drawer_close);
 
 			_drawerLayout.SetDrawerListener(_drawerToggle);
 			_drawerToggle.SyncState();
@@ -221,8 +218,8 @@ namespace Syteto.PocketAgency.Android.UI.Activities
 		{
 			MenuActivity _menuActivity;
 
-			public MyActionBarDrawerToggle(MenuActivity menuActivity, DrawerLayout _drawerLayout, int image, int open, int close)
-				: base(menuActivity, _drawerLayout, image, open, close)
+			public MyActionBarDrawerToggle(MenuActivity menuActivity, DrawerLayout drawerLayout, int image, int open, int close)
+				: base(menuActivity, drawerLayout, image, open, close)
 			{
 				_menuActivity = menuActivity;
 			}
@@ -243,8 +240,7 @@ namespace Syteto.PocketAgency.Android.UI.Activities
 
 		private void MenuListItemClick(object sender, AdapterView.ItemClickEventArgs e)
 		{
-			var position = e.Position;
-			StartMenuListItemScreen(position);
+			StartMenuListItemScreen(e.Position);
 		}
 		#endregion
 

@@ -112,16 +112,16 @@ namespace Syteto.PocketAgency.Android.UI.Fragments
 
 			result.Show(_manager.BeginTransaction(), type.FullName);
 
-			return result as DialogFragment;
+			return result;
 		}
 
         public BaseFragment Peek()
         {
             // Peek returns null on an empty back stack.
             if (_manager.BackStackEntryCount <= 0) return null;
-            var backFragment = _manager.GetBackStackEntryAt(_manager.BackStackEntryCount - 1);
-            if (backFragment == null) return null;
-            return (BaseFragment)_manager.FindFragmentByTag(backFragment.Name);
+            var backStackEntry = _manager.GetBackStackEntryAt(_manager.BackStackEntryCount - 1);
+            if (backStackEntry == null) return null;
+            return (BaseFragment)_manager.FindFragmentByTag(backStackEntry.Name);
         }
 
 		public void CleanBackStack()
