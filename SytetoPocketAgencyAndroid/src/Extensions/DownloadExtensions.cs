@@ -29,7 +29,7 @@ namespace Syteto.PocketAgency.Android.Extensions
 
             request.SetTitle(title);
 
-            if ((int)Build.VERSION.SdkInt < 11) 
+            if (Build.VERSION.SdkInt < BuildVersionCodes.Honeycomb) 
             {
                 request.SetShowRunningNotification(true);
             } 
@@ -73,7 +73,7 @@ namespace Syteto.PocketAgency.Android.Extensions
         /// <returns></returns>
         public static DownloadBroadcastReceiver RegisterDownloadIntent(this Activity activity)
         {
-            if ((int)Build.VERSION.SdkInt < 11)
+            if (Build.VERSION.SdkInt < BuildVersionCodes.Honeycomb)
             {
                 var filter = new IntentFilter("android.intent.action.DOWNLOAD_COMPLETE");
                 var downloadReceiver = new DownloadBroadcastReceiver();
@@ -91,7 +91,7 @@ namespace Syteto.PocketAgency.Android.Extensions
         /// <param name="downloadReceiver">The download receiver.</param>
         public static void UnregisterDownloadIntent(this Activity activity, DownloadBroadcastReceiver downloadReceiver)
         {
-            if ((int)Build.VERSION.SdkInt < 11)
+            if (Build.VERSION.SdkInt < BuildVersionCodes.Honeycomb)
             {
                 activity.UnregisterReceiver(downloadReceiver);
             }

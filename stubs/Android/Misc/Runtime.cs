@@ -36,7 +36,7 @@ namespace Android.Util
 
 namespace Android.OS
 {
-    public enum BuildVersionCodes { Q = 29 }
+    public enum BuildVersionCodes { Honeycomb = 11, Q = 29 }
 
     public static class Build
     {

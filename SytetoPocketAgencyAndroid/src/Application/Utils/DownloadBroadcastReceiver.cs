@@ -16,7 +16,7 @@ namespace Syteto.PocketAgency.Android.Application.Utils
     {
         public override void OnReceive(Context context, Intent intent)
         {
-            if ((int)Build.VERSION.SdkInt < 11)
+            if (Build.VERSION.SdkInt < BuildVersionCodes.Honeycomb)
             {
                 string action = intent.Action;
                 if ("android.intent.action.DOWNLOAD_COMPLETE".Equals(action))
