@@ -78,7 +78,6 @@ namespace Syteto.PocketAgency.Android.UI.Screens
                 var account = GetAccountFromArgument();
 
                 var facilityJson = Arguments.GetString("FacilityJSON");
-                var accountJson = Newtonsoft.Json.JsonConvert.SerializeObject(account);
 
                 var facility = Newtonsoft.Json.JsonConvert.DeserializeObject<Install>(facilityJson);
 
