@@ -283,9 +283,9 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             var intent = new Intent();
             // Reads the service screen's Fragment label so the property picker shows that screen's
             // title, falling back to the item title when no label is set.
-            var facilityAttributes = (FragmentAttribute)Attribute.GetCustomAttribute(Type.GetType(attendance.Screen), typeof(FragmentAttribute), false);
+            var screenAttributes = (FragmentAttribute)Attribute.GetCustomAttribute(Type.GetType(attendance.Screen), typeof(FragmentAttribute), false);
             intent.SetClassName(Activity, typeof(FacilityScreen));
-            intent.PutExtra("ActionBarTitle", facilityAttributes.Label == null ? attendance.Title : GetString(FragmentAttribute.GetResourceId(facilityAttributes.Label, this)));
+            intent.PutExtra("ActionBarTitle", screenAttributes.Label == null ? attendance.Title : GetString(FragmentAttribute.GetResourceId(screenAttributes.Label, this)));
             intent.PutExtra("ActionBarIcon", attendance.Icon);
             intent.PutExtra("Attendance", attendance.Name);
             intent.PutExtra("AttendanceType", attendance.AttendanceType);
