@@ -105,7 +105,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             _subject.OnItemSelectedListener = this;
 
             _sendButton = view.FindViewById<Button>(Resource.Id.sendButton);
-            _sendButton.Click += RegisterButtonClick;
+            _sendButton.Click += SendButtonClick;
         }
 
         /// <summary>
@@ -214,7 +214,7 @@ namespace Syteto.PocketAgency.Android.UI.Screens
             }
         }
 
-        private async void RegisterButtonClick(object sender, EventArgs e)
+        private async void SendButtonClick(object sender, EventArgs e)
         {
             HideKeyboard();
             await MakeRequestAsync(UpdateProfileAndSendEmail);
