@@ -85,8 +85,6 @@ namespace Syteto.PocketAgency.Android.UI.Screens.AccountDebit
                 _bill = JsonConvert.DeserializeObject<Debt>(billJson);
 
                 _body.Visibility = ViewStates.Visible;
-                string facilityJson = Arguments.GetString("FacilityJSON");
-                if(facilityJson != null) { JsonConvert.DeserializeObject<Install>(facilityJson); }
                 SetLayout();
             }
         }
